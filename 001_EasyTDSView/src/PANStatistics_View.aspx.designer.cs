@@ -1,0 +1,13 @@
+namespace EasyTDS.View
+{
+    public partial class PANStatistics_View
+    {
+        protected global::System.Web.UI.UpdatePanel UpdatePanel1;
+        protected global::HelperLib.WebControls.ActionMessage ActionMessage1;
+        protected global::System.Web.UI.WebControls.Label lblHead;
+        protected global::Telerik.Web.UI.RadComboBox rcbForms;
+        protected global::Telerik.Web.UI.RadGrid dgData;
+        protected global::System.Web.UI.WebControls.Panel pnlButton;
+        protected global::HelperLib.WebControls.IconButton btnCancel;
+    }
+}

@@ -1,0 +1,7 @@
+using HelperLib;
+using HelperLib.Extensions;
+using HelperLib.Queries;
+
+internal sealed class QueryLiterals
+{
+}

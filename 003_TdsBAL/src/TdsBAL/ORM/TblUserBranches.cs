@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+using HelperLib;
+using HelperLib.Configuration;
+using HelperLib.DAL;
+using HelperLib.Data;
+using HelperLib.Extensions;
+using HelperLib.ORM;
+
+namespace TdsBAL.ORM
+{
+    public sealed class TblUserBranches : BaseORM
+    {
+        public TblUserBranches() { Initialize(); }
+
+        public TblUserBranches(IDataTier dtr)
+            : base(dtr) { Initialize(); }
+
+        public void Initialize()
+        {
+            Store = new Dictionary<string, ColumnInfo>(StringComparer.OrdinalIgnoreCase);
+            Meta  = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            
+            Meta["TablePrefix"] = "x";
+            Meta["PrimaryKey"] = "userbranchPID";
+            Meta["ApplyTableLock"] = true;
+            
+            this.Store["userbranchPID"] = new ColumnInfo("userbranchPID", true, false, true, false, SqlDbType.Int, 0);
+            this.Store["userFID"] = new ColumnInfo("userFID", false, true, false, true, SqlDbType.Int, 0);
+            this.Store["branchFID"] = new ColumnInfo("branchFID", false, true, false, true, SqlDbType.Int, 0);
+            this.Store["companyFID"] = new ColumnInfo("companyFID", false, false, false, true, SqlDbType.Int, 0);
+        }
+
+        public int UserbranchPid
+        {
+            get 
+            {
+                ColumnInfo ci = Store.Get("userbranchPID");
+
+                return (ci != null && ci.Value != null && ci.Value != DBNull.Value) ? (int)ci.Value : int.MinValue;
+            }
+            set 
+            {
+                if (value == HelperLib.Conversion.ValueConverter.NullInt) Store["userbranchPID"].Value = null;
+                else Store["userbranchPID"].Value = value;
+
+                Store["userbranchPID"].ValueSet = true;
+            }
+        }
+
+        public int UserFid
+        {
+            get 
+            {
+                ColumnInfo ci = Store.Get("userFID");
+
+                return (ci != null && ci.Value != null && ci.Value != DBNull.Value) ? (int)ci.Value : int.MinValue;
+            }
+            set 
+            {
+                if (value == HelperLib.Conversion.ValueConverter.NullInt) Store["userFID"].Value = null;
+                else Store["userFID"].Value = value;
+
+                Store["userFID"].ValueSet = true;
+            }
+        }
+
+        public int BranchFid
+        {
+            get 
+            {
+                ColumnInfo ci = Store.Get("branchFID");
+
+                return (ci != null && ci.Value != null && ci.Value != DBNull.Value) ? (int)ci.Value : int.MinValue;
+            }
+            set 
+            {
+                if (value == HelperLib.Conversion.ValueConverter.NullInt) Store["branchFID"].Value = null;
+                else Store["branchFID"].Value = value;
+
+                Store["branchFID"].ValueSet = true;
+            }
+        }
+
+        public int CompanyFid
+        {
+            get 
+            {
+                ColumnInfo ci = Store.Get("companyFID");
+
+                return (ci != null && ci.Value != null && ci.Value != DBNull.Value) ? (int)ci.Value : int.MinValue;
+            }
+            set 
+            {
+                if (value == HelperLib.Conversion.ValueConverter.NullInt) Store["companyFID"].Value = null;
+                else Store["companyFID"].Value = value;
+
+                Store["companyFID"].ValueSet = true;
+            }
+        }
+    }
+}
