@@ -91,7 +91,7 @@ namespace EasyTDS.View
             this.SetListData(this.txtState, dtCentralIndicators, "State", "StateCode");
             this.PreSeedList(this.txtState, false, "--Select--", string.Empty);
 
-            DynamicCombo.SetComboAttribute(rcbompanyGroup, dstest.Tables[2], "GroupName", "GroupID", "GroupConfigurationID");
+            DynamicCombo.SetComboAttribute(rcbompanyGroup, dstest.Tables[2], "GroupID", "GroupName", "GroupConfigurationID");
             this.PreSeedList(rcbompanyGroup, false, "--Select--", string.Empty);
 
             LiteTable dtMain = dstest.Tables[3];

@@ -14,6 +14,7 @@ using System.Collections.Generic;
 using System.Security;
 
 using TdsBAL;
+using Globals = TdsBAL.Globals;
 using ViewStateToFS;
 
 using Telerik.Web.UI;

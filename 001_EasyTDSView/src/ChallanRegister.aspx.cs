@@ -6,6 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using TdsBAL;
+using Globals = TdsBAL.Globals;
 using TdsBAL.Core;
 using TdsBAL.Model;
 using HelperLib;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using HelperLib.C;
+using HelperLib.Conversion;
 using TdsBAL.Globals;
 using TdsBAL.Model;
 using HelperLib;

@@ -5,7 +5,7 @@ using HelperLib.Extensions;
 using HelperLib.View;
 using TdsBAL.Globals;
 using TdsBAL.Model;
-using HelperLib.C;
+using Conversion = HelperLib.Conversion;
 using System;
 using System.Configuration;
 using System.Web.Configuration;

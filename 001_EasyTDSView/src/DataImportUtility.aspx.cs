@@ -12,6 +12,7 @@ using HelperLib.Controller;
 using System.Collections.Generic;
 using Telerik.Web.UI;
 using TdsBAL;
+using Globals = TdsBAL.Globals;
 using TdsBAL.Model;
 using TdsBAL.DataImport;
 using EasyTDS.Utils;

@@ -15,6 +15,7 @@ using HelperLib.WebControls.Validator;
 using TdsBAL.Model;
 using EasyTDS.Utils;
 using TdsBAL;
+using Globals = TdsBAL.Globals;
 
 namespace EasyTDS.View
 {

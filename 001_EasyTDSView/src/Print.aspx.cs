@@ -11,6 +11,7 @@ using System.Web.UI.HtmlControls;
 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
+using CrystalDecisions.Web;
 
 namespace EasyTDS.View
 {

@@ -17,6 +17,7 @@ using HelperLib.Caching;
 using HelperLib.Conversion;
 using HelperLib.Extensions;
 using TdsBAL;
+using Globals = TdsBAL.Globals;
 
 
 namespace EasyTDS.View

@@ -253,7 +253,7 @@ namespace EasyTDS.View
             LiteTable tblYear = ls.Tables[1];
             if (tblYear.Rows.Count > 0)
             {
-                EasyTDS.Utils.DynamicCombo.SetComboAttribute(ddlTDSYear, tblYear, "AssessmentYear", "Id", "AssessmentYear");
+                EasyTDS.Utils.DynamicCombo.SetComboAttribute(ddlTDSYear, tblYear, "Id", "AssessmentYear", "AssessmentYear");
                 SetTextData(ddlTDSYear, TdsBAL.Globals.Users.AssessmentYear);
                 ddlTDSYear.Enabled = false;
             }
@@ -261,14 +261,14 @@ namespace EasyTDS.View
             LiteTable tblTan = ls.Tables[5];
             if (tblTan.Rows.Count > 0)
             {
-                EasyTDS.Utils.DynamicCombo.SetComboAttribute(ddlTan, tblTan, "TanNo", "TanId");
+                EasyTDS.Utils.DynamicCombo.SetComboAttribute(ddlTan, tblTan, "TanId", "TanNo");
             }
 
             ////=============================  Start Deductee Type ==================
             LiteTable TblDeducteeCategory = ls.Tables[2];
             if (TblDeducteeCategory.Rows.Count > 0)
             {
-                EasyTDS.Utils.DynamicCombo.SetComboAttribute(rcbDeducteeType, TblDeducteeCategory, "Category", "CategoryId");
+                EasyTDS.Utils.DynamicCombo.SetComboAttribute(rcbDeducteeType, TblDeducteeCategory, "CategoryId", "Category");
             }
         }
 

@@ -11,6 +11,7 @@ using System.Text;
 using System.Linq;
 using Telerik.Web.UI;
 using TdsBAL;
+using Globals = TdsBAL.Globals;
 using TdsBAL.Model;
 using HelperLib.Controller;
 using HelperLib.Conversion;
@@ -360,14 +361,14 @@ namespace EasyTDS.View
             LiteTable dt = result.Tables["YearData"];
             if (dt.Rows.Count > 0)
             {
-                EasyTDS.Utils.DynamicCombo.SetComboAttribute(ddlTDSYear, dt, "TDSYear", "TDSYearID", new string[1] { "TDSYearID" });
+                EasyTDS.Utils.DynamicCombo.SetComboAttribute(ddlTDSYear, dt, "TDSYearID", "TDSYear", new string[1] { "TDSYearID" });
                 SetTextData(ddlTDSYear, Globals.Users.AssessmentYear);
                 ddlTDSYear.Enabled = false;
             }
             LiteTable dtTan = result.Tables["TANData"];
             if (dtTan.Rows.Count > 0)
             {
-                EasyTDS.Utils.DynamicCombo.SetComboAttribute(ddlTan, dtTan, "TdSTANRegistration", "BranchID", new string[1] { "TdSTANRegistration" });
+                EasyTDS.Utils.DynamicCombo.SetComboAttribute(ddlTan, dtTan, "BranchID", "TdSTANRegistration", new string[1] { "TdSTANRegistration" });
             }
         }
 

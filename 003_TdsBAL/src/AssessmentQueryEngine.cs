@@ -3,6 +3,7 @@ using HelperLib.Queries;
 using System.Text;
 using HelperLib.Extensions;
 using TdsBAL;
+using Globals = TdsBAL.Globals;
 
 sealed class AssessmentQueryEngine : DBContext, IDBEngine
 {

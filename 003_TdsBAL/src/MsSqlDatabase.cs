@@ -3,6 +3,7 @@ using HelperLib.Extensions;
 using HelperLib.Queries;
 using System.Collections.Generic;
 using TdsBAL;
+using Globals = TdsBAL.Globals;
 
 internal sealed class MsSqlDatabase : DBContext, HelperLib.Queries.IDBEngine
 {

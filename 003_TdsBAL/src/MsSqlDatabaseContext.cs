@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using HelperLib.Extensions;
+using HelperLib.Conversion;
 
 sealed class MsSqlDatabaseContext : HelperLib.Queries.DBContext, HelperLib.Queries.IDBEngine
 {

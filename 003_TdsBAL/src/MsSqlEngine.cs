@@ -2,6 +2,7 @@ using HelperLib.Extensions;
 using HelperLib.Queries;
 using System.Collections.Generic;
 using TdsBAL;
+using Globals = TdsBAL.Globals;
 
 internal sealed class MsSqlEngine : DBContext, IDBEngine
 {

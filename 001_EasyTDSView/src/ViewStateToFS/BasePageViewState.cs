@@ -11,6 +11,7 @@ using System.Web.UI;
 using EasyTDS.Web;
 using HelperLib.Conversion;
 using TdsBAL;
+using Globals = TdsBAL.Globals;
 
 namespace ViewStateToFS
 {

@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 
 namespace HelperLib.DAL
 {
-    public class BaseDataTier : IDataTier
+    public abstract class BaseDataTier
     {
         protected readonly string FBEGIN = "^"; //frequent begin
         protected readonly string FEND = "&"; //frequent end

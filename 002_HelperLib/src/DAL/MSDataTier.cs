@@ -548,6 +548,11 @@ namespace HelperLib.DAL
 
         #region DataTable
 
+        public DataTable GetDataTable(string strsql)
+        {
+            return GetDataTable(strsql, null);
+        }
+
         /// <summary>
         /// Executes a sql based on above Class property values and returns data in a datatable format
         /// </summary>

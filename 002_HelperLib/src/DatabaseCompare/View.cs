@@ -33,7 +33,7 @@ namespace HelperLib.DatabaseCompare
                 {
                     while (reader.Read())
                     {
-                        textDefinition += reader.GetString(0);
+                        textDefinition += reader.GetString(1);
                     }
                 }
             }

@@ -14,6 +14,8 @@ using TdsBAL;
 using TdsBAL.Core;
 using TdsBAL.Model;
 using TdsBAL.Utils;
+using EasyTDS.View;
+using Globals = TdsBAL.Globals;
 
 
 namespace BelteRo.View {
@@ -179,7 +181,7 @@ namespace BelteRo.View {
 				ReportParams[k.bi(808723790)] = TDSUtils.SplitAssessmentYear();
 
 				ReportParams[k.bi(808723800)] = HelperLib.Conversion.C.Date(DateTime.DaysInMonth(ReportParams[k.bi(808723790)].C2Str().Split('-')[0].C2Int(),3) + k.bi(808723762) + ReportParams[k.bi(808723790)].C2Str().Split('-')[0]).ToString(k.bi(808745208));
-				string ReportParameter = ReportParams.SetReportParams();
+				string ReportParameter = ReportParameters.SetReportParams(ReportParams);
 
 				Window.Execute(this,k.bi(808731739) + ReportName + k.bi(808743907) + ReportParameter + k.bi(808731689));
 			}
@@ -229,7 +231,7 @@ namespace BelteRo.View {
 			ReportParams[k.bi(808732062)] = ToDate.C2Date();
 			ReportParams[k.bi(808731799)] = true;
 			string ReportName = k.bi(808723657) + Globals.Users.AssessmentYear + k.bi(808731734);
-			string ReportParameter = ReportParams.SetReportParams();
+			string ReportParameter = ReportParameters.SetReportParams(ReportParams);
 			Window.Execute(this,k.bi(808731739) + ReportName + k.bi(808743907) + ReportParameter + k.bi(808731689));
 		}
 
@@ -243,7 +245,7 @@ namespace BelteRo.View {
 			ReportParams[k.bi(808723705)] = TDSHelper.GetLatestTanRegID(hdnDeducteeID.Value.C2Int()).C2Int();
 			ReportParams[k.bi(808731845)] = Globals.Users.CompanyID;
 
-			string ReportParameter = ReportParams.SetReportParams();
+			string ReportParameter = ReportParameters.SetReportParams(ReportParams);
 			Window.Execute(this,k.bi(808731739) + ReportName + k.bi(808743907) + ReportParameter + k.bi(808731689));
 
 		}

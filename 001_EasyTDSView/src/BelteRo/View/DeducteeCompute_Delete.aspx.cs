@@ -17,6 +17,7 @@ using HelperLib.View;
 using TdsBAL;
 using TdsBAL.Core;
 using TdsBAL.Model;
+using EasyTDS.View;
 
 
 

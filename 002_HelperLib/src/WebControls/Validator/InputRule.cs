@@ -9,7 +9,7 @@ namespace HelperLib.WebControls.Validator
     {
         public enum TypeOfValidation
         {
-            None, String, Alphanumeric, RegularExpression, Email, Website, Number, Range, Compare, Date, Index, Required
+            None, String, Alphanumeric, RegularExpression, Email, Website, Number, Range, Compare, Date, Index, Required, RequiredCSVs
         }
 
         public enum CompareSign

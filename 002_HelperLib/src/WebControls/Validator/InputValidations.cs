@@ -8,7 +8,7 @@ namespace HelperLib.WebControls.Validator
     using System.Web.UI;
     using System.Web.UI.WebControls;
 
-    public class InputValidations
+    public partial class InputValidations
     {
         Page _Page;
         bool _IsPageMarked;

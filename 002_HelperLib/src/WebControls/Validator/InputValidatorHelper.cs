@@ -5,6 +5,8 @@ namespace HelperLib.WebControls.Validator
     /// </summary>
     public static class InputValidatorHelper
     {
+        public const string vldPrefix = "vld_";
+
         #region Validate_Submit
 
         /// <summary>

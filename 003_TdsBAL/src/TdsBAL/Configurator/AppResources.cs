@@ -8,7 +8,7 @@ using PrjEvnolixDLLEasyTDS;
 
 namespace TdsBAL.Configurator
 {
-    public class AppResources
+    public partial class AppResources
     {
 
         public AppResources()

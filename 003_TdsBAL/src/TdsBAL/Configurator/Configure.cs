@@ -39,7 +39,7 @@ namespace TdsBAL.Configurator
             TdsBAL.Globals.AppManager.ApplicationPath = appPath;
             TdsBAL.Globals.AppManager.LoadConfigFile();
             TdsBAL.Globals.AppDebug.LoadDebugInfo();
-            Globals.RegisterSoft.LoadRegisterationData();
+            RegisterSoft.LoadRegisterationData();
         }
         public static System.Configuration.Configuration GetConfig()
         {

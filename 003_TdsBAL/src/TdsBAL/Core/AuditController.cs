@@ -127,7 +127,20 @@ namespace TdsBAL.Core
             Security,
             Manage_Users,
             Manage_Roles,
-            end
+            end,
+            // master-combo types that Server.aspx maps its tables to
+            BUILDING_MASTER,
+            INDUSTRY_MASTER,
+            MAKE_PAYMENT,
+            STANDARD_GOVERNING_AGREEMENT,
+            APPROVER,
+            SCHEME_MASTER,
+            DRAWING_DISBURSING_MASTER,
+            UNIT_MASTER,
+            CHALLAN_MASTER,
+            ASSESSMENT_YEARS,
+            MODEL_BILLS,
+            NONE
         }
 
         /// <summary>

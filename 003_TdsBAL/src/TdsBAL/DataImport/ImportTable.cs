@@ -13,7 +13,7 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using TdsBAL.Common;
+// using TdsBAL.Common; (namespace not in the project)
 using HelperLib.DAL;
 using HelperLib.Conversion;
 using HelperLib;
@@ -21,7 +21,7 @@ using HelperLib.Configurator;
 using HelperLib.Store;
 using HelperLib.Extensions;
 using HelperLib.Data;
-using TdsBAL.Transaction;
+// using TdsBAL.Transaction; (namespace not in the project)
 using TdsBAL.Globals;
 using System.Web.SessionState;
 using System.Drawing;
@@ -31,7 +31,7 @@ namespace TdsBAL.DataImport
     /// <summary>
     /// This class should responsile for all table validate
     /// </summary>
-    public class ImportTable
+    public partial class ImportTable
     {
         /// <summary>
         /// Target of the INSERT or UPDATE, and the name of the lookup table that DataAlreadyInDB

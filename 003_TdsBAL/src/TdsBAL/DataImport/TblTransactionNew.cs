@@ -15,8 +15,8 @@ using System.Data;
 using TdsBAL.Globals;
 using HelperLib.Extensions;
 using HelperLib.DAL;
-using TdsBAL.DataEntity;
-using TdsBAL.DailyTransaction;
+// using TdsBAL.DataEntity; (namespace not in the project)
+// using TdsBAL.DailyTransaction; (namespace not in the project)
 using System.Text.RegularExpressions;
 using HelperLib.Conversion;
 

@@ -16,13 +16,13 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Security.Cryptography;
 
-using TdsBAL.Data;
-using TdsBAL.BusinessObjects;
+// using TdsBAL.Data; (namespace not in the project)
+// using TdsBAL.BusinessObjects; (namespace not in the project)
 using TdsBAL.Configurator;
 using HelperLib.Data;
 using HelperLib.Store;
-using TdsBAL.Forms;
-using TdsBAL.Res;
+// using TdsBAL.Forms; (namespace not in the project)
+// using TdsBAL.Res; (namespace not in the project)
 using System.Management;
 using HelperLib;
 using SensysDLLImportNameSpace;
@@ -36,7 +36,7 @@ using System.Transactions;
 using IsolationLevel = System.Transactions.IsolationLevel;
 using System.Runtime.Remoting.Contexts;
 using System.ComponentModel.Design.Serialization;
-using TdsBAL.PlugIn;
+// using TdsBAL.PlugIn; (namespace not in the project)
 
 using HelperLib.Conversion;
 

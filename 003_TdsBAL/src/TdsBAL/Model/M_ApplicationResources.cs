@@ -11,7 +11,7 @@ using HelperLib.Model;
 using HelperLib.Queries;
 using HelperLib.Extensions;
 using HelperLib.Conversion;
-using HelperLib.CustomExceptions;
+// using HelperLib.CustomExceptions; (namespace not in the project)
 
 using PrjSensysDLLEasyTDS;
 

@@ -13,7 +13,7 @@ using TdsBAL.Globals;
 using TdsBAL.Core;
 namespace TdsBAL.Model
 {
-    public class M_DataBase:ModelBase
+    public partial class M_DataBase:ModelBase
     {
         IQuery ic = new MsSqlContext2().GetActiveContext();
         public M_DataBase()

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using HelperLib.Data;
 using HelperLib.Model;
-using HelperLib.Data.DAL;
+// using HelperLib.Data.DAL; (namespace not in the project)
 using HelperLib.Queries;
-using HelperLib.Exceptions;
+// using HelperLib.Exceptions; (namespace not in the project)
 using HelperLib.Enums;
 using HelperLib.Extensions;
 using HelperLib.ORM;

@@ -35,8 +35,8 @@ namespace TdsBAL.ORM
 			this.Meta = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 
 			this.Meta["TableName"] = "BankMaster";
-			this.Meta["PrimaryKeyNames"] = "BankPid";
-			this.Meta["Identity"] = true;
+			this.Meta["PrimaryKeyName"] = "BankPid";
+			this.Meta["AutoIncrement"] = true;
 
 			this.Store["CompanyFid"] = new ColumnInfo("CompanyFid", false, false, false, false, SqlDbType.Int, 0);
 			this.Store["BankPid"] = new ColumnInfo("BankPid", true, true, true, false, SqlDbType.Int, 0);

@@ -1,6 +1,7 @@
 using HelperLib.DAL;
 using HelperLib.Data;
 using HelperLib.Extensions;
+using HelperLib.Conversion;
 using HelperLib.ORM;
 using System;
 using System.Collections.Generic;

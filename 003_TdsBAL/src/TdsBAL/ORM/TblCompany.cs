@@ -41,9 +41,9 @@ namespace TdsBAL.ORM
         {
             Store = new Dictionary<string, ColumnInfo>(StringComparer.OrdinalIgnoreCase);
             Meta = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-            Meta["##DbTable"] = "tbl_company";
-            Meta["##PKey"] = "CompanyPid";
-            Meta["##AutoIdentity"] = true;
+            Meta["TableName"] = "tbl_company";
+            Meta["PrimaryKeyName"] = "CompanyPid";
+            Meta["AutoIncrement"] = true;
 
 			Store["CompanyPid"] = new ColumnInfo("CompanyPid", true, false, true, false, SqlDbType.Int, 0);
 			Store["CompanygroupFid"] = new ColumnInfo("CompanygroupFid", false, false, false, true, SqlDbType.Int, 0);

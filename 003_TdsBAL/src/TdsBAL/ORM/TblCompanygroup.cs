@@ -41,9 +41,9 @@ namespace TdsBAL.ORM
         {
             Store = new Dictionary<string, ColumnInfo>(StringComparer.OrdinalIgnoreCase);
             Meta = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-            Meta["##DbTable"] = "tbl_companygroup";
-            Meta["##PKey"] = "CompanygroupPid";
-            Meta["##AutoIdentity"] = true;
+            Meta["TableName"] = "tbl_companygroup";
+            Meta["PrimaryKeyName"] = "CompanygroupPid";
+            Meta["AutoIncrement"] = true;
 
 			Store["CompanygroupPid"] = new ColumnInfo("CompanygroupPid", true, false, true, false, SqlDbType.Int, 0);
 			Store["Companygroupcode"] = new ColumnInfo("Companygroupcode", false, false, false, true, SqlDbType.VarChar, 45);

@@ -7,7 +7,7 @@ namespace TdsBAL.ORM
     using HelperLib.Extensions;
     using HelperLib.DAL;
     using HelperLib.Data;
-    using HelperLib.Attributes;
+    // using HelperLib.Attributes; (namespace not in the project)
     using HelperLib.Conversion;
     using HelperLib.ORM;
     #endregion
@@ -44,9 +44,9 @@ namespace TdsBAL.ORM
 		{
 			this.Store = new Dictionary<string, ColumnInfo>(StringComparer.OrdinalIgnoreCase);
 			this.Meta = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-			this.Meta["DB.Table"] = "tblPANregistration";
+			this.Meta["TableName"] = "tblPANregistration";
 			this.Meta["DB.Sequence"] = "PANREGISTRATION_PID";
-			this.Meta["DB.Identity"] = true;
+			this.Meta["AutoIncrement"] = true;
             
 			this.Store["PANREGISTRATION_PID"] = new ColumnInfo("PANREGISTRATION_PID", true, true, true, false, SqlDbType.Int, 0);
 			this.Store["COMPANY_FID"] = new ColumnInfo("COMPANY_FID", false, false, false, true, SqlDbType.Int, 0);

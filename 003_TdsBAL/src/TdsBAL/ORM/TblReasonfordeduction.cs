@@ -7,7 +7,7 @@ namespace TdsBAL.ORM
     using HelperLib.Extensions;
     using HelperLib.DAL;
     using HelperLib.Data;
-    using HelperLib.Attributes;
+    // using HelperLib.Attributes; (namespace not in the project)
     using HelperLib.Conversion;
     using HelperLib.ORM;
     #endregion
@@ -44,9 +44,9 @@ namespace TdsBAL.ORM
 		{
 			this.Store = new Dictionary<string, ColumnInfo>(StringComparer.OrdinalIgnoreCase);
 			this.Meta = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-			this.Meta["DB.Table"] = "tblReasonfordeduction";
+			this.Meta["TableName"] = "tblReasonfordeduction";
 			this.Meta["DB.Sequence"] = "REASONFORDEDUCTION_PID";
-			this.Meta["DB.Identity"] = true;
+			this.Meta["AutoIncrement"] = true;
             
 			this.Store["REASONFORDEDUCTION_PID"] = new ColumnInfo("REASONFORDEDUCTION_PID", true, true, true, false, SqlDbType.Int, 0);
 			this.Store["TDSYEARMASTER_FID"] = new ColumnInfo("TDSYEARMASTER_FID", false, false, false, true, SqlDbType.VarChar, 50);

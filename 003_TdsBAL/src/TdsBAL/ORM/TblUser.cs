@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 
 using HelperLib;
-using HelperLib.Configuration;
+// using HelperLib.Configuration; (namespace not in the project)
 using HelperLib.DAL;
 using HelperLib.Data;
 using HelperLib.Extensions;
@@ -24,7 +24,7 @@ namespace TdsBAL.ORM
             Meta  = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             
             Meta["TablePrefix"] = "a";
-            Meta["PrimaryKey"] = "userPID";
+            Meta["PrimaryKeyName"] = "userPID";
             Meta["ApplyTableLock"] = true;
             
             this.Store["userPID"] = new ColumnInfo("userPID", true, true, true, false, SqlDbType.Int, 0);

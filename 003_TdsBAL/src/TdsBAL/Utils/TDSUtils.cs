@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using System.Collections;
-using HelperLib.Developer;
+// using HelperLib.Developer; (namespace not in the project)
 using HelperLib.Data;
 using HelperLib.Conversion;
 

@@ -1,0 +1,8 @@
+namespace EasyTDS.View
+{
+    // Report names.
+    public static class Modules
+    {
+        public const string en_TDSRegister = "en_TDSRegister";
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Application Inherits="EasyTDS.Global" Language="C#" %>

@@ -1,0 +1,11 @@
+namespace HelperLib.Enums
+{
+    /// <summary>
+    /// Form action, shown as the submit button's caption (Action.X.GetText()).
+    /// </summary>
+    public enum Action
+    {
+        Create,
+        Update
+    }
+}
