@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts EasyTDS: build if needed, MariaDB (own data folder under .run/), fastcgi-mono-server4 and
 # nginx on 127.0.0.1:8080. `./run.sh stop` stops all three. Running it again starts only what is down.
+# MariaDB runs with lower_case_table_names=1: table names resolve without regard to case, as on SQL Server.
 # Settings: EASYTDS_DB_PORT (MariaDB port, default 3307; web.config's altconn names the same port),
 # EASYTDS_SITE_ROOT (site folder, default 001_EasyTDSView/src; another folder skips the build).
 set -euo pipefail
@@ -58,12 +59,12 @@ start_db() {
     if [ ! -d "$DATADIR/mysql" ]; then
         log "initialising MariaDB in $DATADIR"
         mariadb-install-db --no-defaults --datadir="$DATADIR" --auth-root-authentication-method=normal \
-            --user=root --skip-test-db > "$RUN/mysql-install.log" 2>&1
+            --user=root --skip-test-db --lower-case-table-names=1 > "$RUN/mysql-install.log" 2>&1
     fi
     if ! running "$RUN/mysql.pid"; then
         log "starting mariadbd on 127.0.0.1:$DB_PORT"
         setsid mariadbd --no-defaults --datadir="$DATADIR" --socket="$SOCK" --port="$DB_PORT" \
-            --bind-address=127.0.0.1 --user=root --pid-file="$RUN/mysql.pid" --log-error="$RUN/mysql.err" \
+            --bind-address=127.0.0.1 --user=root --lower-case-table-names=1 --pid-file="$RUN/mysql.pid" --log-error="$RUN/mysql.err" \
             --character-set-server=utf8mb4 --collation-server=utf8mb4_general_ci < /dev/null > /dev/null 2>&1 &
         for _ in $(seq 1 60); do
             mariadb-admin --no-defaults --socket="$SOCK" -uroot ping > /dev/null 2>&1 && break

@@ -11,9 +11,9 @@ DB=/tmp/easytds-testdb
 if command -v mariadbd >/dev/null && [ -f 003_TdsBAL/db/schema.sql ]; then
   if ! mariadb-admin --protocol=tcp -h127.0.0.1 -P"$EASYTDS_TEST_DB_PORT" -uroot ping >/dev/null 2>&1; then
     rm -rf "$DB"; mkdir -p "$DB"
-    mariadb-install-db --datadir="$DB/data" --user="$(id -un)" --auth-root-authentication-method=normal >/dev/null
+    mariadb-install-db --datadir="$DB/data" --user="$(id -un)" --auth-root-authentication-method=normal --lower-case-table-names=1 >/dev/null
     (mariadbd --datadir="$DB/data" --socket="$DB/sock" --port="$EASYTDS_TEST_DB_PORT" --bind-address=127.0.0.1 \
-      --user="$(id -un)" --skip-log-bin >"$DB/log" 2>&1 &)
+      --user="$(id -un)" --lower-case-table-names=1 --skip-log-bin >"$DB/log" 2>&1 &)
     for i in $(seq 60); do mariadb-admin --protocol=tcp -h127.0.0.1 -P"$EASYTDS_TEST_DB_PORT" -uroot ping >/dev/null 2>&1 && break; sleep 1; done
   fi
 fi

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using TdsBAL.Model;
 using HelperLib.WebControls;
 using HelperLib.Controller;
-using HelperLib.Helper;
+// using HelperLib.Helper; (namespace not in the project)
 using HelperLib.WebControls.Validator;
 using HelperLib.Enums;
 

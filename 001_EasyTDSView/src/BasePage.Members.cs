@@ -104,6 +104,10 @@ namespace EasyTDS.View
       }
     }
 
+    // status texts of the import pages
+    protected const string OPERATIONSTATUSMESSAGE = "OPERATIONSTATUSMESSAGE";
+    protected const string ERRORMESSAGE = "ERRORMESSAGE";
+
     protected static int C2Int(object value)
     {
       return C.Int(value);

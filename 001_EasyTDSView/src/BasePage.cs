@@ -26,7 +26,7 @@ using HelperLib.Utils;
 using HelperLib.View;
 using HelperLib.Controller;
 using HelperLib.WebControls;
-using HelperLib.WebControls.MessageBoard;
+// using HelperLib.WebControls.MessageBoard; (namespace not in the project)
 using HelperLib.WebControls.Validator;
 using HelperLib.Data;
 

@@ -17,10 +17,10 @@ namespace EasyTDS.View
     using HelperLib.Controller;
     using HelperLib.Enums;
     using HelperLib.Data;
-    using HelperLib.Page;
-    using HelperLib.Util;
+    // using HelperLib.Page; (namespace not in the project)
+    // using HelperLib.Util; (namespace not in the project)
     using HelperLib.Model;
-    using HelperLib.Permissions;
+    // using HelperLib.Permissions; (namespace not in the project)
     using HelperLib.WebControls;
     using HelperLib.WebControls.Validator;
     using HelperLib.Extensions;

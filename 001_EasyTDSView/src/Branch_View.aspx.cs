@@ -8,8 +8,9 @@ namespace EasyTDS.View
     using HelperLib.Controller;
     using HelperLib.Conversion;
     using HelperLib.Data;
-    using HelperLib.Page;
-    using HelperLib.Util;
+    using HelperLib.Enums;
+    // using HelperLib.Page; (namespace not in the project)
+    // using HelperLib.Util; (namespace not in the project)
     using HelperLib.View;
     using HelperLib.WebControls;
     using HelperLib.Extensions;

@@ -11,7 +11,7 @@ using TdsBAL.Core;
 using TdsBAL.Model;
 using HelperLib;
 using HelperLib.Enums;
-using HelperLib.Timers;
+// using HelperLib.Timers; (namespace not in the project)
 using HelperLib.Controller;
 using HelperLib.WebControls;
 using HelperLib.Extensions;

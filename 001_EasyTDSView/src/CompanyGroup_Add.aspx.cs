@@ -14,7 +14,7 @@ using HelperLib.Data;
 using HelperLib.Extensions;
 using System.Web.UI.HtmlControls;
 using TdsBAL.ORM;
-using HelperLib.Constants;
+// using HelperLib.Constants; (namespace not in the project)
 
 namespace EasyTDS.View
 {

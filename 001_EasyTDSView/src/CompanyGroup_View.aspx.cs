@@ -1,5 +1,5 @@
 using HelperLib;
-using HelperLib.Constants;
+// using HelperLib.Constants; (namespace not in the project)
 using HelperLib.Extensions;
 using HelperLib.Model;
 using HelperLib.View;

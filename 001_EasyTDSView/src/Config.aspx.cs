@@ -9,7 +9,7 @@ using Conversion = HelperLib.Conversion;
 using System;
 using System.Configuration;
 using System.Web.Configuration;
-using HelperLib.Constants;
+// using HelperLib.Constants; (namespace not in the project)
 using System.Security.Cryptography;
 using System.Collections.Generic;
 using HelperLib.Enums;

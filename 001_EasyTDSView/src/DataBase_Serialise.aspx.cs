@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using TdsBAL.Controller;
+// using TdsBAL.Controller; (namespace not in the project)
 using TdsBAL.Model;
 using HelperLib.DatabaseCompare;
 using System.Data.SqlClient;

@@ -11,12 +11,12 @@ using HelperLib.Controller;
 using HelperLib.Model;
 using HelperLib.View;
 using System.Collections.Generic;
-using TdsBAL.Controller;
+// using TdsBAL.Controller; (namespace not in the project)
 using HelperLib.Conversion;
-using HelperLib.DataTools;
+// using HelperLib.DataTools; (namespace not in the project)
 using HelperLib.WebControls;
 using HelperLib.Enums;
-using TdsBAL._Validator;
+// using TdsBAL._Validator; (namespace not in the project)
 
 namespace EasyTDS.View
 {

@@ -5,7 +5,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using HelperLib.DataTools;
+// using HelperLib.DataTools; (namespace not in the project)
 using HelperLib.Conversion;
 
 namespace EasyTDS.View

@@ -6,10 +6,10 @@ using HelperLib.Controller;
 using HelperLib.Conversion;
 using HelperLib.Enums;
 using HelperLib.Extensions;
-using HelperLib.Globals;
+// using HelperLib.Globals; (namespace not in the project)
 using HelperLib.Model;
 using HelperLib.MySql;
-using HelperLib.Sql;
+// using HelperLib.Sql; (namespace not in the project)
 using HelperLib.View;
 using HelperLib.WebControls;
 using TdsBAL.Core;

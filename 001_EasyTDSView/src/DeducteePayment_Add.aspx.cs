@@ -5,7 +5,7 @@ using System.Linq;
 
 using EasyTDS.Utils;
 
-using HelperLib.Core;
+// using HelperLib.Core; (namespace not in the project)
 using HelperLib.Data;
 using HelperLib.Enums;
 using HelperLib.Extensions;

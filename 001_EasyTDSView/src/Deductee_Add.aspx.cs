@@ -316,7 +316,7 @@ namespace EasyTDS.View
         #region Controls Events
         protected void btnSubmit1_Click(object sender, EventArgs e)
         {
-            if (HelperLib.WebControls.Validator.Validations.ValidationFailed())
+            if (Validations.ValidationFailed())
                 return;
             if (!ValidatePAN())
                 return;

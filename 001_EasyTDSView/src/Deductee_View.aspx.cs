@@ -14,7 +14,7 @@ using HelperLib.Enums;
 
 using Telerik.Web.UI;
 using HelperLib.WebControls.Validator;
-using HelperLib.Session;
+// using HelperLib.Session; (namespace not in the project)
 
 using System.Web.Services;
 namespace EasyTDS.View

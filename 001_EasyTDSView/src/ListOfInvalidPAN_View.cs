@@ -11,7 +11,7 @@ using Globals = TdsBAL.Globals;
 using WebControls = HelperLib.WebControls;
 
 using Telerik.Web.UI;
-using HelperLib.Security;
+// using HelperLib.Security; (namespace not in the project)
 using System.Web.Configuration;
 using HelperLib.Data;
 using HelperLib.Model;

@@ -14,7 +14,7 @@ using WebControls = HelperLib.WebControls;
 using System.Web.Configuration;
 using System.IO;
 using Telerik.Web.UI;
-using HelperLib.Security;
+// using HelperLib.Security; (namespace not in the project)
 using HelperLib.Data;
 using System.Web.Caching;
 using HelperLib.Extensions;

@@ -17,7 +17,7 @@ namespace EasyTDS.View
     using HelperLib.Data;
     using HelperLib.Extensions;
 
-    using HelperLib.Security;
+    // using HelperLib.Security; (namespace not in the project)
     using HelperLib.View;
 
     public partial class Logout : BasePage

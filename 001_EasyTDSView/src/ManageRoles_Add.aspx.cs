@@ -10,7 +10,7 @@ using TdsBAL.Model;
 using HelperLib;
 using HelperLib.Data;
 using HelperLib.Enums;
-using HelperLib.Timers;
+// using HelperLib.Timers; (namespace not in the project)
 using HelperLib.Controller;
 using HelperLib.WebControls;
 using HelperLib.Extensions;

@@ -13,7 +13,7 @@ using HelperLib.Configurator;
 using HelperLib.Logging;
 
 using EasyTDS.Web;
-using HelperLib.Caching;
+// using HelperLib.Caching; (namespace not in the project)
 using HelperLib.Conversion;
 using HelperLib.Extensions;
 using TdsBAL;

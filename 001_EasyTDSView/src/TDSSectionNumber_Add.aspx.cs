@@ -11,7 +11,7 @@ using TdsBAL.Core;
 using TdsBAL.Utils;
 using TdsBAL.Model;
 using TdsBAL.Globals;
-using HelperLib.Controls;
+// using HelperLib.Controls; (namespace not in the project)
 using TdsBAL.ORM;
 
 namespace EasyTDS.View

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using TdsBAL.Core;
 using TdsBAL.Model;
-using TdsBAL.View;
+// using TdsBAL.View; (namespace not in the project)
 using HelperLib.Web;
 using HelperLib.Data;
 using HelperLib.View;

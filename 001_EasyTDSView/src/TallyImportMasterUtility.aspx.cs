@@ -13,24 +13,24 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using EasyTDS.Utils;
 using HelperLib;
-using HelperLib.Attributes;
+// using HelperLib.Attributes; (namespace not in the project)
 using HelperLib.Conversion;
 using HelperLib.Data;
 using HelperLib.Enums;
-using HelperLib.Excel;
+// using HelperLib.Excel; (namespace not in the project)
 using HelperLib.Extensions;
-using HelperLib.Ext_ADONET;
+// using HelperLib.Ext_ADONET; (namespace not in the project)
 using HelperLib.View;
 using Telerik.Web.UI;
 using TdsBAL;
 using TdsBAL.DataImport;
 using TdsBAL.Globals;
 using TdsBAL.Model;
-using TdsBAL.ReportEngine;
-using TdsBAL.Transaction;
+// using TdsBAL.ReportEngine; (namespace not in the project)
+// using TdsBAL.Transaction; (namespace not in the project)
 using TdsBAL.Utils;
 using System.Xml;
-using TdsBAL.TDS26Q;
+// using TdsBAL.TDS26Q; (namespace not in the project)
 
 namespace EasyTDS.View
 {

@@ -80,10 +80,8 @@ namespace EasyTDS.View
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            Ctr = new Controller(this)
-            {
-                DataModel = new M_TallyImportUtility()
-            };
+            Ctr = new Controller(this);
+            Ctr.DataModel = new M_TallyImportUtility();
             GetPermissions(PgKey);
             SetLayout();
             if (!IsPostBack)

@@ -1,0 +1,17 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="EasyTDS.View.DeducteeGroup_Add" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>EasyTDS</title><script src="Scripts/easytds.js"></script></head>
+<body>
+<form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
+<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+<hl:ActionMessage ID="ActionMessage1" runat="server" />
+<asp:Label ID="lblGroupName" runat="server" />
+<telerik:RadTextBox ID="txtGroupName" runat="server" />
+<asp:Panel ID="pnlButton" runat="server" />
+<hl:IconButton ID="btnSubmit" runat="server" Text="Submit" />
+<hl:IconButton ID="btnCancel" runat="server" Text="Cancel" />
+</form>
+</body>
+</html>

@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="EasyTDS.Web.BasePageDefault" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>EasyTDS</title><script src="Scripts/easytds.js"></script></head>
+<body>
+<form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
+</form>
+</body>
+</html>

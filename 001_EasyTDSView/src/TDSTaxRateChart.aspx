@@ -1,0 +1,17 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="EasyTDS.View.TDSTaxRateChart" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>EasyTDS</title><script src="Scripts/easytds.js"></script></head>
+<body>
+<form id="form1" runat="server">
+<asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
+<asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+<hl:ActionMessage ID="ActionMessage1" runat="server" />
+<asp:Label ID="lblSection" runat="server" />
+<telerik:RadComboBox ID="CboSection" runat="server" OnSelectedIndexChanged="CboSection_SelectedIndexChanged" AutoPostBack="true" />
+<asp:Label ID="lblThrashhold" runat="server" />
+<telerik:RadGrid ID="dgData" runat="server" />
+<asp:Button ID="btnClose" runat="server" Text="Close" />
+</form>
+</body>
+</html>
