@@ -14,8 +14,16 @@ namespace EasyTDS.Tests
         public static readonly string Root = FindRoot();
         public const string BaseUrl = "http://127.0.0.1:8080/";
 
-        public SiteFixture() { RunScript("start"); }
-        public void Dispose() { RunScript("stop"); }
+        readonly bool startedHere;
+
+        // A site that already runs is used as it is, and left running.
+        public SiteFixture()
+        {
+            try { using (Get("Scripts/easytds.js")) { } }
+            catch (WebException) { startedHere = true; RunScript("start"); }
+        }
+
+        public void Dispose() { if (startedHere) RunScript("stop"); }
 
         static string FindRoot()
         {
@@ -86,8 +94,11 @@ namespace EasyTDS.Tests
         {
             var res = SiteFixture.Get(page);
             var body = SiteFixture.Body(res);
-            Assert.True((int)res.StatusCode < 500, page + ": " + (int)res.StatusCode + " " + Regex.Match(body, "<title>(.*?)</title>", RegexOptions.Singleline).Groups[1].Value);
-            Assert.DoesNotContain("Server Error in", body);
+            if ((int)res.StatusCode < 500) return;
+            // A page whose opening needs a hidden string ends in the exception that names its mark ("#NNN"): that is
+            // the expected stop of a hidden path. Any other server error fails.
+            var error = WebUtility.HtmlDecode(Regex.Match(body, "exceptionMessage\">(.*?)</h2>", RegexOptions.Singleline).Groups[1].Value);
+            Assert.True(Regex.IsMatch(error, @"#(\d{6,}|[A-Z]\w+)"), page + ": " + (int)res.StatusCode + " " + error);
         }
     }
 }

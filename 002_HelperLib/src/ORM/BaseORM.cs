@@ -189,7 +189,7 @@ namespace HelperLib.ORM
             {
                 string table = Meta == null ? null : Meta.Get(Table) as string;
                 if (table.IsBlank())
-                    throw new InvalidOperationException(GetType().Name + ": Meta[\"" + Table + "\"] is not set.");
+                    throw new InvalidOperationException(GetType().Name + ": Meta[\"" + Table + "\"] is not set (Meta keys: " + string.Join(", ", Meta == null ? new string[0] : new List<string>(Meta.Keys).ToArray()) + ").");
                 return table;
             }
         }
