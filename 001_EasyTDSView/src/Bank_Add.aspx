@@ -20,7 +20,7 @@
 <telerik:RadGrid ID="dgData" runat="server" />
 <telerik:RadToolBar ID="RadToolBar1" runat="server"><Items><telerik:RadToolBarButton CommandName="Add" Text="Add" /><telerik:RadToolBarButton CommandName="Edit" Text="Edit" /><telerik:RadToolBarButton CommandName="Delete" Text="Delete" /><telerik:RadToolBarButton CommandName="Submit" Text="Submit" /></Items></telerik:RadToolBar>
 <asp:Panel ID="pnlButton" runat="server" />
-<hl:IconButton ID="btnSubmit" runat="server" OnClick="btnSubmit_Click" Text="Submit" />
+<hl:IconButton ID="btnSubmit" runat="server" OnClick="btnSubmit_Click" Text="Create" />
 <hl:IconButton ID="btnCancel" runat="server" Text="Cancel" />
 </form>
 </body>

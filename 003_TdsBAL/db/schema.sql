@@ -4,11 +4,12 @@
 -- Int -> INT, VarChar(n) -> VARCHAR(n) (TEXT above 1024), Bit -> TINYINT(1), DateTime -> DATETIME,
 -- Float -> DOUBLE, Text -> LONGTEXT, Image -> LONGBLOB; primary key + identity -> AUTO_INCREMENT.
 -- ColumnInfo(name, primary, related, identity, nullable, type, size).
--- Import columns without a size are VARCHAR(255). Table names are exactly as the code writes them
--- (MariaDB on Linux compares table names case-sensitively).
+-- Import columns without a size are VARCHAR(255). The server runs with lower_case_table_names=1
+-- (SQL Server resolves names without regard to case), so names that differ only in case
+-- (tblRegion / TblRegion) are one table holding the columns of both.
 -- Left out: tables whose names are hidden strings (TblBankbranch, TblBranch), TblEmployee (no
--- table name, no ColumnInfo), names built at run time (Transaction<year>, BDO_S1_Part*_<year>,
--- TDSChalPayment_<year>) and names from constant classes (DB.Table.*).
+-- ColumnInfo), names built at run time (Transaction<year>, BDO_S1_Part*_<year>,
+-- TDSChalPayment_<year>).
 -- No rows: nothing visible reads a table before sign-in; the login set that PostUserConfigure
 -- reads (Sys_Pages, Sys_AppResources) comes from hidden SQL (M_Login.ToSet).
 
@@ -16,8 +17,6 @@ SET NAMES utf8mb4;
 
 -- ORM classes. Where Meta gives no table name the class name is used
 -- (Meta["Class"]); TblUser and TblUserrole take the names Q_Login uses (tblUser, tblUserRole).
--- TblPages and TblTds* put the key column in the table-name slot (Meta[Table] = "PageId",
--- Meta["TableName"] = "TDSYearPID" ...): the table is named so.
 
 -- TblBank (ORM/TblBank.cs)
 CREATE TABLE IF NOT EXISTS `BankMaster` (
@@ -139,7 +138,7 @@ CREATE TABLE IF NOT EXISTS `TblDeducteetype` (
 ) DEFAULT CHARSET=utf8mb4;
 
 -- TblPages (ORM/TblPages.cs)
-CREATE TABLE IF NOT EXISTS `PageId` (
+CREATE TABLE IF NOT EXISTS `TblPages` (
   `PageId` INT NOT NULL,
   `elemtype` VARCHAR(45) NULL,
   `title` VARCHAR(275) NULL,
@@ -201,12 +200,15 @@ CREATE TABLE IF NOT EXISTS `tblReasonfordeduction` (
   PRIMARY KEY (`REASONFORDEDUCTION_PID`)
 ) DEFAULT CHARSET=utf8mb4;
 
--- TblRegion (ORM/TblRegion.cs)
+-- TblRegion (ORM/TblRegion.cs); also the import target TblRegion (DataImport/TblRegionNew.cs:
+-- RegionName = REGIONNAME, RegionID, and RegionCode = REGIONCODE read by TblTanRegistrationNew).
 CREATE TABLE IF NOT EXISTS `tblRegion` (
   `REGION_PID` INT NOT NULL AUTO_INCREMENT,
   `COMPANY_FID` INT NULL,
   `REGIONCODE` VARCHAR(45) NULL,
   `REGIONNAME` VARCHAR(100) NULL,
+  `RegionID` VARCHAR(255) NULL,
+  `CompanyVID` INT NULL,
   PRIMARY KEY (`REGION_PID`)
 ) DEFAULT CHARSET=utf8mb4;
 
@@ -270,7 +272,7 @@ CREATE TABLE IF NOT EXISTS `tbl_tanregistration` (
 ) DEFAULT CHARSET=utf8mb4;
 
 -- TblTdsSectionNumber (ORM/TblTdsSectionNumber.cs)
-CREATE TABLE IF NOT EXISTS `TDSSectionNumberPID` (
+CREATE TABLE IF NOT EXISTS `TblTdsSectionNumber` (
   `TDSSectionNumberPID` INT NOT NULL AUTO_INCREMENT,
   `CompanyFID` INT NULL,
   `TDSYearFID` INT NULL,
@@ -282,7 +284,7 @@ CREATE TABLE IF NOT EXISTS `TDSSectionNumberPID` (
 ) DEFAULT CHARSET=utf8mb4;
 
 -- TblTdssection (ORM/TblTdssection.cs)
-CREATE TABLE IF NOT EXISTS `TDSSectionPID` (
+CREATE TABLE IF NOT EXISTS `TblTdssection` (
   `TDSSectionPID` VARCHAR(45) NOT NULL,
   `TDSYearMasterFID` VARCHAR(50) NULL,
   `TDSSectionCode` VARCHAR(45) NULL,
@@ -295,7 +297,7 @@ CREATE TABLE IF NOT EXISTS `TDSSectionPID` (
 ) DEFAULT CHARSET=utf8mb4;
 
 -- TblTdsyear (ORM/TblTdsyear.cs)
-CREATE TABLE IF NOT EXISTS `TDSYearPID` (
+CREATE TABLE IF NOT EXISTS `TblTdsyear` (
   `TDSYearPID` INT NOT NULL AUTO_INCREMENT,
   `CompanyFID` INT NOT NULL,
   `TDSYearMasterFID` VARCHAR(50) NULL,
@@ -304,7 +306,7 @@ CREATE TABLE IF NOT EXISTS `TDSYearPID` (
 ) DEFAULT CHARSET=utf8mb4;
 
 -- TblTdsyearmaster (ORM/TblTdsyearmaster.cs)
-CREATE TABLE IF NOT EXISTS `TDSYearMasterPID` (
+CREATE TABLE IF NOT EXISTS `TblTdsyearmaster` (
   `TDSYearMasterPID` VARCHAR(50) NOT NULL,
   `TDSYearMasterName` VARCHAR(45) NOT NULL,
   `TDSYearMasterStartMonth` VARCHAR(6) NOT NULL,
@@ -369,12 +371,7 @@ CREATE TABLE IF NOT EXISTS `tblUserRole` (
 ) DEFAULT CHARSET=utf8mb4;
 
 -- Import definitions (ImportTable subclasses).
--- TblRegionNew (DataImport/TblRegionNew.cs)
-CREATE TABLE IF NOT EXISTS `TblRegion` (
-  `RegionName` VARCHAR(255) NOT NULL,
-  `RegionID` VARCHAR(255) NOT NULL,
-  `RegionCode` VARCHAR(255) NULL
-) DEFAULT CHARSET=utf8mb4;
+-- TblRegionNew (DataImport/TblRegionNew.cs): table tblRegion above.
 
 -- TblBankNew (TblBankNew.cs)
 CREATE TABLE IF NOT EXISTS `TmpBank` (
@@ -382,7 +379,8 @@ CREATE TABLE IF NOT EXISTS `TmpBank` (
   `NBRA_CODE` VARCHAR(255) NOT NULL,
   `NBRA_NAME` VARCHAR(255) NULL,
   `CNBRA_GEOGLOC` INT NULL,
-  `COMPANYCODE` VARCHAR(45) NULL
+  `COMPANYCODE` VARCHAR(45) NULL,
+  `CompanyVID` INT NULL
 ) DEFAULT CHARSET=utf8mb4;
 
 -- TblTanRegistrationNew (DataImport/TblTanRegistrationNew.cs)
@@ -432,7 +430,8 @@ CREATE TABLE IF NOT EXISTS `Tbl_TAN_Registration` (
   `AddressChangeDate` VARCHAR(255) NULL,
   `AddressChangeBit` VARCHAR(255) NULL,
   `AddressChangeNote` VARCHAR(255) NULL,
-  `Dir_Reg_Online` VARCHAR(255) NOT NULL
+  `Dir_Reg_Online` VARCHAR(255) NOT NULL,
+  `CompanyVID` INT NULL
 ) DEFAULT CHARSET=utf8mb4;
 
 -- TblDeducteeNew (DataImport/TblDeducteeNew.cs)
@@ -469,19 +468,58 @@ CREATE TABLE IF NOT EXISTS `TblDeducteeNew` (
 ) DEFAULT CHARSET=utf8mb4;
 
 -- Import look-up tables (ForeignTable / ForeignTableID / ForeignTableTag / UniqueConstraints,
--- and the filters Deleted / tdsCompanyMasterID of TblDeducteeNew.GetDataSet).
+-- CompanyVID of ImportTable.GetDataSet, and the filters Deleted / tdsCompanyMasterID of
+-- TblDeducteeNew.GetDataSet).
 CREATE TABLE IF NOT EXISTS `Tbl_Users_Login` (
   `User_ID` VARCHAR(255) NULL,
   `Login_UserName` VARCHAR(255) NULL,
-  `Tan_Number` VARCHAR(255) NULL
+  `Tan_Number` VARCHAR(255) NULL,
+  `CompanyVID` INT NULL
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `TblDistrict` (
-  `DistrictID` INT NULL
+  `DistrictID` INT NULL,
+  `CompanyVID` INT NULL
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `TblDeductorType` (
-  `DeductorTypeId` INT NULL
+  `DeductorTypeId` INT NULL,
+  `CompanyVID` INT NULL
+) DEFAULT CHARSET=utf8mb4;
+
+-- TblBranchNew (DataImport/TblBranchNew.cs): HelperLib.Data.DB.Table.tblBranches, its look-ups
+-- tblCountries / tblStates, and tblStatistics (NoOfBranch, read by ValidImport).
+CREATE TABLE IF NOT EXISTS `tblBranches` (
+  `BranchName` VARCHAR(255) NOT NULL,
+  `BranchCode` VARCHAR(255) NOT NULL,
+  `CountryKID` VARCHAR(255) NOT NULL,
+  `StateKID` VARCHAR(255) NOT NULL,
+  `Address1` VARCHAR(255) NULL,
+  `Address2` VARCHAR(255) NULL,
+  `ContactPerson` VARCHAR(255) NULL,
+  `Email` VARCHAR(255) NULL,
+  `Telephone` VARCHAR(255) NULL,
+  `Telephone2` VARCHAR(255) NULL,
+  `Fax` VARCHAR(255) NULL,
+  `Fax2` VARCHAR(255) NULL,
+  `CompanyVID` INT NULL
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `tblCountries` (
+  `CountryKID` VARCHAR(255) NULL,
+  `CountryName` VARCHAR(255) NULL,
+  `CompanyVID` INT NULL
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `tblStates` (
+  `StateKID` VARCHAR(255) NULL,
+  `StateName` VARCHAR(255) NULL,
+  `CountryKID` VARCHAR(255) NULL,
+  `CompanyVID` INT NULL
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `tblStatistics` (
+  `NoOfBranch` INT NULL
 ) DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `tblBranchMaster` (

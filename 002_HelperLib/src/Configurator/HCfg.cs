@@ -21,13 +21,17 @@ namespace HelperLib.Configurator
         /// </summary>
         public static IDataTier NewDatatier
         {
-            get
-            {
-                string connString = DBConfig != null ? DBConfig.ConnString : null;
-                if (DBConfig != null && DBConfig.DBEngine == DatabaseEngine.MySql)
-                    return new global::HelperLib.MySql.MySqlDataTier(connString);
-                return new MSDataTier(connString);
-            }
+            get { return NewDatatierOn(DBConfig != null ? DBConfig.ConnString : null); }
+        }
+
+        /// <summary>
+        /// A new data tier for DBConfig's engine on connString (QueryBase.GetDataTier).
+        /// </summary>
+        public static IDataTier NewDatatierOn(string connString)
+        {
+            if (DBConfig != null && DBConfig.DBEngine == DatabaseEngine.MySql)
+                return new global::HelperLib.MySql.MySqlDataTier(connString);
+            return new MSDataTier(connString);
         }
 
         public static void CreateDBConfiguration(string connString, DatabaseEngine engine)

@@ -11,7 +11,8 @@ namespace HelperLib.ORM
 {
     /// <summary>
     /// Base of the O/R table classes. Store holds one ColumnInfo per column (also exposed as
-    /// ColumnInfo); Meta names the table (Meta[Table]), its key columns (Meta[PrimaryKeyName],
+    /// ColumnInfo); Meta names the table (Meta[Table], else Meta["Class"] or the class name),
+    /// its key columns (Meta[PrimaryKeyName],
     /// comma separated; else the IsPrimary columns) and whether the key is an identity
     /// (Meta[HasIdentity]; else the key's IsAuto). Load/Create/Update/Delete build parameterised
     /// SQL (names in [brackets], values as "@column") and run it through the data tier.
@@ -188,6 +189,9 @@ namespace HelperLib.ORM
             get
             {
                 string table = Meta == null ? null : Meta.Get(Table) as string;
+                // no table name given: the class names the table (Meta["Class"], else its own name)
+                if (table.IsBlank() && Meta != null)
+                    table = (Meta.Get("Class") as string) ?? GetType().Name;
                 if (table.IsBlank())
                     throw new InvalidOperationException(GetType().Name + ": Meta[\"" + Table + "\"] is not set (Meta keys: " + string.Join(", ", Meta == null ? new string[0] : new List<string>(Meta.Keys).ToArray()) + ").");
                 return table;

@@ -22,9 +22,7 @@ namespace HelperLib.Queries
         /// </summary>
         protected IDataTier GetDataTier(string connectionString)
         {
-            if (HCfg.DBConfig != null && HCfg.DBConfig.DBEngine == DatabaseEngine.MySql)
-                return new global::HelperLib.MySql.MySqlDataTier(connectionString);
-            return new MSDataTier(connectionString);
+            return HCfg.NewDatatierOn(connectionString);
         }
 
         string IQuery.KeyName

@@ -26,7 +26,7 @@ namespace TdsBAL.ORM
 			Store = new Dictionary<string, ColumnInfo>(StringComparer.OrdinalIgnoreCase);
 			Meta = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 			Meta[Schema] = "TdsSchema";
-			Meta[Table] = "PageId";
+			Meta[PrimaryKeyName] = "PageId";
 			Meta[HasIdentity] = false;
 			
 			Store["PageId"] = new ColumnInfo("PageId", true, false, false, false, SqlDbType.Int, 0);

@@ -28,7 +28,7 @@ namespace TdsBAL.ORM
             Store = new Dictionary<String, ColumnInfo>(StringComparer.OrdinalIgnoreCase);
             Meta = new Dictionary<String, Object>(StringComparer.OrdinalIgnoreCase);
             Meta["Schema"] = "cls";
-            Meta["TableName"] = "TDSSectionNumberPID";
+            Meta["PrimaryKeyName"] = "TDSSectionNumberPID";
             Meta["HasKVPVersion"] = true;
 
             Store["TDSSectionNumberPID"] = new ColumnInfo("TDSSectionNumberPID", true, false, true, false, SqlDbType.Int,

@@ -28,7 +28,7 @@ namespace TdsBAL.ORM
             Store = new Dictionary<String, ColumnInfo>(StringComparer.OrdinalIgnoreCase);
             Meta = new Dictionary<String, Object>(StringComparer.OrdinalIgnoreCase);
             Meta["Schema"] = "cls";
-            Meta["TableName"] = "TDSSectionPID";
+            Meta["PrimaryKeyName"] = "TDSSectionPID";
             Meta["HasKVPVersion"] = false;
 
             Store["TDSSectionPID"] = new ColumnInfo("TDSSectionPID", true, true, false, false, SqlDbType.VarChar, 45);

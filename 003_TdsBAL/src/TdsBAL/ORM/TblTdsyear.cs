@@ -28,7 +28,7 @@ namespace TdsBAL.ORM
             Store = new Dictionary<String, ColumnInfo>(StringComparer.OrdinalIgnoreCase);
             Meta = new Dictionary<String, Object>(StringComparer.OrdinalIgnoreCase);
             Meta["Schema"] = "cls";
-            Meta["TableName"] = "TDSYearPID";
+            Meta["PrimaryKeyName"] = "TDSYearPID";
             Meta["HasKVPVersion"] = true;
 
             Store["TDSYearPID"] = new ColumnInfo("TDSYearPID", true, true, true, false, SqlDbType.Int, 0);

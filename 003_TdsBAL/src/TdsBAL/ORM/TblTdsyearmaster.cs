@@ -28,7 +28,7 @@ namespace TdsBAL.ORM
             Store = new Dictionary<String, ColumnInfo>(StringComparer.OrdinalIgnoreCase);
             Meta = new Dictionary<String, Object>(StringComparer.OrdinalIgnoreCase);
             Meta["Schema"] = "cls";
-            Meta["TableName"] = "TDSYearMasterPID";
+            Meta["PrimaryKeyName"] = "TDSYearMasterPID";
             Meta["HasKVPVersion"] = false;
 
             Store["TDSYearMasterPID"] = new ColumnInfo("TDSYearMasterPID", true, true, false, false, SqlDbType.VarChar,
