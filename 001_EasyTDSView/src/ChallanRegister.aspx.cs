@@ -66,7 +66,7 @@ namespace EasyTDS.View
             Hash[ParamKeys.Type] = "SECTION_LIST";
             Ctr.ToTable(Hash);
             if (Ctr.DataModel.ResultType == Result.Fail) return;
-            this.SetListData(cboSection, TDSHelper.SectionList(Hash), "section_id", "name");
+            this.SetListData(cboSection, TDSHelper.SectionList(Hash), "name", "section_id");
 
 
             PreSeedList(cboSection, true, new string[] { "Select", string.Empty });

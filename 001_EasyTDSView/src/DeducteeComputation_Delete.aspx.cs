@@ -197,7 +197,7 @@ namespace EasyTDS.View
 
                 var paramString = ReportParameters.SetReportParams(reportParams);
 
-                Window.Execute(this, "window.open('" + formType + ".aspx?" + paramString + "');");
+                Window.Execute(this, "window.open('" + formType + ".aspx?" + paramString + "')");
             }
         }
 

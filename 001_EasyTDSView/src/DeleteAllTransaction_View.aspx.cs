@@ -47,7 +47,7 @@ namespace EasyTDS.View
             Hash = new Dictionary<string, object>();
 
 
-            Hash["Method"] = "SectionListForm26Q";
+            Hash["Mode"] = "SectionListForm26Q";
 
             LiteTable dt = Ctr.ToTable(Hash);
 
@@ -114,6 +114,8 @@ namespace EasyTDS.View
                 Hash["TransType"] = "IMP";
             }
 
+            Hash["EntityType"] = "tdetails";
+            Hash["Mode"] = "DeleteAllTransaction";
             Ctr.Delete(Hash);
         }
 

@@ -1,24 +1,22 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="EasyTDS.View.EmployeeTest_Add" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title>EasyTDS</title><script src="Scripts/easytds.js"></script></head>
+<head runat="server"><title>Employee</title><script src="Scripts/easytds.js"></script></head>
 <body>
 <form id="form1" runat="server">
 <asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
 <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
 <hl:ActionMessage ID="ActionMessage1" runat="server" />
-<asp:Panel ID="Panel1" runat="server" />
-<asp:Label ID="lblCode" runat="server" />
-<telerik:RadTextBox ID="txtCode" runat="server" />
-<asp:Label ID="Label1" runat="server" />
-<telerik:RadTextBox ID="txtName" runat="server" />
-<asp:Label ID="Label2" runat="server" />
-<telerik:RadComboBox ID="cboBranch" runat="server" />
-<asp:Label ID="Label3" runat="server" />
-<telerik:RadComboBox ID="cboGrade" runat="server" />
-<asp:Panel ID="pnlButton" runat="server" />
+<asp:Panel ID="Panel1" runat="server"><table>
+<tr><td><asp:Label ID="lblCode" runat="server" Text="Code" /></td><td><telerik:RadTextBox ID="txtCode" runat="server" /></td></tr>
+<tr><td><asp:Label ID="Label1" runat="server" Text="Name" /></td><td><telerik:RadTextBox ID="txtName" runat="server" /></td></tr>
+<tr><td><asp:Label ID="Label2" runat="server" Text="Branch" /></td><td><telerik:RadComboBox ID="cboBranch" runat="server" /></td></tr>
+<tr><td><asp:Label ID="Label3" runat="server" Text="Grade" /></td><td><telerik:RadComboBox ID="cboGrade" runat="server" /></td></tr>
+</table></asp:Panel>
+<asp:Panel ID="pnlButton" runat="server">
 <asp:Button ID="btnSubmit" runat="server" OnClick="btnSubmit_Click" Text="Submit" />
-<asp:Button ID="btnCancel" runat="server" Text="Cancel" />
+<asp:Button ID="btnCancel" runat="server" Text="Cancel" OnClientClick="RadWindow.CloseWindow(); return false;" />
+</asp:Panel>
 </form>
 </body>
 </html>

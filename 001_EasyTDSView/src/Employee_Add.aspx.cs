@@ -60,7 +60,7 @@ namespace EasyTDS.View
         public void LoadData()
         {
             Hash = new Dictionary<string, object>();
-            Hash["Method"] = "Select";
+            Hash["Mode"] = "Select";
             Hash["ItemID"] = ItemID;
             LiteSet ds = Ctr.ToSet(Hash);
             if (Ctr.DataModel.ResultType == Result.Failed)
@@ -69,8 +69,8 @@ namespace EasyTDS.View
             }
 
 
-            SetListData(cboBranch, ds.Tables["Branch"], "nBranchID", "sBranchName");
-            SetListData(cboGrade, ds.Tables["Grade"], "nGradeID", "sGradeName");
+            SetListData(cboBranch, ds.Tables["Branch"], "sBranchName", "nBranchID");
+            SetListData(cboGrade, ds.Tables["Grade"], "sGradeName", "nGradeID");
 
             LiteTable dt = ds.Tables["Employees"];
             if (dt.Rows.Count > 0)

@@ -53,7 +53,7 @@ namespace EasyTDS.View
             Hash["Mode"] = "One";
             Ctr.ToTable(Hash);
             if (Ctr.DataModel.ResultType == HelperLib.Enums.Result.Information) return;
-            SetListData(cboSection, Core.TDSHelper.SectionList(Hash), "ID", "Description");
+            SetListData(cboSection, Core.TDSHelper.SectionList(Hash), "Description", "ID");
 
             PreSeedList(cboSection, true, "All", "");
             rdpStartdate.SelectedDate = TDSHelper.GetStartDate();

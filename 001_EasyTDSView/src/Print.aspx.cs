@@ -2,6 +2,7 @@ using TdsBAL;
 using TdsBAL.Core;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -25,7 +26,8 @@ namespace EasyTDS.View
 
 		public string RepName
 		{
-			get { return QS(TdsBAL.Keys.RepParams.R_Name); }
+			// a report opened by its parameter key alone (FBBReportControl, ReportViewer) carries its name among its parameters
+			get { return QS(TdsBAL.Keys.RepParams.R_Name) != string.Empty ? QS(TdsBAL.Keys.RepParams.R_Name) : HelperLib.Conversion.C.Str(ReportParameters.GetReportParams(RepKey).FirstOrDefault(kp => kp.Key.ToLower() == TdsBAL.Keys.RepParams.R_Name).Value); }
 		}
 
 		public string RepKey

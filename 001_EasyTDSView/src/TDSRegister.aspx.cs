@@ -54,7 +54,7 @@ namespace EasyTDS.View
         public void LoadDedutees()
         { 
             Hash = new Dictionary<string, object>();
-            Hash[ "act" ] = "DEDUCTEELIST";            
+            Hash[ "Mode" ] = "DEDUCTEELIST";            
             Hash[ "sectionid" ] = cboSection.SelectedValue.C2StrID();
             Hash[ "DeducteeType" ] = cboDeducteeType.SelectedValue.C2Str();
             Hash[ "startdate" ] = rdpStartdate.SelectedDate.C2Date().ToString("yyyy-MM-dd");
@@ -75,7 +75,7 @@ namespace EasyTDS.View
         public void LoadData()
         {
             Hash = new Dictionary<string, object>();
-            Hash["act"] = "FILLCONTROLS";
+            Hash["Mode"] = "FILLCONTROLS";
 
             var sl = Ctr.ToSet( Hash );
 

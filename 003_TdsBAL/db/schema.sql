@@ -778,3 +778,151 @@ CREATE TABLE IF NOT EXISTS `TDSChalPayment` (
 CREATE TABLE IF NOT EXISTS `areas` (
   `AreaName` VARCHAR(255) NULL
 ) DEFAULT CHARSET=utf8mb4;
+
+-- DeleteAllTransaction_View (issue 9): the deductee payments that the bulk delete removes by
+-- company, section and payment date (Imported = 1 for imported ones). The payment table of
+-- DeducteePayment_Add is named by hidden SQL; the columns take the names that page uses.
+CREATE TABLE IF NOT EXISTS `DeducteePayment` (
+  `ID` INT NOT NULL AUTO_INCREMENT,
+  `CompanyID` INT NULL,
+  `DID` INT NULL,
+  `SectionID` VARCHAR(45) NULL,
+  `PaymentDate` DATETIME NULL,
+  `AmountPaid` DOUBLE NULL,
+  `Imported` TINYINT(1) NULL,
+  PRIMARY KEY (`ID`)
+) DEFAULT CHARSET=utf8mb4;
+
+-- ManageRoles_Add (issue 7) opens a role through CompanyContext's FETCH_USERROLES query
+-- (SELECT * FROM Company_Addresses WHERE ID = company) and reads these columns of its row.
+ALTER TABLE `Company_Addresses`
+  ADD COLUMN IF NOT EXISTS `user_role_code` VARCHAR(20) NULL,
+  ADD COLUMN IF NOT EXISTS `user_role_name` VARCHAR(75) NULL,
+  ADD COLUMN IF NOT EXISTS `is_deactivated` TINYINT(1) NULL,
+  ADD COLUMN IF NOT EXISTS `Deactivation_Date` DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS `comments` VARCHAR(350) NULL;
+
+-- Employee_Add / Employee_View (issue 8): EmployeeQueryFactory's SQL. TblEmployee and TblBranch give
+-- no table name (BaseORM takes the class name) and hide their column keys; the columns take the visible
+-- property names. TblGrade is the grade list that TblEmployee.GradeFid points to.
+CREATE TABLE IF NOT EXISTS `TblEmployee` (
+  `EmployeePid` INT NOT NULL AUTO_INCREMENT,
+  `CompanyFid` INT NULL,
+  `Employeecode` VARCHAR(50) NULL,
+  `Fname` VARCHAR(100) NULL,
+  `BranchFid` INT NULL,
+  `GradeFid` INT NULL,
+  PRIMARY KEY (`EmployeePid`)
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `TblBranch` (
+  `BranchPid` INT NOT NULL AUTO_INCREMENT,
+  `CompanyFid` INT NULL,
+  `Branchcode` VARCHAR(45) NULL,
+  `Branchname` VARCHAR(100) NULL,
+  PRIMARY KEY (`BranchPid`)
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `TblGrade` (
+  `GradePid` INT NOT NULL AUTO_INCREMENT,
+  `CompanyFid` INT NULL,
+  `Gradename` VARCHAR(100) NULL,
+  PRIMARY KEY (`GradePid`)
+) DEFAULT CHARSET=utf8mb4;
+
+-- Registers (issue 10). Challans and issued certificates are written by hidden SQL (TDSChallan_Add,
+-- TDSCertificate); these tables hold the columns the registers report. The report layouts in
+-- 001_EasyTDSView/src/Report/ name the procedures below; Print runs them through the Crystal stand-in
+-- with the parameters that each register page sets (the procedure parameters carry those names).
+CREATE TABLE IF NOT EXISTS `TDSChallan` (
+  `TDSChallanId` INT NOT NULL AUTO_INCREMENT,
+  `CompanyID` INT NULL,
+  `BranchID` INT NULL,
+  `SectionID` VARCHAR(45) NULL,
+  `ChallanSerialNo` VARCHAR(45) NULL,
+  `BSRCode` VARCHAR(20) NULL,
+  `DateOfDeposition` DATETIME NULL,
+  `TDSAmount` DOUBLE NULL,
+  `Surcharge` DOUBLE NULL,
+  `EduCess` DOUBLE NULL,
+  `Interest` DOUBLE NULL,
+  `OtherTax` DOUBLE NULL,
+  PRIMARY KEY (`TDSChallanId`)
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `TDSCertificate` (
+  `ID` INT NOT NULL AUTO_INCREMENT,
+  `CompanyID` INT NULL,
+  `DeducteeID` INT NULL,
+  `SectionID` VARCHAR(45) NULL,
+  `QuarterID` VARCHAR(10) NULL,
+  `CertificateNo` VARCHAR(50) NULL,
+  `DateofIssue` DATETIME NULL,
+  PRIMARY KEY (`ID`)
+) DEFAULT CHARSET=utf8mb4;
+
+-- TDSRegister (TDS_Register.rpt): the section's payments of the period, all deductees or one, of a deductee type or all.
+CREATE OR REPLACE PROCEDURE `TDSRegisterReport`(IN startdate DATETIME, IN todate DATETIME, IN sectionid VARCHAR(45), IN companyid INT, IN deducteeid INT, IN deducteetypeid VARCHAR(45))
+  SELECT d.Name AS Deductee, d.Pan AS PAN, s.TDSSectionCode AS Section, p.PaymentDate, p.AmountPaid
+  FROM DeducteePayment p JOIN TblDeductee d ON d.DeducteePid = p.DID JOIN TblTdssection s ON s.TDSSectionPID = p.SectionID
+  WHERE p.CompanyID = companyid AND p.SectionID = sectionid AND p.PaymentDate BETWEEN startdate AND todate
+    AND (deducteeid = 0 OR p.DID = deducteeid) AND (deducteetypeid = 'All' OR d.DeducteetypeFid = deducteetypeid)
+  ORDER BY p.PaymentDate, d.Name;
+
+-- ChallanRegister: the section's challans deposited in the period, one row each (detailed) or per month (summary).
+CREATE OR REPLACE PROCEDURE `ChallanRegisterDetail`(IN Startdate_Display DATETIME, IN Todate_Display DATETIME, IN Challanstatus VARCHAR(45), IN CompanyID INT)
+  SELECT c.ChallanSerialNo, c.BSRCode, c.DateOfDeposition, s.TDSSectionCode AS Section, c.TDSAmount, c.Surcharge, c.EduCess, c.Interest, c.OtherTax,
+    c.TDSAmount + c.Surcharge + c.EduCess + c.Interest + c.OtherTax AS Total
+  FROM TDSChallan c JOIN TblTdssection s ON s.TDSSectionPID = c.SectionID
+  WHERE c.CompanyID = CompanyID AND c.SectionID = Challanstatus AND c.DateOfDeposition BETWEEN Startdate_Display AND Todate_Display
+  ORDER BY c.DateOfDeposition;
+
+CREATE OR REPLACE PROCEDURE `ChallanRegisterSummary`(IN Startdate_Display DATETIME, IN Todate_Display DATETIME, IN Challanstatus VARCHAR(45), IN CompanyID INT)
+  SELECT DATE_FORMAT(c.DateOfDeposition, '%Y-%m') AS Month, COUNT(*) AS Challans, SUM(c.TDSAmount + c.Surcharge + c.EduCess + c.Interest + c.OtherTax) AS Total
+  FROM TDSChallan c
+  WHERE c.CompanyID = CompanyID AND c.SectionID = Challanstatus AND c.DateOfDeposition BETWEEN Startdate_Display AND Todate_Display
+  GROUP BY DATE_FORMAT(c.DateOfDeposition, '%Y-%m') ORDER BY Month;
+
+-- ChallanBranchWise: the tax deposited per branch in each month of the quarter.
+CREATE OR REPLACE PROCEDURE `BranchWiseChallanReport`(IN Start_Month INT, IN Middle_Month INT, IN End_Month INT, IN CompanyID INT)
+  SELECT b.Branchname AS Branch, SUM(IF(MONTH(c.DateOfDeposition) = Start_Month, c.TDSAmount, 0)) AS Month1,
+    SUM(IF(MONTH(c.DateOfDeposition) = Middle_Month, c.TDSAmount, 0)) AS Month2, SUM(IF(MONTH(c.DateOfDeposition) = End_Month, c.TDSAmount, 0)) AS Month3,
+    SUM(c.TDSAmount) AS Total
+  FROM TDSChallan c LEFT JOIN TblBranch b ON b.BranchPid = c.BranchID
+  WHERE c.CompanyID = CompanyID AND MONTH(c.DateOfDeposition) IN (Start_Month, Middle_Month, End_Month)
+  GROUP BY c.BranchID, b.Branchname ORDER BY b.Branchname;
+
+-- CertificateRegister: the section's certificates issued in the period (CODE 0: all deductees), one row each or per deductee.
+CREATE OR REPLACE PROCEDURE `CertificateRegisterReport`(IN _STARTDATE DATETIME, IN _TODATE DATETIME, IN Section VARCHAR(45), IN COMPANYID INT, IN CODE INT)
+  SELECT c.CertificateNo, c.DateofIssue, c.QuarterID, d.Name AS Deductee, d.Pan AS PAN
+  FROM TDSCertificate c JOIN TblDeductee d ON d.DeducteePid = c.DeducteeID
+  WHERE c.CompanyID = COMPANYID AND c.SectionID = Section AND c.DateofIssue BETWEEN _STARTDATE AND _TODATE AND (CODE = 0 OR c.DeducteeID = CODE)
+  ORDER BY c.DateofIssue, c.CertificateNo;
+
+CREATE OR REPLACE PROCEDURE `CertificateRegisterSummary`(IN _STARTDATE DATETIME, IN _TODATE DATETIME, IN Section VARCHAR(45), IN COMPANYID INT, IN CODE INT)
+  SELECT d.Name AS Deductee, d.Pan AS PAN, COUNT(*) AS Certificates
+  FROM TDSCertificate c JOIN TblDeductee d ON d.DeducteePid = c.DeducteeID
+  WHERE c.CompanyID = COMPANYID AND c.SectionID = Section AND c.DateofIssue BETWEEN _STARTDATE AND _TODATE AND (CODE = 0 OR c.DeducteeID = CODE)
+  GROUP BY d.DeducteePid, d.Name, d.Pan ORDER BY d.Name;
+
+-- CertificateRegister with _CALLER=Audit: the section's payments of the period per deductee, with the interest rate given.
+CREATE OR REPLACE PROCEDURE `AuditRegisterReport`(IN _STARTDATE DATETIME, IN _TODATE DATETIME, IN Section VARCHAR(45), IN COMPANYID INT, IN CODE INT, IN _INTEREST DOUBLE)
+  SELECT d.Name AS Deductee, d.Pan AS PAN, COUNT(*) AS Payments, SUM(p.AmountPaid) AS AmountPaid, _INTEREST AS InterestRate
+  FROM DeducteePayment p JOIN TblDeductee d ON d.DeducteePid = p.DID
+  WHERE p.CompanyID = COMPANYID AND p.SectionID = Section AND p.PaymentDate BETWEEN _STARTDATE AND _TODATE AND (CODE = 0 OR p.DID = CODE)
+  GROUP BY d.DeducteePid, d.Name, d.Pan ORDER BY d.Name;
+
+-- CertificateNotIssuedRegister: deductees with payments in the section and period and no certificate for the section.
+CREATE OR REPLACE PROCEDURE `CertificateNotIssuedReport`(IN _STARTDATE DATETIME, IN _TODATE DATETIME, IN Section VARCHAR(45), IN COMPANYID INT, IN CODE INT)
+  SELECT d.Name AS Deductee, d.Pan AS PAN, SUM(p.AmountPaid) AS AmountPaid
+  FROM DeducteePayment p JOIN TblDeductee d ON d.DeducteePid = p.DID
+  WHERE p.CompanyID = COMPANYID AND p.SectionID = Section AND p.PaymentDate BETWEEN _STARTDATE AND _TODATE AND (CODE = 0 OR p.DID = CODE)
+    AND NOT EXISTS (SELECT 1 FROM TDSCertificate c WHERE c.CompanyID = p.CompanyID AND c.DeducteeID = p.DID AND c.SectionID = p.SectionID)
+  GROUP BY d.DeducteePid, d.Name, d.Pan ORDER BY d.Name;
+
+-- InterestPenaltyReport (Deposit_Consolidated_Wise.rpt): the section's challans of the period with their interest and the rate.
+CREATE OR REPLACE PROCEDURE `InterestOnLateDepositReport`(IN DateFrom DATETIME, IN DateTo DATETIME, IN SectionID VARCHAR(45), IN CompanyID INT, IN intrestRate DOUBLE)
+  SELECT c.ChallanSerialNo, c.DateOfDeposition, c.TDSAmount, c.Interest, intrestRate AS InterestRate
+  FROM TDSChallan c
+  WHERE c.CompanyID = CompanyID AND c.SectionID = SectionID AND c.DateOfDeposition BETWEEN DateFrom AND DateTo
+  ORDER BY c.DateOfDeposition;

@@ -63,6 +63,10 @@ internal sealed class BranchQueryFactory : DBContext, IDBEngine
             {
                 query = PreTableQuery.SelectColumns + FBEGIN + PreTableQuery.ComponentColumns + FEND + PreTableQuery.FromMaster + JOIN + PreTableQuery.WhereMaster;
             }
+            else if (_param[Select.QueryCase].C2Str() == TdsBAL.Core.QueryName.Qry_IncomeTaxSection)
+            {
+                query = PreTableQuery.IncomeTaxSection;
+            }
             return query;
         }
         #endregion ToTable
@@ -86,6 +90,11 @@ internal sealed class BranchQueryFactory : DBContext, IDBEngine
             else if (_param[Select.QueryCase].C2Str() == QueryCase.END_EMPSALARY_CALC)
             {
                 query = PostValueQuery.EndSalaryCalc;
+            }
+            else if (_param[Select.QueryCase].C2Str() == TdsBAL.Core.QueryName.Qry_GetCountBranch)
+            {
+                // TDSHelper.CheckBranchCount: the stored branch count (as TblBranchNew reads it) into its output parameter
+                query = "SET " + TdsBAL.Core.ArgumentName.Outbranch + " = (SELECT NoOfBranch FROM " + HelperLib.Data.DB.Table.tblStatistics + " LIMIT 1)";
             }
             return query;
         }

@@ -59,6 +59,8 @@ internal sealed class EmployeeQueryFactory : DBContext, IDBEngine
             if (_param[Select.QueryCase].C2Str() == QueryCase.EmployeeSet)
             {
                 query = PostSetQuery.MsSqlEmployee;
+                _param["@ItemID"] = _param["ItemID"];
+                _param["@CompanyID"] = TdsBAL.Globals.Users.CompanyID;
             }
 
             return query;
@@ -109,6 +111,8 @@ internal sealed class EmployeeQueryFactory : DBContext, IDBEngine
             if (_param[Select.QueryCase].C2Str() == QueryCase.MySqlEmployeeSet)
             {
                 query = PostSetQuery.MySqlEmployee;
+                _param["@ItemID"] = _param["ItemID"];
+                _param["@CompanyID"] = TdsBAL.Globals.Users.CompanyID;
             }
             return query;
         }

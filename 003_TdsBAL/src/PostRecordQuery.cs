@@ -4,6 +4,6 @@
  */
 internal static class PostRecordQuery
 {
-    public const string MsSqlEmployee = "MsSqlEmployee";
-    public const string MySqlEmployee = "MySqlEmployee";
+    public const string MsSqlEmployee = "SELECT EmployeePid, CompanyFid, Employeecode, Fname, BranchFid, GradeFid FROM TblEmployee WHERE EmployeePid = @ItemID AND CompanyFid = @CompanyID";
+    public const string MySqlEmployee = MsSqlEmployee;
 }

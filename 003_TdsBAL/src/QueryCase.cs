@@ -12,10 +12,10 @@ internal static class QueryCase
     public const string EmployeeRecord = "EmployeeRecord";
     public const string EmployeeSalaryCalc = "EmployeeSalaryCalc";
     public const string EmployeeSalaryMaster = "EmployeeSalaryMaster";
-    public const string EmployeeSet = "EmployeeSet";
+    public const string EmployeeSet = "Select";
     public const string EmployeeTable = "EmployeeTable";
-    public const string EmployeeValue = "EmployeeValue";
-    public const string MySqlEmployeeSet = "MySqlEmployeeSet";
+    public const string EmployeeValue = "Post";
+    public const string MySqlEmployeeSet = "Select";
     public const string QueryBuilder = "QueryBuilder";
     public const string RateTypeValue = "RateTypeValue";
     public const string SalaryComponent = "SalaryComponent";

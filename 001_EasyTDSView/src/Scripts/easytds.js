@@ -58,3 +58,333 @@
         }
     };
 })(window);
+
+// Company, user, role, region, branch and bank pages (issue 7): grids loaded and rows deleted through
+// each page's GridCommand, toolbar commands that open the add/edit pages as dialogs, and the callbacks
+// that those pages name when they close (Window.Close/Execute strings).
+(function (w) {
+    var d = w.document, E = w.EasyTDS;
+    // HCONST paging keys that M_Bank.ToValue reads (HCONST.ORDER_BY, PAGE_NUMBER, ROWS_PER_PAGE)
+    var bankPaging = { ORDER_BY: '', PAGE_NUMBER: 1, ROWS_PER_PAGE: 50, CurritemIndex: 0 };
+    // per page: GridCommand commands (load, del), answer key of the rows, row key and the key the delete
+    // reads, the arguments the page method reads, and the pages that the toolbar commands open
+    var pages = {
+        'View.aspx': { load: 'edit', del: 'delete', data: 'jsonData', key: 'CompanyPid', delKey: '##@iID',
+            args: { currentPage: 1 }, Add: 'Add.2.aspx', Edit: 'Add.2.aspx?iID=' },
+        'CompanyGroup_View.aspx': { load: 'read', del: 'Delete', data: 'Data', key: 'CompanygroupPid',
+            args: {}, Add: 'CompanyGroup_Add.aspx' },
+        'ManageUsers.aspx': { load: 'ROW_DBLCLICK', del: 'DELETE', data: 'Data', key: 'userPID', delKey: '##iID',
+            args: { RowIndex: 0 }, Add: 'Add.aspx', Edit: 'Add.aspx?pgType=E&iID=' },
+        'ManageRoles.aspx': { load: 'ROW_DBLCLICK', del: 'DELETE', data: 'Data', key: 'userrolePID', delKey: 'id',
+            args: { RowIndex: 0 }, Add: 'ManageRoles_Add.aspx', Edit: 'ManageRoles_Add.aspx?PageTypeKey=ITEM_INSERT&ID=' },
+        'Region_View.aspx': { load: 'Region', del: 'command', data: 'GridData', key: 'REGION_PID',
+            args: { TotalRecords: 0 }, Add: 'Region_Add.aspx', Edit: 'Region_Add.aspx?pagetype=edit&itemid=' },
+        'Branch_View.aspx': { load: 'Data', del: 'Delete', data: 'Data', key: 'BranchPid', delKey: 'ITEMCODE',
+            args: { COUNT: 0 }, Add: 'Branch_Add.aspx?INIT=Change', Edit: 'Branch_Add.aspx?INIT=Add&ITEMCODE=' },
+        'Bank_View.aspx': { load: 'loadData', del: 'delete', data: '_data', key: 'BankPid',
+            args: bankPaging, Add: 'Bank_Add.aspx?PageType=Add', Edit: 'Bank_Add.aspx?PageType=Edit&ItemId=' },
+        // the bank's branches; ParentId is the bank that Window.SetValue hands over
+        'Bank_Add.aspx': { load: 'loadData', del: 'delete', data: '_data', key: 'Bankbranchpid', delKey: 'BankBranchPid',
+            args: bankPaging, Add: 'BankBranch_Add.aspx?PageType=Add&ParentId={p}',
+            Edit: 'BankBranch_Add.aspx?PageType=Edit&ParentId={p}&ItemId=', Submit: 'BankBranch_Add.aspx?PageType=Submit&ParentId={p}&ItemId=' }
+    };
+
+    function page() { return pages[w.location.pathname.split('/').pop()]; }
+    function grid() { return d.getElementById('dgData'); }
+    function parentId() { return w.ParentId || (w.parent && w.parent.ParentId) || ''; }
+
+    function copy(a) { var o = {}; for (var k in a) o[k] = a[k]; return o; }
+
+    // Rows of the answer (or the page method's error) into the grid's tbody; a click selects a row.
+    function fill(p, res, status) {
+        var table = d.getElementById('dgData_table');
+        if (!table) return;
+        var fields = [].map.call(table.querySelectorAll('th[data-field]'), function (th) { return th.getAttribute('data-field'); });
+        var body = table.tBodies[0] || table.appendChild(d.createElement('tbody'));
+        body.innerHTML = '';
+        if (status >= 400 || !res) {
+            var cell = body.insertRow(-1).insertCell(-1);
+            cell.colSpan = fields.length || 1;
+            cell.textContent = res && res.Message ? res.Message : 'Error ' + status;
+            return;
+        }
+        var rows = res[p.data];
+        (Array.isArray(rows) ? rows : []).forEach(function (row) {
+            var tr = body.insertRow(-1);
+            tr.setAttribute('data-key', row[p.key] == null ? '' : row[p.key]);
+            fields.forEach(function (f) { tr.insertCell(-1).textContent = row[f] == null ? '' : row[f]; });
+            tr.onclick = function () {
+                [].forEach.call(body.rows, function (r) { r.className = ''; });
+                tr.className = 'selected';
+            };
+        });
+    }
+
+    function reloadGrid() {
+        var p = page(), g = grid();
+        if (!p || !g || g.hasAttribute('disabled')) return;
+        E.gridCommand(p.load, 'dgData', copy(p.args), function (res, status) { fill(p, res, status); });
+    }
+
+    function selectedKey() {
+        var tr = d.querySelector('#dgData_table tbody tr.selected');
+        return tr ? tr.getAttribute('data-key') : '';
+    }
+
+    if (!E.openDialog) {
+        E.openDialog = function (url) {
+            var f = d.createElement('iframe');
+            f.className = 'dialog';
+            f.src = url;
+            f.style.cssText = 'position:fixed;top:5%;left:10%;width:80%;height:85%;background:#fff;border:1px solid #888';
+            d.body.appendChild(f);
+        };
+    }
+
+    // toolbar commands: Add/Edit/Submit open their page, Delete runs the page's delete command
+    function command(name) {
+        var p = page(), key = selectedKey();
+        if (!p) return false;
+        if (name === 'Delete') {
+            if (!key) return true;
+            var a = {};
+            a[p.delKey || p.key] = key;
+            E.gridCommand(p.del, 'dgData', a, function (res, status) { if (status >= 400) fill(p, res, status); else reloadGrid(); });
+            return true;
+        }
+        var url = p[name];
+        if (!url) return false;
+        if (name !== 'Add') { if (!key) return true; url += key; }
+        E.openDialog(url.replace('{p}', parentId()));
+        return true;
+    }
+
+    d.addEventListener('click', function (e) {
+        var li = e.target.closest ? e.target.closest('#RadToolBar1 li[data-command]') : null;
+        if (li && li.querySelector('a') && command(li.getAttribute('data-command'))) e.preventDefault();
+    });
+    d.addEventListener('DOMContentLoaded', reloadGrid);
+
+    // Callbacks that the dialogs name when they close: they reload the grid of the page that runs them,
+    // or of the page that opened the dialog when they run in the dialog (Window.Execute).
+    function refresh() {
+        if (page() && grid()) reloadGrid();
+        else if (w.parent !== w && w.parent.Region) w.parent.Region();
+    }
+    w.Region = refresh;       // Region_Add: Keys.Region.FormName
+    w.Branch = refresh;       // Branch_Add: Constants._BRANCH
+    if (!w.REFRESH) w.REFRESH = refresh;  // ManageRoles_Add: RadWindow.REFRESH
+    // Add.aspx / Add.2.aspx call it as "setValueWithprm()();"
+    w.setValueWithprm = function () { refresh(); return function () { }; };
+
+    // Add.aspx: the "change password" box clears the password and its message
+    w.u_clearBoxAndValidator = function (boxId, vldId) {
+        var box = d.getElementById(boxId), vld = d.getElementById(vldId);
+        if (box) box.value = '';
+        if (vld) vld.innerHTML = '';
+    };
+
+    // onclick of the submit buttons (InputValidations.Validate_And_Submit); the rules are checked on the
+    // server (ValidationFailed), so the button submits, running the named custom function first
+    if (!w.ValidateAndSubmit) {
+        w.ValidateAndSubmit = function (btn, fn, customFirst) {
+            return !(fn && typeof w[fn] === 'function' && w[fn](btn) === false);
+        };
+    }
+})(window);
+// Employee, deductee, deductee-group and certificate-number pages (issue 8): grids loaded and rows
+// deleted through each page's GridCommand, toolbar commands that open the add/edit pages as dialogs,
+// and the callbacks that those pages name when they close (Window.Close strings).
+(function (w) {
+    var d = w.document, E = w.EasyTDS;
+    // per page: GridCommand load command and args, answer keys of the rows and of the error text,
+    // delete command and the key it reads, and the pages that the toolbar commands open
+    // ({key} = the row's key, {Field} = a field of the row)
+    var pages = {
+        'Employee_View.aspx': { load: 'Update', args: { CommandType: 0 }, rows: 'ReturnVal', msg: 'ResultMsg',
+            del: 'Delete', delKey: 'EmployeePid', Add: 'Employee_Add.aspx',
+            Edit: 'Employee_Add.aspx?From=Modify&ItemID={key}', View: 'Employee_Add.aspx?From=View&ItemID={key}' },
+        // GridCommand(command, gridId, commandType, args) answers [gridId, commandType, rows, CommandType]
+        'EmployeeTest_View.aspx': { load: 'Update', args: { CommandSE: '', CommandType: 0 }, rows: 2, commandType: 'Rebind',
+            del: 'Update', delKey: 'EmployeePid', delArgs: { CommandSE: 'Delete', CommandType: 0 } },
+        'Deductee_View.aspx': { load: 'Rebind', args: { pageNo: 1 }, rows: 'hiddenValues', msg: 'message',
+            del: 'Delete', delKey: 'id', Add: 'Deductee_Add.aspx',
+            Edit: 'Deductee_Add.aspx?ptype=__cr&id={key}', View: 'Deductee_Add.aspx?ptype=__vw&id={key}' },
+        // its commands and answer keys are hidden names (k.Select, k.Delete, k.ReturnArgs)
+        'DeducteeGroup_View.aspx': { load: 'Select', args: {}, del: 'Delete', delKey: 'id', Add: 'DeducteeGroup_Add.aspx',
+            Edit: 'DeducteeGroup_Add.aspx' },
+        'TDSSectionNumber_View.aspx': { load: 'GETDATA', args: { totalrecords: 0 }, rows: 'ds', msg: 'msg',
+            del: 'DELETECERTIFICATE', delKey: 'sectionpid',
+            Edit: 'TDSSectionNumber_Add.aspx?pt=0&id={key}&secid={TDSSectionFID}&tmptanregid={TanRegistrationFID}',
+            View: 'TDSSectionNumber_Add.aspx?pt=1&id={key}&secid={TDSSectionFID}&tmptanregid={TanRegistrationFID}' }
+    };
+
+    function page() { return pages[w.location.pathname.split('/').pop()]; }
+    function table() { return d.getElementById('dgData_table'); }
+    function copy(a, b) { var o = {}, k; for (k in a) o[k] = a[k]; for (k in b || {}) o[k] = b[k]; return o; }
+
+    // the page method, with commandType for the pages whose GridCommand takes it
+    function call(p, command, args, done) {
+        if (p.commandType === undefined) return E.gridCommand(command, 'dgData', args, done);
+        var x = new XMLHttpRequest();
+        x.open('POST', w.location.pathname + '/GridCommand', true);
+        x.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+        x.onload = function () {
+            var res = null;
+            try { res = JSON.parse(x.responseText); } catch (e) { }
+            done(res && res.d !== undefined ? res.d : res, x.status);
+        };
+        x.send(JSON.stringify({ command: command, gridId: 'dgData', commandType: p.commandType, args: args }));
+    }
+
+    // rows of the answer into the grid's tbody, or the error text of the answer; a click selects a row
+    function fill(p, res, status) {
+        var t = table();
+        if (!t) return;
+        var fields = [].map.call(t.querySelectorAll('th[data-field]'), function (th) { return th.getAttribute('data-field'); });
+        var key = (t.getAttribute('data-keys') || '').split(',')[0];
+        var body = t.tBodies[0] || t.appendChild(d.createElement('tbody'));
+        body.innerHTML = '';
+        var error = status >= 400 || !res ? (res && res.Message ? res.Message : 'Error ' + status)
+            : (String(res.ResultType || res.resultType || res.result) === 'Error' ? res[p.msg] : '');
+        if (error) {
+            var cell = body.insertRow(-1).insertCell(-1);
+            cell.colSpan = fields.length || 1;
+            cell.textContent = error;
+            return;
+        }
+        var rows = p.rows === undefined ? null : res[p.rows];
+        (Array.isArray(rows) ? rows : []).forEach(function (row) {
+            var tr = body.insertRow(-1);
+            tr.row = row;
+            tr.setAttribute('data-key', row[key] == null ? '' : row[key]);
+            fields.forEach(function (f) { tr.insertCell(-1).textContent = row[f] == null ? '' : row[f]; });
+            tr.onclick = function () {
+                [].forEach.call(body.rows, function (r) { r.className = ''; });
+                tr.className = 'selected';
+            };
+        });
+    }
+
+    function reloadGrid() {
+        var p = page();
+        if (p && table()) call(p, p.load, copy(p.args), function (res, status) { fill(p, res, status); });
+    }
+
+    function selected() { return d.querySelector('#dgData_table tbody tr.selected'); }
+
+    if (!E.openDialog) {
+        E.openDialog = function (url) {
+            var f = d.createElement('iframe');
+            f.className = 'dialog';
+            f.src = url;
+            f.style.cssText = 'position:fixed;top:5%;left:10%;width:80%;height:85%;background:#fff;border:1px solid #888';
+            d.body.appendChild(f);
+        };
+    }
+
+    // toolbar commands (and the Delete key on a selected row): Add/Edit/View open their page,
+    // Delete runs the page's delete command
+    function command(name) {
+        var p = page(), tr = selected();
+        if (!p) return false;
+        if (name === 'Delete') {
+            if (!tr) return true;
+            var a = copy(p.delArgs);
+            a[p.delKey] = tr.getAttribute('data-key');
+            call(p, p.del, a, function (res, status) { if (status >= 400) fill(p, res, status); else reloadGrid(); });
+            return true;
+        }
+        var url = p[name];
+        if (!url) return false;
+        if (url.indexOf('{') >= 0) {
+            if (!tr) return true;
+            url = url.replace(/\{(\w+)\}/g, function (m, f) {
+                return encodeURIComponent(f === 'key' ? tr.getAttribute('data-key') : (tr.row[f] == null ? '' : tr.row[f]));
+            });
+        }
+        E.openDialog(url);
+        return true;
+    }
+
+    d.addEventListener('click', function (e) {
+        var li = e.target.closest ? e.target.closest('#RadToolBar1 li[data-command]') : null;
+        if (li && command(li.getAttribute('data-command'))) e.preventDefault();
+    });
+    d.addEventListener('keydown', function (e) {
+        if (e.key === 'Delete' && page() && selected()) command('Delete');
+    });
+    d.addEventListener('DOMContentLoaded', reloadGrid);
+
+    // Callbacks that the dialogs name when they close: they reload the grid of the page that runs them,
+    // or of the page that opened the dialog.
+    function refresh() {
+        if (page() && table()) reloadGrid();
+        else if (w.parent !== w && w.parent.refresher) w.parent.refresher();
+    }
+    w.refresher = refresh;              // Employee_Add, EmployeeTest_Add
+    w.deductee = refresh;               // Deductee_Add
+    w.TDSSectionNumber_View = refresh;  // TDSSectionNumber_Add
+})(window);
+// Payment, computation, challan and bulk-delete pages (issue 9): grids filled through the page's
+// GridCommand by the page's own script, the challan print and the challan page's key and radio handlers.
+(function (w) {
+    var d = w.document, E = w.EasyTDS;
+
+    // Runs the page's GridCommand and fills <gridId>_table with the rows that the answer holds under
+    // dataKey (a check box per row, its ClientDataKeyNames values in data-key), or with the error text.
+    w.gridFill = function (command, gridId, args, dataKey, done) {
+        E.gridCommand(command, gridId, args, function (res, status) {
+            var t = d.getElementById(gridId + '_table');
+            if (t) {
+                var fields = [].map.call(t.querySelectorAll('th[data-field]'), function (th) { return th.getAttribute('data-field'); });
+                var keys = (t.getAttribute('data-keys') || '').split(',').filter(Boolean);
+                var body = t.tBodies[0] || t.appendChild(d.createElement('tbody'));
+                var rows = res && res[dataKey];
+                if (typeof rows === 'string') { try { rows = JSON.parse(rows); } catch (e) { rows = null; } }
+                body.innerHTML = '';
+                if (status >= 400 || !res) {
+                    var cell = body.insertRow(-1).insertCell(-1);
+                    cell.colSpan = fields.length + 1;
+                    cell.textContent = res && res.Message ? res.Message : 'Error ' + status;
+                }
+                (Array.isArray(rows) ? rows : []).forEach(function (row) {
+                    var tr = body.insertRow(-1);
+                    tr.setAttribute('data-key', keys.map(function (k) { return row[k] == null ? '' : row[k]; }).join(','));
+                    tr.insertCell(-1).innerHTML = '<input type="checkbox" />';
+                    fields.forEach(function (f) { tr.insertCell(-1).textContent = row[f] == null ? '' : row[f]; });
+                });
+            }
+            if (done) done(res, status);
+        });
+    };
+
+    // The data-key values of the rows checked in a grid that gridFill drew, comma separated.
+    w.gridKeys = function (gridId) {
+        return [].map.call(d.querySelectorAll('#' + gridId + '_table tbody tr'), function (tr) {
+            var box = tr.querySelector('input[type=checkbox]');
+            return box && box.checked ? tr.getAttribute('data-key') : null;
+        }).filter(function (k) { return k != null; }).join(',');
+    };
+
+    // TDSChallan_View's print: the report and the key of its stored parameters go to Print.aspx (the
+    // report takes its parameters from the store). Window.Execute calls the result, so a function is returned.
+    w.OpenPDFReport = function (reportName, paramKey) {
+        w.open('Print.aspx?reportname=' + encodeURIComponent(reportName) + '&reportParams=' + encodeURIComponent(paramKey) + '&fromSP=true', '_blank');
+        return function () { };
+    };
+
+    // TDSChallan_Add: amount boxes take digits, one point and editing keys.
+    w.validateKeys = function (box) {
+        var e = w.event || {}, k = e.key || '';
+        if (k.length !== 1 || e.ctrlKey || e.metaKey) return true;
+        return /[0-9]/.test(k) || (k === '.' && String(box.value).indexOf('.') < 0);
+    };
+
+    // TDSChallan_Add: the chosen payment mode (rdoCash, rdoCheque, rdoTransfer) goes into hdnRdo.
+    w.SetRadio = function (radio) {
+        var hdn = d.getElementById('hdnRdo');
+        if (hdn) hdn.value = radio.id.replace(/^rdo/, '');
+        return true;
+    };
+})(window);

@@ -134,7 +134,11 @@ namespace HelperLib.MySql
             this._errorMessage = string.Empty;
             return Retry(() => Read(strsql, parameters, cmd =>
             {
-                LiteSet ret = Fill(cmd.ExecuteReader(), strsql, true);
+                // result sets named by ------getdataset<name>------ markers, as GetDataSet names them
+                MatchCollection names = new Regex(@"------getdataset<(.*?)>------").Matches(strsql);
+                LiteSet ret = Fill(cmd.ExecuteReader(), strsql, names.Count == 0);
+                for (int i = 0; i < names.Count && i < ret.Tables.Count; i++)
+                    ret.Tables[i].TableName = names[i].Groups[1].Value;
                 Logger.Profile(ret != null ? ret.Tables.Count : -99);
                 return ret;
             }), r => r == null);

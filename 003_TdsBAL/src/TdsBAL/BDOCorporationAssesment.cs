@@ -48,6 +48,31 @@ namespace TdsBAL
                     res = @"Select ID,GrossAmount from Corporation_OfficeHolderSalary
                                 where [type] = 1";
                 }
+                else if (i[Word.txtEngineType].C2Str() == "SectionListForm26Q")
+                {
+                    // DeleteAllTransaction_View: the sections of Form 26Q
+                    res = @"SELECT TDSSectionPID AS nSectionID, TDSSectionName AS sSectionName FROM TblTdssection WHERE FormNo = '26Q'";
+                }
+                else if (i[Word.txtEngineType].C2Str() == Model.Constants.LIST || i[Word.txtEngineType].C2Str() == "SECTION_LIST" || i[Word.txtEngineType].C2Str() == "One")
+                {
+                    // the certificate registers, ChallanRegister and InterestPenaltyReport: the section list
+                    res = PreTableQuery.IncomeTaxSection;
+                }
+                else if (i[Word.txtEngineType].C2Str() == "DEDUCTEELIST" || i[Word.txtEngineType].C2Str() == Model.Constants._DEDUCTEE)
+                {
+                    // TDSRegister (sectionid, DeducteeType, startdate, todate) and the certificate registers (Section,
+                    // _STARTDATE, _TODATE): the company's deductees that have payments in the section and period
+                    bool tds = i.ContainsKey("sectionid");
+                    i["@CompanyID"] = Globals.Users.CompanyID;
+                    i["@SectionID"] = tds ? i["sectionid"] : i[Model.Constants._SECTION];
+                    i["@FromDate"] = tds ? i["startdate"] : i[Model.Constants._STARTDATE];
+                    i["@ToDate"] = tds ? i["todate"] : i[Model.Constants._TODATE];
+                    i["@DeducteeType"] = tds ? i["DeducteeType"] : "All";
+                    res = @"SELECT DISTINCT d.DeducteePid AS DeducteeID, d.Name AS DeducteeFullName, d.DeducteePid AS " + Model.Constants.VALGRIDDATA + ", d.Name AS " + Model.Constants.TXTGRIDDATA + @"
+                            FROM TblDeductee d INNER JOIN DeducteePayment p ON p.DID = d.DeducteePid
+                            WHERE p.CompanyID = @CompanyID AND p.SectionID = @SectionID AND p.PaymentDate BETWEEN @FromDate AND @ToDate
+                            AND (@DeducteeType = 'All' OR d.DeducteetypeFid = @DeducteeType) ORDER BY d.Name";
+                }
                 return res;
            }
         
@@ -70,6 +95,13 @@ namespace TdsBAL
                 if (i[Word.txtEngineType].C2Str() == Word.AssessmentCorporation)
                 {
                     res = @"Set Course_Of_Payment=@Course_Of_Payment,Payment_Section=@Payment_Section";
+                }
+                else if (i[Word.txtEngineType].C2Str() == "FILLCONTROLS")
+                {
+                    // TDSRegister: the deductee types of the company's deductees (DeducteeTypeMstrID, Type)
+                    i["@CompanyID"] = Globals.Users.CompanyID;
+                    res = @"SELECT DISTINCT t.DeducteetypePid AS DeducteeTypeMstrID, t.Deducteetypename AS [Type]
+                            FROM TblDeducteetype t INNER JOIN TblDeductee d ON d.DeducteetypeFid = t.DeducteetypePid WHERE d.CompanyFid = @CompanyID";
                 }
 
                 return res;
@@ -122,6 +154,18 @@ namespace TdsBAL
                                     where exists(select * from BDO_S1_Part1_" + Globals.Users.AssessmentYear + @" as P1
 		                    where (P1.Payee_TIN = BDO_S1_Part2_" + Globals.Users.AssessmentYear + @".Payee_TIN) AND P1.Challan_Number = @Challan_Number)";
                     }
+                }
+                else if (i[Word.txtEngineType].C2Str() == "DeleteAllTransaction")
+                {
+                    // DeleteAllTransaction_View: deductees (DED), or the section's payments of the period, all or imported only
+                    i["@CompanyID"] = i["CompanyID"];
+                    i["@SectionID"] = i["nSectionID"];
+                    i["@FromDate"] = i["FromDate"];
+                    i["@ToDate"] = i["ToDate"];
+                    if (i["TransType"].C2Str() == "DED")
+                        res = @"DELETE FROM TblDeductee WHERE CompanyFid = @CompanyID";
+                    else
+                        res = @"DELETE FROM DeducteePayment WHERE CompanyID = @CompanyID AND SectionID = @SectionID AND PaymentDate BETWEEN @FromDate AND @ToDate" + (i["TransType"].C2Str() == "IMP" ? " AND Imported = 1" : string.Empty);
                 }
 
 

@@ -39,7 +39,7 @@ namespace TdsBAL
         public const string SendEmailListUpdate = "SendEmailListUpdate";
         public const string SendEmailUniqueMessageCreate = "SendEmailUniqueMessageCreate";
         public const string SendEmailUniqueMessageDelete = "SendEmailUniqueMessageDelete";
-        public const string SendEmailUniqueMessageTable = "SendEmailUniqueMessageTable";
+        public const string SendEmailUniqueMessageTable = "FETCH_USERROLES"; // the mode ManageRoles_Add sends
         public const string SendEmailUniqueMessageUpdate = "SendEmailUniqueMessageUpdate";
         public const string SendEmailUpdate = "SendEmailUpdate";
         public const string SpanGreen = "SpanGreen";

@@ -114,7 +114,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             List<string> lines = new List<string> { doc.Title };
             lines.AddRange(ParameterLines(doc));
-            foreach (DataPart part in Read(doc.DataSource))
+            foreach (DataPart part in Read(doc.Data))
             {
                 lines.Add(string.Empty);
                 lines.Add(part.Name);
@@ -132,7 +132,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         internal static string ToCsv(ReportDocument doc)
         {
             StringBuilder sb = new StringBuilder();
-            foreach (DataPart part in Read(doc.DataSource))
+            foreach (DataPart part in Read(doc.Data))
             {
                 if (sb.Length > 0)
                     sb.Append("\r\n");
@@ -156,7 +156,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             StringBuilder sb = new StringBuilder();
             foreach (string p in ParameterLines(doc))
                 sb.Append("<div>").Append(HttpUtility.HtmlEncode(p)).Append("</div>");
-            foreach (DataPart part in Read(doc.DataSource))
+            foreach (DataPart part in Read(doc.Data))
             {
                 sb.Append("<table border=\"1\" cellspacing=\"0\" cellpadding=\"2\"><caption>")
                   .Append(HttpUtility.HtmlEncode(part.Name)).Append("</caption><tr>");

@@ -19,6 +19,12 @@ namespace CrystalDecisions.CrystalReports.Engine
         public string FilePath { get; private set; }
         internal object DataSource { get; private set; }
 
+        // the data source given, else the rows of the layout's stored procedure (run once)
+        internal object Data
+        {
+            get { return DataSource ?? (DataSource = ReportLayout.Run(this)); }
+        }
+
         public Database Database { get { return database; } }
         public Subreports Subreports { get { return subreports; } }
         public DataSourceConnections DataSourceConnections { get { return connections; } }
@@ -30,6 +36,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             if (!File.Exists(filename))
                 throw new FileNotFoundException("Report file not found.", filename);
             FilePath = filename;
+            ReportLayout.Read(this, filename);
         }
 
         public void SetDataSource(object dataSource)

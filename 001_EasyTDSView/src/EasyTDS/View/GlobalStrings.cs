@@ -4,8 +4,8 @@ namespace EasyTDS.View
     public static class GlobalStrings
     {
         public const string ReportCache = "ReportCache";
-        public const string ReportFolderRoot = "ReportFolderRoot";
-        public const string TemporaryFolder = "TemporaryFolder";
+        public const string ReportFolderRoot = "~/Report/";
+        public const string TemporaryFolder = "~/Temp";
         public const string AssmntFor1213 = "AssmntFor1213";
         public const string AssmntFor1314 = "AssmntFor1314";
     }

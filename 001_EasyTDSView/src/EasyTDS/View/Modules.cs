@@ -3,6 +3,6 @@ namespace EasyTDS.View
     // Report names.
     public static class Modules
     {
-        public const string en_TDSRegister = "en_TDSRegister";
+        public const string en_TDSRegister = "TDS_Register.rpt";
     }
 }

@@ -8,6 +8,6 @@ namespace EasyTDS.View
         public const string ID = "ID";
         public const string Message = "Message";
         public const string Result = "Result";
-        public const string Type = "Type";
+        public const string Type = "Mode"; // the mode key the query contexts read (Word.txtEngineType)
     }
 }

@@ -7,6 +7,6 @@ namespace TdsBAL.Core
     {
         public const string EntityId = "EntityId";
         public const string Outcount = "Outcount";
-        public const string Outbranch = "Outbranch";
+        public const string Outbranch = "@Outbranch"; // read back as the session variable of the count query
     }
 }
