@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="EasyTDS.View.Print" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title>EasyTDS - Report</title><script src="Scripts/easytds.js"></script></head>
+<head runat="server" id="Head1"><title>EasyTDS - Report</title><script src="Scripts/easytds.js"></script></head>
 <body>
 <form id="form1" runat="server">
 <asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />

@@ -118,6 +118,12 @@ namespace EasyTDS.Tests
             ["BelteRo/View/DeducteeCompute_Delete.aspx"] = "Object reference not set",     // DeducteeCompute_Delete.aspx.cs:108-111
             ["TDSChallan_Add.aspx"] = "Index and length must refer to a location",         // TDSChallan_Add.aspx.cs:507
             ["DeleteAllTransaction_View.aspx"] = "Index and length must refer to a location", // TDSHelper.cs:213
+            // issue 10: the registers fill their dates from the assessment year that only the hidden sign-in sets
+            ["TDSRegister.aspx"] = "Index and length must refer to a location",            // TDSHelper.cs:213
+            ["ChallanRegister.aspx"] = "Index and length must refer to a location",        // TDSHelper.cs:213
+            ["CertificateRegister.aspx"] = "Index and length must refer to a location",    // TDSHelper.cs:213
+            ["CertificateNotIssuedRegister.aspx"] = "Index and length must refer to a location", // TDSHelper.cs:213
+            ["InterestPenaltyReport.aspx"] = "Index and length must refer to a location",  // TDSHelper.cs:213
         };
 
         [Theory]

@@ -388,3 +388,130 @@
         return true;
     };
 })(window);
+
+// Registers, certificates, statistics and Print (issue 10).
+(function (w) {
+    var d = w.document, E = w.EasyTDS;
+
+    // The registers hand Window.Execute a report query string, not a script: "reportname=<file>&reportParams=<key>
+    // &reportPath=..", "w=..&h=..&v=FBBReportControl&t=<title>&a=<key>&r=0" or "~/TDSReport/ReportViewer.aspx?
+    // PageName=..&URL=<key>". The report opens in Print.aspx with its name (when given; else Print takes it from
+    // the stored parameters) and its parameter key; these reports come from stored procedures.
+    E.openReport = function (spec) {
+        var q = {};
+        spec.split('?').pop().split('&').forEach(function (p) {
+            var i = p.indexOf('=');
+            if (i > 0) q[p.substring(0, i)] = p.substring(i + 1);
+        });
+        var key = q.reportParams || q.a || q.URL;
+        if (!key) return false;
+        var url = 'Print.aspx?' + (q.reportname ? 'reportname=' + encodeURIComponent(q.reportname) + '&' : '')
+            + 'reportParams=' + encodeURIComponent(key) + '&fromSP=true';
+        if (w.openDialog) w.openDialog(url); else if (E.openDialog) E.openDialog(url); else w.open(url, '_blank');
+        return true;
+    };
+
+    // Window.Execute writes "var callback=function(){<string>();};", which cannot run when the string is no
+    // script: such a block is read back from the page and its string opened as a report.
+    d.addEventListener('DOMContentLoaded', function () {
+        [].forEach.call(d.scripts, function (s) {
+            var m = /var callback=function\(\)\{([\s\S]*?)\(\);\};/.exec(s.text);
+            if (!m) return;
+            try { new Function(m[1] + '();'); } catch (e) { E.openReport(m[1]); }
+        });
+    });
+
+    // Export.aspx/ExportToCSV: writes the data set named by Method to a CSV file and answers its path.
+    E.exportCSV = function (method) {
+        var x = new XMLHttpRequest();
+        x.open('POST', 'Export.aspx/ExportToCSV', true);
+        x.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+        x.onload = function () {
+            var r = null;
+            try { r = JSON.parse(x.responseText); } catch (e) { }
+            alert(r && r.d && r.d.DownloadPath ? r.d.DownloadPath : (r && r.Message) || ('Error ' + x.status));
+        };
+        x.send(JSON.stringify({ args: { Method: method } }));
+    };
+
+    // Grid pages: the GridCommand command that loads dgData, the answer key of its rows, the arguments the page
+    // method reads, and the toolbar commands (Delete runs DELETECERTIFICATE on the selected row).
+    function val(id) { var e = d.getElementById(id); return e ? e.value : ''; }
+    var pages = {
+        'TDSSavedCertificate_View.aspx': { load: 'GETDATA', data: 'ds', key: 'ID', args: function () {
+            return { SectionID: val('CboSection'), QuarterID: val('cboQuarter'), totalrecords: 0 }; } },
+        'ListOfInvalidPAN_View.aspx': { load: 'Load', data: 'Return', args: function () { return { PageNo: 0, PageSize: 50, TotalItems: 0 }; },
+            Export: 'ExportInvalidPAN' },
+        'TDSDetails_View.aspx': { load: '_GetList', data: '_Data', args: function () {
+            return { _Filter: val('hdnFilter'), Status: 0, PageNo: 0, PageSize: 50 }; } },
+        'TDSChallanStatistics_View.aspx': { load: '_GetList', data: '_Data', args: function () {
+            return { Section_Id: val('CboSection'), Status: 0, PageNo: 0, PageSize: 50 }; }, Export: 'ExportChallanStatistics' }
+    };
+    function page() { return pages[w.location.pathname.split('/').pop()]; }
+
+    function fill(p, res, status) {
+        var table = d.getElementById('dgData_table');
+        if (!table) return;
+        var fields = [].map.call(table.querySelectorAll('th[data-field]'), function (th) { return th.getAttribute('data-field'); });
+        var body = table.tBodies[0] || table.appendChild(d.createElement('tbody'));
+        body.innerHTML = '';
+        var rows = res && res[p.data];
+        if (typeof rows === 'string') { try { rows = JSON.parse(rows); } catch (e) { rows = null; } }
+        if (status >= 400 || !Array.isArray(rows)) {
+            body.insertRow(-1).insertCell(-1).textContent = status >= 400 ? (res && res.Message) || ('Error ' + status) : '';
+            return;
+        }
+        rows.forEach(function (row) {
+            var tr = body.insertRow(-1);
+            tr.setAttribute('data-key', p.key && row[p.key] != null ? row[p.key] : '');
+            fields.forEach(function (f) { tr.insertCell(-1).textContent = row[f] == null ? '' : row[f]; });
+            tr.onclick = function () {
+                [].forEach.call(body.rows, function (r) { r.className = ''; });
+                tr.className = 'selected';
+            };
+        });
+    }
+
+    function load() {
+        var p = page();
+        if (p && d.getElementById('dgData')) E.gridCommand(p.load, 'dgData', p.args(), function (res, status) { fill(p, res, status); });
+    }
+    E.i10 = { load: load };
+    d.addEventListener('DOMContentLoaded', load);
+
+    d.addEventListener('click', function (e) {
+        var li = e.target.closest ? e.target.closest('li[data-command]') : null;
+        var p = page(), cmd = li && li.getAttribute('data-command');
+        if (!li) return;
+        if (cmd === 'Save' && d.getElementById('btnAddRecord')) { d.getElementById('btnAddRecord').click(); e.preventDefault(); return; }
+        if (!p) return;
+        if (cmd === 'Refresh') load();
+        else if (cmd === 'Export' && p.Export) E.exportCSV(p.Export);
+        else if (cmd === 'Delete') {
+            var tr = d.querySelector('#dgData_table tbody tr.selected');
+            if (tr) E.gridCommand('DELETECERTIFICATE', 'dgData', { ID: tr.getAttribute('data-key') }, function (res, status) {
+                if (status >= 400 || (res && res.result && res.result !== 'Success')) alert((res && (res.msg || res.Message)) || ('Error ' + status)); else load();
+            });
+        }
+        else return;
+        e.preventDefault();
+    });
+
+    // Print: an exported report (hdnFile, in the temporary folder) is offered for download.
+    d.addEventListener('DOMContentLoaded', function () {
+        var f = d.getElementById('hdnFile');
+        if (f && f.value && d.getElementById('pnlReportFrame')) {
+            var a = d.createElement('a');
+            a.href = 'Temp/' + f.value;
+            a.textContent = f.value;
+            d.getElementById('pnlReportFrame').appendChild(a);
+        }
+    });
+
+    // Callbacks that the register, certificate and statistics pages name when they close (Window.Close): the
+    // opener reloads its grid or itself.
+    function reload() { if (page()) load(); else w.location.reload(); }
+    ['Certificate', 'CertificateNotIssued', 'pnlForm', 'radMessageWindow', '_Refresh', 'TemplateId'].forEach(function (n) {
+        if (!w[n]) w[n] = reload;
+    });
+})(window);

@@ -1,5 +1,5 @@
 // Stand-in for Crystal Reports (CrystalDecisions.CrystalReports.Engine), written from the project's calls.
-// The stand-in does not read .rpt layouts: its tables are those of the data source given to the report.
+// Its tables are those of the text layout (ReportLayout) or of the data source given to the report.
 using System.Collections.ObjectModel;
 using CrystalDecisions.Shared;
 
