@@ -29,7 +29,7 @@ namespace EasyTDS.View
             if (rdoMy.Checked )
             {
                 Path = "~/XML/MySQL/Schema.Xml";
-                _output = new MyDatabase(this.txtMY_Db.Text, this.txtMY_Db.Text);
+                _output = new MyDatabase(this.txtMY_Db.Text, new MySql.Data.MySqlClient.MySqlConnectionStringBuilder(this.txtMY_Db.Text).Database);
                 ((MyDatabase)_output).LoadObjects();
             }
             else if (rdoMs.Checked)
@@ -62,6 +62,9 @@ namespace EasyTDS.View
             if (rdoMy.Checked)
             {
                 Path = "~/XML/MySQL/EasyTDS.xml";
+                foreach (string item in arr)
+                    if (item.Trim(new char[] { ',', ' ' }) != String.Empty)
+                        sql += "SELECT * FROM `" + item.Trim(new char[] { ',', ' ' }).Replace("`", "``") + "`" + GetFilter(item.Trim(new char[] { ',', ' ' })) + "; ";
                 MySql.Data.MySqlClient.MySqlConnection con = new MySql.Data.MySqlClient.MySqlConnection(txtMY_Menu.Text);
                 MySql.Data.MySqlClient.MySqlDataAdapter sda = new MySql.Data.MySqlClient.MySqlDataAdapter(sql, con);
                 sda.Fill(ds);

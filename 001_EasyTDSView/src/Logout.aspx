@@ -5,6 +5,7 @@
 <body>
 <form id="form1" runat="server">
 <asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
+Signed out. <a href="Login.aspx">Sign in</a>
 <input type="hidden" id="hdnClose" runat="server" />
 </form>
 </body>

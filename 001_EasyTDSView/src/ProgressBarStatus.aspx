@@ -1,10 +1,9 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="EasyTDS.View.ProgressBarStatus" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title>EasyTDS</title><script src="Scripts/easytds.js"></script></head>
+<head runat="server"><title>Progress status</title></head>
 <body>
 <form id="form1" runat="server">
-<asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
 </form>
 </body>
 </html>

@@ -32,14 +32,14 @@ namespace EasyTDS.View
             else
                 percComplete = 0.0;
 
-            showText = showText.Replace("'", "\\'");
+            // showText = showText.Replace("'", "\\'");  (the text is the script itself, not a quoted string)
 
             ClientScript.RegisterClientScriptBlock(this.GetType(), TdsBAL.Keys.Import.ShowStatus,
-                @"<script language=" + TdsBAL.Keys.Common.Chr34 + @"Javascript" + TdsBAL.Keys.Common.Chr34 + ">" + showText + @"}</script>", true);
+                @"<script language=" + TdsBAL.Keys.Common.Chr34 + @"Javascript" + TdsBAL.Keys.Common.Chr34 + ">" + showText + @"}</script>", false);
 
             ClientScript.RegisterClientScriptBlock(this.GetType(), TdsBAL.Keys.Import.ProgBar,
                 @"<script language=" + TdsBAL.Keys.Common.Chr34 + @"Javascript" + TdsBAL.Keys.Common.Chr34 + ">" +
-                TdsBAL.Keys.Import.JsProgBar + percComplete + @"%; }</script>", true);
+                TdsBAL.Keys.Import.JsProgBar + percComplete + @"%'; }</script>", false);
 
             if (percComplete == 100)
             {

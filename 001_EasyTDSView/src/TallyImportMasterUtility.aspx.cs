@@ -247,7 +247,7 @@ namespace EasyTDS.View
         private void SetComboData()
         {
             System.Collections.Generic.Dictionary<string, object> d = new System.Collections.Generic.Dictionary<string, object>();
-            d["Context"] = "SHOW";
+            d["Mode"] = "SHOW";
             LiteSet ls = Ctr.ToSet(d);
 
             LiteTable tblYear = ls.Tables[1];

@@ -150,7 +150,7 @@ namespace EasyTDS.View
             try
             {
                 string TargetPath = Server.MapPath(TargetFolder);
-                string FileName = (UploadedFileName = TdsBAL.Globals.Users.CompanyCode + "_" + DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss") + "_" + Path.GetFileName(uplFile.UploadedFiles[0].FileName));
+                string FileName = (UploadedFileName = TdsBAL.Globals.Users.CompanyCode + "_" + DateTime.Now.ToString("ddMMyyyyhhmmss") + "_" + Path.GetFileName(uplFile.UploadedFiles[0].FileName));
                 string pathFile = Path.GetFullPath(Path.Combine(TargetPath, FileName));
                 string basePath = Path.GetFullPath(TargetPath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
                 if (!pathFile.StartsWith(basePath, StringComparison.OrdinalIgnoreCase))
@@ -344,7 +344,7 @@ namespace EasyTDS.View
             this.SetListData(rcbLedgerNames2, dtBankMaster, "BankName", "BankID");
             Dictionary<string, object> hash = new Dictionary<string, object>();
             LiteTable ltSectionMaster = TDSHelper.AllSectionList(hash);
-            SetListData(ddlSection, ltSectionMaster, "SectionID", "SectionName");
+            SetListData(ddlSection, ltSectionMaster, "SectionName", "SectionID");
             PreSeedList(ddlSection, true, new string[2] { "--Select One--", String.Empty });
             Session.Add("SectionLedger", ltSectionMaster.ToDataTable());
             Session.Add("BankMaster", dtBankMaster);

@@ -926,3 +926,6 @@ CREATE OR REPLACE PROCEDURE `InterestOnLateDepositReport`(IN DateFrom DATETIME, 
   FROM TDSChallan c
   WHERE c.CompanyID = CompanyID AND c.SectionID = SectionID AND c.DateOfDeposition BETWEEN DateFrom AND DateTo
   ORDER BY c.DateOfDeposition;
+
+-- Server.aspx ComboMasterEntry (issue 6): its insert reads the new key with SQL Server's scope_identity().
+CREATE OR REPLACE FUNCTION `scope_identity`() RETURNS BIGINT NOT DETERMINISTIC NO SQL RETURN LAST_INSERT_ID();

@@ -28,5 +28,5 @@ internal static class PreTableQuery
     public const string MySqlEmployee = "SELECT EmployeePid, Employeecode, Fname, BranchFid, GradeFid FROM TblEmployee WHERE CompanyFid = @CompanyID ORDER BY Employeecode";
     public const string TestQuery = "TestQuery";
     // TDSHelper.SectionList (Qry_IncomeTaxSection): the sections, under each column name that the pages bind
-    public const string IncomeTaxSection = "SELECT TDSSectionPID AS SectionID, TDSSectionPID AS section_id, TDSSectionPID AS ID, TDSSectionPID AS ACODE, TDSSectionPID AS nSectionID, TDSSectionCode AS SectionCode, TDSSectionName AS Description, TDSSectionName AS name, TDSSectionName AS ANAME, TDSSectionName AS sSectionName FROM TblTdssection ORDER BY TDSSectionCode";
+    public const string IncomeTaxSection = "SELECT TDSSectionPID AS SectionID, TDSSectionPID AS section_id, TDSSectionPID AS ID, TDSSectionPID AS ACODE, TDSSectionPID AS nSectionID, TDSSectionCode AS SectionCode, TDSSectionName AS Description, TDSSectionName AS name, TDSSectionName AS ANAME, TDSSectionName AS sSectionName, TDSSectionName AS SectionName FROM TblTdssection ORDER BY TDSSectionCode";
 }

@@ -4,7 +4,7 @@
 internal static class QueryCase
 {
     public const string COMMON_BY_SELECT = "COMMON_BY_SELECT";
-    public const string COMPANY_SOURCE = "COMPANY_SOURCE";
+    public const string COMPANY_SOURCE = "SHOW"; // TallyImportMasterUtility.SetComboData
     public const string END_EMPSALARY_CALC = "END_EMPSALARY_CALC";
     public const string EXIST_EMPSALARY_SLAB = "EXIST_EMPSALARY_SLAB";
     public const string EmployeeMaster = "EmployeeMaster";

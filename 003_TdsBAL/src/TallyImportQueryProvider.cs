@@ -66,6 +66,7 @@ internal sealed class TallyImportQueryProvider : DBContext, IDBEngine
             var query = string.Empty;
             if (_param[Select.QueryCase].C2Str() == QueryCase.COMPANY_SOURCE)
             {
+                _param["@CompanyID"] = TdsBAL.Globals.Users.CompanyID;
                 query = GetSetQuery.GetQueryFrSource + TdsBAL.Globals.Users.ApplicableBranch + GetSetQuery.EndQueryFrSource;
             }
             else if (_param[Select.QueryCase].C2Str() == "QueryCaseName")

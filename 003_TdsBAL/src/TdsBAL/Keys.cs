@@ -85,10 +85,10 @@ namespace TdsBAL
             public const string StatusCode = "StatusCode";
             public const string StatusName = "StatusName";
 
-            // client-script keys, and the script that sets the bar's width (the page adds "<n>%; }")
+            // client-script keys, and the script that sets the bar's width (the page adds "<n>%'; }")
             public const string ShowStatus = "ShowStatus";
             public const string ProgBar = "ProgBar";
-            public const string JsProgBar = "if (top.frames['progress'] != null) { top.frames['progress'].document.all['ProgBar'].style.width = ";
+            public const string JsProgBar = "if (top.frames['progress'] != null) { top.frames['progress'].document.all['ProgBar'].style.width = '";
         }
     }
 }

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Web;
+using System.Web.SessionState;
+using HelperLib.Controller;
+using HelperLib.DAL;
+using HelperLib.Enums;
+using HelperLib.View;
+using TdsBAL.Core;
+using TdsBAL.DataImport;
+using TdsBAL.Globals;
+using TdsBAL.Model;
+using Xunit;
+
+namespace EasyTDS.Tests
+{
+    /// <summary>Visible jobs of issue 11: staged Excel rows imported, the Tally pages' lists, import progress.</summary>
+    [Collection("db")]
+    public class ImportJobTests : IDisposable
+    {
+        private sealed class View : IView
+        {
+            public Result? Last;
+            public void Notify(string message, string exceptionMsg, Result result, string errorCode) { Last = result; }
+        }
+
+        private readonly DbFixture db;
+        private readonly HttpContext saved = HttpContext.Current;
+
+        // ImportTable keys its progress by the session, and the signed-in values live in the session.
+        public ImportJobTests(DbFixture db)
+        {
+            this.db = db;
+            var ctx = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
+            SessionStateUtility.AddHttpSessionStateToContext(ctx, new HttpSessionStateContainer("i11", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            HttpContext.Current = ctx;
+        }
+
+        public void Dispose() { HttpContext.Current = saved; }
+
+        // DataImportUtility stages the sheet (PrepareFields: Bank, mode Insert; PrepareDataImport: each field mapped to
+        // its column, read through XLDataTier), then DataImportUtility_validator deletes duplicates and imports.
+        [Fact]
+        public void StagedExcelRowsAreImported()
+        {
+            var model = new TblBankNew();
+            model.ImportMode = "Insert";
+            var table = ImportTable.GetTable();
+            foreach (var c in table.Columns) c.Tag = c.DisplayName;
+            table.DtExcel = new XLDataTier().GetDataTable(table.Columns, Path.Combine(SiteFixture.Root, "tests", "EasyTDS.Tests", "Data", "banks.xlsx"), "Banks");
+            Assert.Equal(3, table.DtExcel.Rows.Count);
+
+            table.ErrorLocation.Clear();
+            table.DeleteDuplicates();
+            Assert.Equal(2, table.DtExcel.Rows.Count);
+            bool result;
+            table.Insert(out result);
+
+            Assert.True(result);
+            Assert.Equal("HDFC Bank:HDFC0002:2,State Bank of India:SBIN0001:1", db.Scalar(
+                "SELECT GROUP_CONCAT(CONCAT(NBAN_NAME, ':', NBRA_CODE, ':', CNBRA_GEOGLOC) ORDER BY NBAN_NAME) FROM TmpBank WHERE NBAN_NAME IN ('HDFC Bank', 'State Bank of India')"));
+        }
+
+        // ProgressBarStatus shows what the import published under the key of the session (Status in the query string).
+        [Fact]
+        public void ImportPublishesItsProgress()
+        {
+            var table = new TblBankNew();
+            table.ImportMode = "Insert";
+            table.DtExcel = new DataTable();
+            foreach (var c in table.Columns) table.DtExcel.Columns.Add(c.DisplayName);
+            table.DtExcel.Rows.Add("Progress Bank", "PRG0001", "Main", "3");
+            bool result;
+            Assert.Equal("", table.Insert(out result));
+
+            var status = ProgressInfo.GetEntityStatus(table.GetUniqueID());
+            Assert.True(result);
+            Assert.Equal(100, Math.Floor(status.CurrentPosition / status.Count * 100));
+            Assert.Equal("Importing Data", status.Name);
+            Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM TmpBank WHERE NBAN_NAME = 'Progress Bank'"));
+        }
+
+        // TallyImportMasterUtility.SetComboData: years, deductee types and TANs of the signed-in company.
+        [Fact]
+        public void TallyMasterPageListsYearsTypesAndTans()
+        {
+            db.Scalar("INSERT INTO TblTdsyearmaster (TDSYearMasterPID, TDSYearMasterName, TDSYearMasterStartMonth, TDSYearMasterStartYear, TDSYearMasterStartMonthVal, TDSYearMasterEndMonth, TDSYearMasterEndYear, TDSYearMasterEndMonthVal, TDSYearMasterAssessmentYear) VALUES ('I11-24', 'FY 2024-25', 'Apr', 2024, 4, 'Mar', 2025, 3, '2025-2026')");
+            db.Scalar("INSERT INTO TblTdsyear (CompanyFID, TDSYearMasterFID) VALUES (11, 'I11-24'), (12, 'I11-24')");
+            db.Scalar("INSERT INTO tbl_tanregistration (CompanyFid, Tanregistrationno) VALUES (11, 'PNEA11111A'), (11, 'PNEB22222B'), (12, 'SRTC33333C')");
+            db.Scalar("INSERT INTO TblDeducteetype (DeducteetypePid, Deducteetypename) VALUES ('I11-OT', 'Other')");
+            Users.CompanyID = 11;
+
+            IController ctr = new Controller(new View());
+            ctr.DataModel = new M_TallyImportUtility();
+            var ls = ctr.ToSet(new Dictionary<string, object> { { "Mode", "SHOW" } });
+
+            Assert.Equal("2025-2026", ls.Tables[1].Rows[0]["AssessmentYear"]);
+            Assert.Equal(1, ls.Tables[1].Rows.Count);
+            Assert.Contains(ls.Tables[2].Rows, r => (string)r["Category"] == "Other");
+            Assert.Equal(new object[] { "PNEA11111A", "PNEB22222B" }, new[] { ls.Tables[5].Rows[0]["TanNo"], ls.Tables[5].Rows[1]["TanNo"] });
+            Assert.Equal(2, ls.Tables[5].Rows.Count);
+        }
+
+        // TallyImportUtility.btnUpload_Click: the sections that the ledgers are mapped to (TDSHelper.AllSectionList).
+        [Fact]
+        public void TallyUploadListsSections()
+        {
+            db.Scalar("INSERT INTO TblTdssection (TDSSectionPID, TDSSectionCode, TDSSectionName) VALUES ('I11-194A', '194A', '194A Interest'), ('I11-194I', '194I', '194I Rent')");
+
+            var sections = TDSHelper.AllSectionList(new Dictionary<string, object>());
+
+            Assert.Contains(sections.Rows, r => (string)r["SectionID"] == "I11-194A" && (string)r["SectionName"] == "194A Interest");
+            Assert.Contains(sections.Rows, r => (string)r["SectionID"] == "I11-194I" && (string)r["SectionName"] == "194I Rent");
+        }
+    }
+}
