@@ -81,10 +81,12 @@ start_db() {
         "${sql[@]}" -e "CREATE DATABASE \`$db\` CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci"
         "${sql[@]}" "$db" < "$ROOT/003_TdsBAL/db/schema.sql"
     fi
+    # SELECT on mysql.proc: SHOW CREATE PROCEDURE (DataBase_Serialise) gives the text of root's routines.
     for host in 127.0.0.1 localhost; do
         "${sql[@]}" -e "CREATE USER IF NOT EXISTS '$user'@'$host' IDENTIFIED BY '$pass';
             ALTER USER '$user'@'$host' IDENTIFIED BY '$pass';
-            GRANT ALL PRIVILEGES ON \`$db\`.* TO '$user'@'$host';"
+            GRANT ALL PRIVILEGES ON \`$db\`.* TO '$user'@'$host';
+            GRANT SELECT ON mysql.proc TO '$user'@'$host';"
     done
 }
 

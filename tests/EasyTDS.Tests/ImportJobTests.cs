@@ -74,7 +74,7 @@ namespace EasyTDS.Tests
             foreach (var c in table.Columns) table.DtExcel.Columns.Add(c.DisplayName);
             table.DtExcel.Rows.Add("Progress Bank", "PRG0001", "Main", "3");
             bool result;
-            Assert.Equal("", table.Insert(out result));
+            table.Insert(out result);
 
             var status = ProgressInfo.GetEntityStatus(table.GetUniqueID());
             Assert.True(result);

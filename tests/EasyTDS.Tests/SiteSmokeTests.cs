@@ -101,7 +101,10 @@ namespace EasyTDS.Tests
                 "DeducteePayment_Add.aspx?ID=1&SID=194C&DID=1&PageType=M", "DeducteeComputation_Delete.aspx?Call=DeductInterest&Type=FORM16",
                 "BelteRo/View/DeducteeComputation_View.aspx", "BelteRo/View/DeducteeCompute_View.aspx", "BelteRo/View/DeducteeCompute_Delete.aspx",
                 "TDSChallan_Add.aspx?id=1&SX=1&cmd=A&unadjamt=100&Sec=194C&pg=1", "TDSChallan_View.aspx?_Action=_View",
-                "DeleteAllTransaction_View.aspx", "TDSRevisedReturn.aspx?pt=R" })
+                "DeleteAllTransaction_View.aspx", "TDSRevisedReturn.aspx?pt=R",
+                // issue 11: data import, Tally imports, import progress
+                "DataImportUtility.aspx?DataImport=1", "TallyImportMasterUtility.aspx?key=1&type=A&pgkey=1",
+                "TallyImportUtility.aspx?ItemID=1&PageType=A&PgKey=1", "ProgressBarStatus.aspx?Status=Import_0_0_x" })
                 yield return new object[] { url };
         }
 
@@ -124,6 +127,8 @@ namespace EasyTDS.Tests
             ["CertificateRegister.aspx"] = "Index and length must refer to a location",    // TDSHelper.cs:213
             ["CertificateNotIssuedRegister.aspx"] = "Index and length must refer to a location", // TDSHelper.cs:213
             ["InterestPenaltyReport.aspx"] = "Index and length must refer to a location",  // TDSHelper.cs:213
+            // issue 11: the validator works on the table that the import wizard staged, and staging is hidden
+            ["DataImportUtility_validator.aspx"] = "Object reference not set",             // DataImportUtility_validator.aspx.cs:75
         };
 
         [Theory]

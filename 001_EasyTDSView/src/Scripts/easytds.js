@@ -515,3 +515,58 @@
         if (!w[n]) w[n] = reload;
     });
 })(window);
+
+// Data import and Tally import pages (issue 11).
+(function (w) {
+    var d = w.document;
+
+    // DataImportUtility: rdoMasters/rdoComputation onclick ("javascript:checkSource();") shows the entity or
+    // the computation choices.
+    w.checkSource = function () {
+        var masters = d.querySelector('input[type=radio][id$="rdoMasters"]');
+        var m = d.querySelector('[id$="pnlMasters"]'), c = d.querySelector('[id$="pnlComputation"]');
+        var on = !masters || masters.checked;
+        if (m) m.style.display = on ? '' : 'none';
+        if (c) c.style.display = on ? 'none' : '';
+    };
+
+    // DataImportUtility_validator: a click on a row of the grid marks it; btnDelete sends the marked rows'
+    // indexes in the hidden field that btnDelete_Click reads.
+    d.addEventListener('click', function (e) {
+        var tr = e.target.closest ? e.target.closest('tr') : null;
+        var table = tr ? tr.closest('table') : null;
+        if (!table || !d.getElementById('hdnDeleteIds') || !tr.parentNode || tr.parentNode.tagName !== 'TBODY') return;
+        tr.classList.toggle('selected');
+        tr.style.outline = tr.classList.contains('selected') ? '2px solid #c00' : '';
+    });
+    w.importDeleteRows = function (gridId, hiddenId) {
+        var table = d.getElementById(gridId + '_table') || d.getElementById(gridId);
+        var rows = table ? [].slice.call(table.tBodies[0] ? table.tBodies[0].rows : []) : [];
+        var ids = [];
+        rows.forEach(function (r, i) { if (r.classList.contains('selected')) ids.push(i); });
+        // btnDelete_Click removes them one by one, so the highest index goes first
+        d.getElementById(hiddenId).value = ids.reverse().join(',');
+        return ids.length > 0;
+    };
+
+    // TallyImportUtility: the mapping boxes, and the Execute page method (Mode NewSection / NewBank).
+    w.tallyShow = function (id, hide) {
+        var el = d.getElementById(id);
+        if (el) el.style.display = hide ? 'none' : '';
+        return false;
+    };
+    w.tallyMap = function (mode, ledgerId, sectionId) {
+        var ledger = d.getElementById(ledgerId), section = sectionId ? d.getElementById(sectionId) : null;
+        var pick = function (s) { return s && s.selectedIndex >= 0 ? s.options[s.selectedIndex] : null; };
+        var l = pick(ledger), s = pick(section);
+        if (!l || (sectionId && (!s || !s.value))) { alert('Select a ledger' + (sectionId ? ' and a section' : '')); return false; }
+        var data = { Mode: mode, LedgerName: l.text, LedgerID: l.value };
+        if (s) { data.SectionID = s.value; data.SectionName = s.text; }
+        var x = new XMLHttpRequest();
+        x.open('POST', w.location.pathname + '/Execute', true);
+        x.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+        x.onload = function () { if (x.status !== 200) alert('Mapping not saved'); };
+        x.send(JSON.stringify({ data: data }));
+        return false;
+    };
+})(window);

@@ -140,7 +140,7 @@ namespace TdsBAL.DataImport
             // Trim(',') drops the trailing comma that the loop leaves after the last column or
             // value.
             string pSQL = "INSERT INTO " + TableName + " (" + pInsertSQL.Trim(',') +
-                          ") " + " " + pValues.Trim(',');
+                          ") " + " " + pValues.Trim(',') + ")";
 
             // Starts empty; FillValues overwrites its entries for every row before each execution.
             Dictionary<string, object> hsh = new Dictionary<string, object>();
