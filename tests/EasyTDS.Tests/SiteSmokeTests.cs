@@ -104,7 +104,12 @@ namespace EasyTDS.Tests
                 "DeleteAllTransaction_View.aspx", "TDSRevisedReturn.aspx?pt=R",
                 // issue 11: data import, Tally imports, import progress
                 "DataImportUtility.aspx?DataImport=1", "TallyImportMasterUtility.aspx?key=1&type=A&pgkey=1",
-                "TallyImportUtility.aspx?ItemID=1&PageType=A&PgKey=1", "ProgressBarStatus.aspx?Status=Import_0_0_x" })
+                "TallyImportUtility.aspx?ItemID=1&PageType=A&PgKey=1", "ProgressBarStatus.aspx?Status=Import_0_0_x",
+                // issue 6: sign-in, settings, database, support and progress pages
+                "Login.aspx?USR=admin&ID=C01", "Login.aspx?Key=KEY1", "LoginVerify.aspx?RUrl=%2FEasyTDS", "Logout.aspx?Close=1",
+                "ChangePassword.aspx?ID=1&PageTypeKey=ITEM_INSERT&FID=1", "DataBase_Verify_Result.aspx?FromSetup=Y",
+                "DataBase_Verify.aspx?PageType=CONFIG&FromConfig=true&HasConn=true&DbType=MySql&ServerName=127.0.0.1&Database=easytds&Uid=easytds",
+                "Server.aspx?mode=viewlog&muser=x&mpwd=y", "Server.aspx?mode=viewlogsql", "ProgressBar1.aspx?Status=Import_0_0_x" })
                 yield return new object[] { url };
         }
 
@@ -129,6 +134,10 @@ namespace EasyTDS.Tests
             ["InterestPenaltyReport.aspx"] = "Index and length must refer to a location",  // TDSHelper.cs:213
             // issue 11: the validator works on the table that the import wizard staged, and staging is hidden
             ["DataImportUtility_validator.aspx"] = "Object reference not set",             // DataImportUtility_validator.aspx.cs:75
+            // issue 6: the login key's query reads ArgsName (the page sends Mode and Key); Download sets the cache header
+            // to a hidden value, which Response.CacheControl refuses
+            ["Login.aspx"] = "'ArgsName'",                                                 // Q_Login.cs:28
+            ["EasyPay/View/Download.aspx"] = "CacheControl property only allows",          // Download.aspx.cs:20
         };
 
         [Theory]

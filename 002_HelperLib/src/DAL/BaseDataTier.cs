@@ -46,11 +46,11 @@ namespace HelperLib.DAL
             } while (dr.NextResult());
 
             if (enforceTableName && sql.Contains("SELECT") && !sql.Contains("INNER JOIN")) {
-                string pattern = @"(?<=\FROM)(.*)(?=\INNER JOIN)"; // Regex: Between ' FROM ' and ' INNER JOIN '
+                string pattern = @"(?<= FROM)(.*)(?= INNER JOIN)"; // Regex: Between ' FROM ' and ' INNER JOIN '
                 var regex = new Regex(pattern);
                 var colMatches = regex.Matches(sql);
 
-                if(ls.Tables.Count != colMatches.Count)
+                if(colMatches.Count > 0 && ls.Tables.Count != colMatches.Count)
                     throw new Exception("DataSet tables and Regex Tables has MisMatch");
 
                 // Loop and set

@@ -492,6 +492,14 @@ namespace HelperLib.MySql
             return sql.Replace(JOIN, string.Empty).Replace(FBEGIN, string.Empty).Replace(FEND, string.Empty);
         }
 
+        // Given SQL is T-SQL that even sql_mode MSSQL rejects: drop WITH (NOLOCK) hints and turn a
+        // bracketed "(SELECT TOP n ...)" with no inner brackets into "(SELECT ... LIMIT n)".
+        private static string AdaptDialect(string sql)
+        {
+            sql = Regex.Replace(sql, @"\s+WITH\s*\(\s*NOLOCK\s*\)", " ", RegexOptions.IgnoreCase);
+            return Regex.Replace(sql, @"\(\s*SELECT\s+TOP\s+(\d+)\s+([^()]*?)\s*\)", "(SELECT $2 LIMIT $1)", RegexOptions.IgnoreCase);
+        }
+
         /// <summary>
         /// The #now/#datetime/#tomorrow/#yesterday values and the session key columns (DataStore.pk),
         /// as MSDataTier.SetDefaultParams.
@@ -523,7 +531,7 @@ namespace HelperLib.MySql
             if (!text)
                 return;
 
-            command.CommandText = StripMarkers(command.CommandText);
+            command.CommandText = AdaptDialect(StripMarkers(command.CommandText));
 
             if (DataStore.pk.Count <= 0)
                 return;

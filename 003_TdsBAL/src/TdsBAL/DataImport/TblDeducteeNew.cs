@@ -89,7 +89,7 @@ namespace TdsBAL.DataImport
             });
             this.Columns.Add(new ColumnInfo()
             {
-                DisplayName = "Deductee Status",
+                DisplayName = "Status",
                 ColumnName = "DeducteeStatus",
                 IsNullable = true,
                 DataType = SqlDbType.Bit,
