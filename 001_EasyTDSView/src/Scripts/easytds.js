@@ -570,3 +570,116 @@
         return false;
     };
 })(window);
+
+// Sign-in, sign-out, settings, database and progress pages (issue 6).
+(function (w) {
+    var d = w.document, E = w.EasyTDS;
+    function el(id) { return d.getElementById(id); }
+    function val(id) { var e = el(id); return e ? e.value : ''; }
+    function text(id, t) { var e = el(id); if (e) e.textContent = t || ''; }
+
+    // POST <page>/<method> {args}; the answer comes under d, a page method's error as {Message}.
+    function pageMethod(method, args, done) {
+        var x = new XMLHttpRequest();
+        x.open('POST', w.location.pathname + '/' + method, true);
+        x.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+        x.onload = function () {
+            var res = null;
+            try { res = JSON.parse(x.responseText); } catch (e) { }
+            done(res && res.d !== undefined ? res.d : res, x.status);
+        };
+        x.send(JSON.stringify({ args: args }));
+    }
+
+    // Login.aspx: page method LogIN with Mode PIN (login key -> databases), LogIn (LoginMode VerifyIn for an
+    // administrator who then picks a company) and LogInVerified; an answer with rUrl opens that page.
+    function fields(mode) {
+        return { Mode: mode, DB: val('cboDb'), AssessmentYear: val('cboYear'), CompanyCode: val('txtCompanyCode'),
+            UserN: val('txtUser'), Password: val('txtPassword') };
+    }
+    function answer(res, status) {
+        if (status >= 400 || !res) { text('lblErrorMain', res && res.Message ? res.Message : 'Error ' + status); return; }
+        if (res.rUrl) { w.location = res.rUrl; return; }
+        if (res.CompanyListJSON) {
+            var rows = res.CompanyListJSON, box = el('cboCompany');
+            if (typeof rows === 'string') { try { rows = JSON.parse(rows); } catch (e) { rows = []; } }
+            if (rows && rows.rows) rows = rows.rows;
+            box.innerHTML = '';
+            (Array.isArray(rows) ? rows : []).forEach(function (r) { box.add(new Option(r.CompanyName, r.CompanyID)); });
+        }
+        text('lblErrorMain', res.Message);
+    }
+    E.login = {
+        key: function (key) {
+            pageMethod('LogIN', { Mode: 'PIN', Key: key }, function (res, status) {
+                if (status >= 400 || !res || !res.Databases) { text('lblKeyError', res && res.Message ? res.Message : 'Error ' + status); return; }
+                var box = el('cboDb');
+                box.innerHTML = '';
+                String(res.Databases).split(',').forEach(function (db) {
+                    var v = db.split('|');
+                    box.add(new Option(v[0], v.length > 1 ? v[1] : v[0]));
+                });
+                el('divLoginKey').style.display = 'none';
+                el('divLoginCtr').style.display = '';
+            });
+        },
+        logIn: function (verifyIn) {
+            var a = fields('LogIn');
+            a.LoginMode = verifyIn ? 'VerifyIn' : '';
+            pageMethod('LogIN', a, answer);
+        },
+        verified: function () {
+            var a = fields('LogInVerified');
+            a.CompanyID = val('cboCompany');
+            pageMethod('LogIN', a, answer);
+        }
+    };
+
+    // Login.aspx (Application.lic present): shows the machine code that registration asks for.
+    w.ML = function (code) { text('lblKeyError', 'Machine code: ' + code); };
+
+    // Logout.aspx?Close=1 (and other pages that set hdnClose to "Close"): the window closes.
+    d.addEventListener('DOMContentLoaded', function () {
+        if (val('hdnClose') !== 'Close') return;
+        if (w.parent !== w && w.parent.deleteDialogWindow) w.parent.deleteDialogWindow('');
+        else w.close();
+    });
+
+    // Config.aspx "Verify Database": DataBase_Verify with the connection shown on the form.
+    E.verifyDatabase = function () {
+        var q = 'PageType=CONFIG&FromConfig=true&HasConn=true&DbType=' + encodeURIComponent(val('ddlDatabase'))
+            + '&ServerName=' + encodeURIComponent(val('txtServer')) + '&Database=' + encodeURIComponent(val('txtDatabaseName'))
+            + '&Uid=' + encodeURIComponent(val('txtUser'));
+        (E.openDialog || function (u) { w.open(u, '_blank'); })('DataBase_Verify.aspx?' + q);
+    };
+
+    // DataBase_Verify_Result: the Errors / Script / Schema buttons show one panel.
+    E.showPanel = function (id, all) {
+        all.forEach(function (p) { var e = el(p); if (e) e.style.display = p === id ? '' : 'none'; });
+        return false;
+    };
+
+    // ProgressBar1.aspx?Status=<import key>: the 'progress' frame that ProgressBarStatus writes into
+    // (top.frames['progress']). It reloads ProgressBarStatus for the key in a hidden frame each second
+    // until the bar is full.
+    var timer = null;
+    E.progress = {
+        poll: function () {
+            var f = el('frmStatus'), key = (/[?&]Status=([^&]*)/.exec(w.location.search) || [])[1];
+            if (!f || key === undefined) return;
+            if (!w.top.frames['progress']) w.top.progress = w;
+            timer = w.setInterval(function () {
+                var bar = el('ProgBar');
+                text('lblPerc', bar.style.width);
+                if (bar.style.width === '100%') { w.clearInterval(timer); return; }
+                f.src = 'ProgressBarStatus.aspx?Status=' + key + '&t=' + new Date().getTime();
+            }, 1000);
+        },
+        close: function () {
+            if (timer) w.clearInterval(timer);
+            if (w.parent !== w && w.parent.deleteDialogWindow) w.parent.deleteDialogWindow('');
+            else w.close();
+        }
+    };
+    d.addEventListener('DOMContentLoaded', E.progress.poll);
+})(window);
