@@ -128,6 +128,12 @@ EOF
         log "starting nginx on http://$HTTP/"
         nginx -e "$RUN/nginx-error.log" -p "$RUN" -c "$RUN/nginx.conf"
     fi
+    # fastcgi-mono-server4 takes a while to listen: wait until the site answers (not 502).
+    for _ in $(seq 1 120); do
+        code="$(curl -s -o /dev/null -w '%{http_code}' "http://$HTTP/Scripts/easytds.js" || true)"
+        [ -n "$code" ] && [ "$code" != 000 ] && [ "$code" != 502 ] && break
+        sleep 1
+    done
 }
 
 case "${1:-start}" in
