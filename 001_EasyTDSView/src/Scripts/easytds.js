@@ -1,52 +1,66 @@
 // Shared client script of the EasyTDS pages: grid loading through each page's GridCommand page method,
 // and the dialog/callback functions that the code-behind's script strings call.
 (function (w) {
-    function pageUrl() { return w.location.pathname; }
+    var d = w.document;
 
-    // POST Page.aspx/GridCommand {command, gridId, args}; the answer comes under d.
-    function gridCommand(command, gridId, args, done) {
+    // POST Page.aspx/GridCommand {command, gridId, args} (and extra fields such as commandType); the answer
+    // comes under d.
+    function gridCommand(command, gridId, args, done, extra) {
         var x = new XMLHttpRequest();
-        x.open('POST', pageUrl() + '/GridCommand', true);
+        x.open('POST', w.location.pathname + '/GridCommand', true);
         x.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
         x.onload = function () {
             var res = null;
             try { res = JSON.parse(x.responseText); } catch (e) { }
             if (done) done(res && res.d !== undefined ? res.d : res, x.status);
         };
-        x.send(JSON.stringify({ command: command, gridId: gridId, args: args || {} }));
+        var body = { command: command, gridId: gridId, args: args || {} };
+        for (var k in extra || {}) body[k] = extra[k];
+        x.send(JSON.stringify(body));
     }
 
-    function rowsOf(data) {
-        if (typeof data === 'string') { try { data = JSON.parse(data); } catch (e) { return []; } }
-        if (data && data.rows) data = data.rows;
-        return Array.isArray(data) ? data : [];
-    }
-
-    // Fills the grid's table (<ClientID>_table) with the rows that GridCommand("loadData") returns.
-    function loadGrid(gridId, args, done) {
-        gridCommand('loadData', gridId, args || {}, function (d) {
-            var table = document.getElementById(gridId + '_table') || document.getElementById(gridId);
-            if (table) {
-                var fields = [].map.call(table.querySelectorAll('th[data-field]'), function (th) { return th.getAttribute('data-field'); });
-                var body = table.tBodies[0] || table.appendChild(document.createElement('tbody'));
-                body.innerHTML = '';
-                rowsOf(d && d._data).forEach(function (row) {
-                    var tr = body.insertRow(-1);
-                    var cols = fields.length ? fields : Object.keys(row);
-                    cols.forEach(function (f) { tr.insertCell(-1).textContent = row[f] == null ? '' : row[f]; });
-                });
-            }
-            if (done) done(d);
+    // Draws rows into a grid's table (<ClientID>_table): a cell per th[data-field], the row's key in data-key,
+    // a leading check box when asked; or one cell with the error text. A click selects a row.
+    function fillTable(t, rows, error, keyOf, checkBoxes) {
+        var fields = [].map.call(t.querySelectorAll('th[data-field]'), function (th) { return th.getAttribute('data-field'); });
+        var body = t.tBodies[0] || t.appendChild(d.createElement('tbody'));
+        body.innerHTML = '';
+        if (error) {
+            var cell = body.insertRow(-1).insertCell(-1);
+            cell.colSpan = fields.length + (checkBoxes ? 1 : 0) || 1;
+            cell.textContent = error;
+            return;
+        }
+        if (typeof rows === 'string') { try { rows = JSON.parse(rows); } catch (e) { rows = null; } }
+        (Array.isArray(rows) ? rows : []).forEach(function (row) {
+            var tr = body.insertRow(-1);
+            tr.row = row;
+            tr.setAttribute('data-key', keyOf(row));
+            if (checkBoxes) tr.insertCell(-1).innerHTML = '<input type="checkbox" />';
+            fields.forEach(function (f) { tr.insertCell(-1).textContent = row[f] == null ? '' : row[f]; });
+            tr.onclick = function () {
+                [].forEach.call(body.rows, function (r) { r.className = ''; });
+                tr.className = 'selected';
+            };
         });
     }
 
-    w.EasyTDS = { gridCommand: gridCommand, loadGrid: loadGrid };
+    // Child pages open as dialogs in an iframe; deleteDialogWindow closes the newest.
+    function openDialog(url) {
+        var f = d.createElement('iframe');
+        f.className = 'dialog';
+        f.src = url;
+        f.style.cssText = 'position:fixed;top:5%;left:10%;width:80%;height:85%;background:#fff;border:1px solid #888';
+        d.body.appendChild(f);
+    }
+
+    w.EasyTDS = { gridCommand: gridCommand, fillTable: fillTable, openDialog: openDialog };
 
     // Dialog plumbing: pages open child pages as dialogs (iframes or windows) and close them through these.
     w.setValue = function () { };
     w.executeScript = function (fn) { if (typeof fn === 'function') fn(); else if (fn) (new Function(fn))(); };
     w.deleteDialogWindow = function (fn) {
-        var frames = document.querySelectorAll('iframe.dialog');
+        var frames = d.querySelectorAll('iframe.dialog');
         if (frames.length) frames[frames.length - 1].parentNode.removeChild(frames[frames.length - 1]);
         if (fn) w.executeScript(fn);
     };
@@ -59,148 +73,37 @@
     };
 })(window);
 
-// Company, user, role, region, branch and bank pages (issue 7): grids loaded and rows deleted through
-// each page's GridCommand, toolbar commands that open the add/edit pages as dialogs, and the callbacks
-// that those pages name when they close (Window.Close/Execute strings).
+// Grid pages of issues 7 and 8 (company, user, role, region, branch, bank, employee, deductee, deductee-group and
+// certificate-number pages): grids loaded and rows deleted through each page's GridCommand, toolbar commands that
+// open the add/edit pages as dialogs, and the callbacks that those pages name when they close.
 (function (w) {
     var d = w.document, E = w.EasyTDS;
     // HCONST paging keys that M_Bank.ToValue reads (HCONST.ORDER_BY, PAGE_NUMBER, ROWS_PER_PAGE)
     var bankPaging = { ORDER_BY: '', PAGE_NUMBER: 1, ROWS_PER_PAGE: 50, CurritemIndex: 0 };
-    // per page: GridCommand commands (load, del), answer key of the rows, row key and the key the delete
-    // reads, the arguments the page method reads, and the pages that the toolbar commands open
+    // per page: GridCommand load command and args, answer keys of the rows and of the error text, the row key
+    // (else the grid's first ClientDataKeyNames), delete command, the key it reads and its other args, and the
+    // pages that the toolbar commands open ({key} = the row's key, {Field} = a field of the row, {parent} = the
+    // bank that Window.SetValue hands over as ParentId)
     var pages = {
-        'View.aspx': { load: 'edit', del: 'delete', data: 'jsonData', key: 'CompanyPid', delKey: '##@iID',
-            args: { currentPage: 1 }, Add: 'Add.2.aspx', Edit: 'Add.2.aspx?iID=' },
-        'CompanyGroup_View.aspx': { load: 'read', del: 'Delete', data: 'Data', key: 'CompanygroupPid',
+        'View.aspx': { load: 'edit', del: 'delete', rows: 'jsonData', key: 'CompanyPid', delKey: '##@iID',
+            args: { currentPage: 1 }, Add: 'Add.2.aspx', Edit: 'Add.2.aspx?iID={key}' },
+        'CompanyGroup_View.aspx': { load: 'read', del: 'Delete', rows: 'Data', key: 'CompanygroupPid', delKey: 'CompanygroupPid',
             args: {}, Add: 'CompanyGroup_Add.aspx' },
-        'ManageUsers.aspx': { load: 'ROW_DBLCLICK', del: 'DELETE', data: 'Data', key: 'userPID', delKey: '##iID',
-            args: { RowIndex: 0 }, Add: 'Add.aspx', Edit: 'Add.aspx?pgType=E&iID=' },
-        'ManageRoles.aspx': { load: 'ROW_DBLCLICK', del: 'DELETE', data: 'Data', key: 'userrolePID', delKey: 'id',
-            args: { RowIndex: 0 }, Add: 'ManageRoles_Add.aspx', Edit: 'ManageRoles_Add.aspx?PageTypeKey=ITEM_INSERT&ID=' },
-        'Region_View.aspx': { load: 'Region', del: 'command', data: 'GridData', key: 'REGION_PID',
-            args: { TotalRecords: 0 }, Add: 'Region_Add.aspx', Edit: 'Region_Add.aspx?pagetype=edit&itemid=' },
-        'Branch_View.aspx': { load: 'Data', del: 'Delete', data: 'Data', key: 'BranchPid', delKey: 'ITEMCODE',
-            args: { COUNT: 0 }, Add: 'Branch_Add.aspx?INIT=Change', Edit: 'Branch_Add.aspx?INIT=Add&ITEMCODE=' },
-        'Bank_View.aspx': { load: 'loadData', del: 'delete', data: '_data', key: 'BankPid',
-            args: bankPaging, Add: 'Bank_Add.aspx?PageType=Add', Edit: 'Bank_Add.aspx?PageType=Edit&ItemId=' },
-        // the bank's branches; ParentId is the bank that Window.SetValue hands over
-        'Bank_Add.aspx': { load: 'loadData', del: 'delete', data: '_data', key: 'Bankbranchpid', delKey: 'BankBranchPid',
-            args: bankPaging, Add: 'BankBranch_Add.aspx?PageType=Add&ParentId={p}',
-            Edit: 'BankBranch_Add.aspx?PageType=Edit&ParentId={p}&ItemId=', Submit: 'BankBranch_Add.aspx?PageType=Submit&ParentId={p}&ItemId=' }
-    };
-
-    function page() { return pages[w.location.pathname.split('/').pop()]; }
-    function grid() { return d.getElementById('dgData'); }
-    function parentId() { return w.ParentId || (w.parent && w.parent.ParentId) || ''; }
-
-    function copy(a) { var o = {}; for (var k in a) o[k] = a[k]; return o; }
-
-    // Rows of the answer (or the page method's error) into the grid's tbody; a click selects a row.
-    function fill(p, res, status) {
-        var table = d.getElementById('dgData_table');
-        if (!table) return;
-        var fields = [].map.call(table.querySelectorAll('th[data-field]'), function (th) { return th.getAttribute('data-field'); });
-        var body = table.tBodies[0] || table.appendChild(d.createElement('tbody'));
-        body.innerHTML = '';
-        if (status >= 400 || !res) {
-            var cell = body.insertRow(-1).insertCell(-1);
-            cell.colSpan = fields.length || 1;
-            cell.textContent = res && res.Message ? res.Message : 'Error ' + status;
-            return;
-        }
-        var rows = res[p.data];
-        (Array.isArray(rows) ? rows : []).forEach(function (row) {
-            var tr = body.insertRow(-1);
-            tr.setAttribute('data-key', row[p.key] == null ? '' : row[p.key]);
-            fields.forEach(function (f) { tr.insertCell(-1).textContent = row[f] == null ? '' : row[f]; });
-            tr.onclick = function () {
-                [].forEach.call(body.rows, function (r) { r.className = ''; });
-                tr.className = 'selected';
-            };
-        });
-    }
-
-    function reloadGrid() {
-        var p = page(), g = grid();
-        if (!p || !g || g.hasAttribute('disabled')) return;
-        E.gridCommand(p.load, 'dgData', copy(p.args), function (res, status) { fill(p, res, status); });
-    }
-
-    function selectedKey() {
-        var tr = d.querySelector('#dgData_table tbody tr.selected');
-        return tr ? tr.getAttribute('data-key') : '';
-    }
-
-    if (!E.openDialog) {
-        E.openDialog = function (url) {
-            var f = d.createElement('iframe');
-            f.className = 'dialog';
-            f.src = url;
-            f.style.cssText = 'position:fixed;top:5%;left:10%;width:80%;height:85%;background:#fff;border:1px solid #888';
-            d.body.appendChild(f);
-        };
-    }
-
-    // toolbar commands: Add/Edit/Submit open their page, Delete runs the page's delete command
-    function command(name) {
-        var p = page(), key = selectedKey();
-        if (!p) return false;
-        if (name === 'Delete') {
-            if (!key) return true;
-            var a = {};
-            a[p.delKey || p.key] = key;
-            E.gridCommand(p.del, 'dgData', a, function (res, status) { if (status >= 400) fill(p, res, status); else reloadGrid(); });
-            return true;
-        }
-        var url = p[name];
-        if (!url) return false;
-        if (name !== 'Add') { if (!key) return true; url += key; }
-        E.openDialog(url.replace('{p}', parentId()));
-        return true;
-    }
-
-    d.addEventListener('click', function (e) {
-        var li = e.target.closest ? e.target.closest('#RadToolBar1 li[data-command]') : null;
-        if (li && li.querySelector('a') && command(li.getAttribute('data-command'))) e.preventDefault();
-    });
-    d.addEventListener('DOMContentLoaded', reloadGrid);
-
-    // Callbacks that the dialogs name when they close: they reload the grid of the page that runs them,
-    // or of the page that opened the dialog when they run in the dialog (Window.Execute).
-    function refresh() {
-        if (page() && grid()) reloadGrid();
-        else if (w.parent !== w && w.parent.Region) w.parent.Region();
-    }
-    w.Region = refresh;       // Region_Add: Keys.Region.FormName
-    w.Branch = refresh;       // Branch_Add: Constants._BRANCH
-    if (!w.REFRESH) w.REFRESH = refresh;  // ManageRoles_Add: RadWindow.REFRESH
-    // Add.aspx / Add.2.aspx call it as "setValueWithprm()();"
-    w.setValueWithprm = function () { refresh(); return function () { }; };
-
-    // Add.aspx: the "change password" box clears the password and its message
-    w.u_clearBoxAndValidator = function (boxId, vldId) {
-        var box = d.getElementById(boxId), vld = d.getElementById(vldId);
-        if (box) box.value = '';
-        if (vld) vld.innerHTML = '';
-    };
-
-    // onclick of the submit buttons (InputValidations.Validate_And_Submit); the rules are checked on the
-    // server (ValidationFailed), so the button submits, running the named custom function first
-    if (!w.ValidateAndSubmit) {
-        w.ValidateAndSubmit = function (btn, fn, customFirst) {
-            return !(fn && typeof w[fn] === 'function' && w[fn](btn) === false);
-        };
-    }
-})(window);
-// Employee, deductee, deductee-group and certificate-number pages (issue 8): grids loaded and rows
-// deleted through each page's GridCommand, toolbar commands that open the add/edit pages as dialogs,
-// and the callbacks that those pages name when they close (Window.Close strings).
-(function (w) {
-    var d = w.document, E = w.EasyTDS;
-    // per page: GridCommand load command and args, answer keys of the rows and of the error text,
-    // delete command and the key it reads, and the pages that the toolbar commands open
-    // ({key} = the row's key, {Field} = a field of the row)
-    var pages = {
+        'ManageUsers.aspx': { load: 'ROW_DBLCLICK', del: 'DELETE', rows: 'Data', key: 'userPID', delKey: '##iID',
+            args: { RowIndex: 0 }, Add: 'Add.aspx', Edit: 'Add.aspx?pgType=E&iID={key}' },
+        'ManageRoles.aspx': { load: 'ROW_DBLCLICK', del: 'DELETE', rows: 'Data', key: 'userrolePID', delKey: 'id',
+            args: { RowIndex: 0 }, Add: 'ManageRoles_Add.aspx', Edit: 'ManageRoles_Add.aspx?PageTypeKey=ITEM_INSERT&ID={key}' },
+        'Region_View.aspx': { load: 'Region', del: 'command', rows: 'GridData', key: 'REGION_PID', delKey: 'REGION_PID',
+            args: { TotalRecords: 0 }, Add: 'Region_Add.aspx', Edit: 'Region_Add.aspx?pagetype=edit&itemid={key}' },
+        'Branch_View.aspx': { load: 'Data', del: 'Delete', rows: 'Data', key: 'BranchPid', delKey: 'ITEMCODE',
+            args: { COUNT: 0 }, Add: 'Branch_Add.aspx?INIT=Change', Edit: 'Branch_Add.aspx?INIT=Add&ITEMCODE={key}' },
+        'Bank_View.aspx': { load: 'loadData', del: 'delete', rows: '_data', key: 'BankPid', delKey: 'BankPid',
+            args: bankPaging, Add: 'Bank_Add.aspx?PageType=Add', Edit: 'Bank_Add.aspx?PageType=Edit&ItemId={key}' },
+        // the bank's branches
+        'Bank_Add.aspx': { load: 'loadData', del: 'delete', rows: '_data', key: 'Bankbranchpid', delKey: 'BankBranchPid',
+            args: bankPaging, Add: 'BankBranch_Add.aspx?PageType=Add&ParentId={parent}',
+            Edit: 'BankBranch_Add.aspx?PageType=Edit&ParentId={parent}&ItemId={key}',
+            Submit: 'BankBranch_Add.aspx?PageType=Submit&ParentId={parent}&ItemId={key}' },
         'Employee_View.aspx': { load: 'Update', args: { CommandType: 0 }, rows: 'ReturnVal', msg: 'ResultMsg',
             del: 'Delete', delKey: 'EmployeePid', Add: 'Employee_Add.aspx',
             Edit: 'Employee_Add.aspx?From=Modify&ItemID={key}', View: 'Employee_Add.aspx?From=View&ItemID={key}' },
@@ -221,69 +124,33 @@
 
     function page() { return pages[w.location.pathname.split('/').pop()]; }
     function table() { return d.getElementById('dgData_table'); }
+    function parentId() { return w.ParentId || (w.parent && w.parent.ParentId) || ''; }
     function copy(a, b) { var o = {}, k; for (k in a) o[k] = a[k]; for (k in b || {}) o[k] = b[k]; return o; }
 
     // the page method, with commandType for the pages whose GridCommand takes it
     function call(p, command, args, done) {
-        if (p.commandType === undefined) return E.gridCommand(command, 'dgData', args, done);
-        var x = new XMLHttpRequest();
-        x.open('POST', w.location.pathname + '/GridCommand', true);
-        x.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
-        x.onload = function () {
-            var res = null;
-            try { res = JSON.parse(x.responseText); } catch (e) { }
-            done(res && res.d !== undefined ? res.d : res, x.status);
-        };
-        x.send(JSON.stringify({ command: command, gridId: 'dgData', commandType: p.commandType, args: args }));
+        E.gridCommand(command, 'dgData', args, done, p.commandType === undefined ? null : { commandType: p.commandType });
     }
 
-    // rows of the answer into the grid's tbody, or the error text of the answer; a click selects a row
+    // rows of the answer into the grid, or the error text of the answer
     function fill(p, res, status) {
         var t = table();
         if (!t) return;
-        var fields = [].map.call(t.querySelectorAll('th[data-field]'), function (th) { return th.getAttribute('data-field'); });
-        var key = (t.getAttribute('data-keys') || '').split(',')[0];
-        var body = t.tBodies[0] || t.appendChild(d.createElement('tbody'));
-        body.innerHTML = '';
+        var key = p.key || (t.getAttribute('data-keys') || '').split(',')[0];
         var error = status >= 400 || !res ? (res && res.Message ? res.Message : 'Error ' + status)
             : (String(res.ResultType || res.resultType || res.result) === 'Error' ? res[p.msg] : '');
-        if (error) {
-            var cell = body.insertRow(-1).insertCell(-1);
-            cell.colSpan = fields.length || 1;
-            cell.textContent = error;
-            return;
-        }
-        var rows = p.rows === undefined ? null : res[p.rows];
-        (Array.isArray(rows) ? rows : []).forEach(function (row) {
-            var tr = body.insertRow(-1);
-            tr.row = row;
-            tr.setAttribute('data-key', row[key] == null ? '' : row[key]);
-            fields.forEach(function (f) { tr.insertCell(-1).textContent = row[f] == null ? '' : row[f]; });
-            tr.onclick = function () {
-                [].forEach.call(body.rows, function (r) { r.className = ''; });
-                tr.className = 'selected';
-            };
-        });
+        E.fillTable(t, error || p.rows === undefined ? null : res[p.rows], error,
+            function (row) { return row[key] == null ? '' : row[key]; });
     }
 
     function reloadGrid() {
-        var p = page();
-        if (p && table()) call(p, p.load, copy(p.args), function (res, status) { fill(p, res, status); });
+        var p = page(), g = d.getElementById('dgData');
+        if (p && table() && !g.hasAttribute('disabled')) call(p, p.load, copy(p.args), function (res, status) { fill(p, res, status); });
     }
 
     function selected() { return d.querySelector('#dgData_table tbody tr.selected'); }
 
-    if (!E.openDialog) {
-        E.openDialog = function (url) {
-            var f = d.createElement('iframe');
-            f.className = 'dialog';
-            f.src = url;
-            f.style.cssText = 'position:fixed;top:5%;left:10%;width:80%;height:85%;background:#fff;border:1px solid #888';
-            d.body.appendChild(f);
-        };
-    }
-
-    // toolbar commands (and the Delete key on a selected row): Add/Edit/View open their page,
+    // toolbar commands (and the Delete key on a selected row): Add/Edit/View/Submit open their page,
     // Delete runs the page's delete command
     function command(name) {
         var p = page(), tr = selected();
@@ -297,6 +164,7 @@
         }
         var url = p[name];
         if (!url) return false;
+        url = url.replace('{parent}', parentId());
         if (url.indexOf('{') >= 0) {
             if (!tr) return true;
             url = url.replace(/\{(\w+)\}/g, function (m, f) {
@@ -307,9 +175,10 @@
         return true;
     }
 
+    // enabled toolbar buttons render a link
     d.addEventListener('click', function (e) {
         var li = e.target.closest ? e.target.closest('#RadToolBar1 li[data-command]') : null;
-        if (li && command(li.getAttribute('data-command'))) e.preventDefault();
+        if (li && li.querySelector('a') && command(li.getAttribute('data-command'))) e.preventDefault();
     });
     d.addEventListener('keydown', function (e) {
         if (e.key === 'Delete' && page() && selected()) command('Delete');
@@ -325,6 +194,26 @@
     w.refresher = refresh;              // Employee_Add, EmployeeTest_Add
     w.deductee = refresh;               // Deductee_Add
     w.TDSSectionNumber_View = refresh;  // TDSSectionNumber_Add
+    w.Region = refresh;                 // Region_Add: Keys.Region.FormName
+    w.Branch = refresh;                 // Branch_Add: Constants._BRANCH
+    if (!w.REFRESH) w.REFRESH = refresh;  // ManageRoles_Add: RadWindow.REFRESH
+    // Add.aspx / Add.2.aspx call it as "setValueWithprm()();"
+    w.setValueWithprm = function () { refresh(); return function () { }; };
+
+    // Add.aspx: the "change password" box clears the password and its message
+    w.u_clearBoxAndValidator = function (boxId, vldId) {
+        var box = d.getElementById(boxId), vld = d.getElementById(vldId);
+        if (box) box.value = '';
+        if (vld) vld.innerHTML = '';
+    };
+
+    // onclick of the submit buttons (InputValidations.Validate_And_Submit); the rules are checked on the
+    // server (ValidationFailed), so the button submits, running the named custom function first
+    if (!w.ValidateAndSubmit) {
+        w.ValidateAndSubmit = function (btn, fn, customFirst) {
+            return !(fn && typeof w[fn] === 'function' && w[fn](btn) === false);
+        };
+    }
 })(window);
 // Payment, computation, challan and bulk-delete pages (issue 9): grids filled through the page's
 // GridCommand by the page's own script, the challan print and the challan page's key and radio handlers.
@@ -337,23 +226,9 @@
         E.gridCommand(command, gridId, args, function (res, status) {
             var t = d.getElementById(gridId + '_table');
             if (t) {
-                var fields = [].map.call(t.querySelectorAll('th[data-field]'), function (th) { return th.getAttribute('data-field'); });
                 var keys = (t.getAttribute('data-keys') || '').split(',').filter(Boolean);
-                var body = t.tBodies[0] || t.appendChild(d.createElement('tbody'));
-                var rows = res && res[dataKey];
-                if (typeof rows === 'string') { try { rows = JSON.parse(rows); } catch (e) { rows = null; } }
-                body.innerHTML = '';
-                if (status >= 400 || !res) {
-                    var cell = body.insertRow(-1).insertCell(-1);
-                    cell.colSpan = fields.length + 1;
-                    cell.textContent = res && res.Message ? res.Message : 'Error ' + status;
-                }
-                (Array.isArray(rows) ? rows : []).forEach(function (row) {
-                    var tr = body.insertRow(-1);
-                    tr.setAttribute('data-key', keys.map(function (k) { return row[k] == null ? '' : row[k]; }).join(','));
-                    tr.insertCell(-1).innerHTML = '<input type="checkbox" />';
-                    fields.forEach(function (f) { tr.insertCell(-1).textContent = row[f] == null ? '' : row[f]; });
-                });
+                E.fillTable(t, res && res[dataKey], status >= 400 || !res ? (res && res.Message ? res.Message : 'Error ' + status) : '',
+                    function (row) { return keys.map(function (k) { return row[k] == null ? '' : row[k]; }).join(','); }, true);
             }
             if (done) done(res, status);
         });
@@ -407,7 +282,7 @@
         if (!key) return false;
         var url = 'Print.aspx?' + (q.reportname ? 'reportname=' + encodeURIComponent(q.reportname) + '&' : '')
             + 'reportParams=' + encodeURIComponent(key) + '&fromSP=true';
-        if (w.openDialog) w.openDialog(url); else if (E.openDialog) E.openDialog(url); else w.open(url, '_blank');
+        E.openDialog(url);
         return true;
     };
 
@@ -451,25 +326,8 @@
 
     function fill(p, res, status) {
         var table = d.getElementById('dgData_table');
-        if (!table) return;
-        var fields = [].map.call(table.querySelectorAll('th[data-field]'), function (th) { return th.getAttribute('data-field'); });
-        var body = table.tBodies[0] || table.appendChild(d.createElement('tbody'));
-        body.innerHTML = '';
-        var rows = res && res[p.data];
-        if (typeof rows === 'string') { try { rows = JSON.parse(rows); } catch (e) { rows = null; } }
-        if (status >= 400 || !Array.isArray(rows)) {
-            body.insertRow(-1).insertCell(-1).textContent = status >= 400 ? (res && res.Message) || ('Error ' + status) : '';
-            return;
-        }
-        rows.forEach(function (row) {
-            var tr = body.insertRow(-1);
-            tr.setAttribute('data-key', p.key && row[p.key] != null ? row[p.key] : '');
-            fields.forEach(function (f) { tr.insertCell(-1).textContent = row[f] == null ? '' : row[f]; });
-            tr.onclick = function () {
-                [].forEach.call(body.rows, function (r) { r.className = ''; });
-                tr.className = 'selected';
-            };
-        });
+        if (table) E.fillTable(table, res && res[p.data], status >= 400 ? (res && res.Message) || ('Error ' + status) : '',
+            function (row) { return p.key && row[p.key] != null ? row[p.key] : ''; });
     }
 
     function load() {
@@ -650,7 +508,7 @@
         var q = 'PageType=CONFIG&FromConfig=true&HasConn=true&DbType=' + encodeURIComponent(val('ddlDatabase'))
             + '&ServerName=' + encodeURIComponent(val('txtServer')) + '&Database=' + encodeURIComponent(val('txtDatabaseName'))
             + '&Uid=' + encodeURIComponent(val('txtUser'));
-        (E.openDialog || function (u) { w.open(u, '_blank'); })('DataBase_Verify.aspx?' + q);
+        E.openDialog('DataBase_Verify.aspx?' + q);
     };
 
     // DataBase_Verify_Result: the Errors / Script / Schema buttons show one panel.
