@@ -146,7 +146,7 @@ namespace EasyTDS.View
                         {
                             DataRow dr = dtDeductee.NewRow();
                             dr["TanNumber"] = ((ControlItem)(ddlTan.SelectedItem)).Text;
-                            dr["DeducteeCode"] = rowNodeLedgerName.InnerText;
+                            dr["Deductee Code"] = rowNodeLedgerName.InnerText;
                             dr["DeducteeCatName"] = C.Attr(rowNode, "V_TYPE_OF_PARTY");
 
                             if (!C.IsBlank(rowNodeLedgerName.InnerText))

@@ -42,9 +42,10 @@ namespace EasyTDS.Tests
         public void Dispose() { HttpContext.Current = saved; }
 
         // DataImportUtility stages the sheet (PrepareFields: Bank, mode Insert; PrepareDataImport: each field mapped to
-        // its column, read through XLDataTier), then DataImportUtility_validator deletes duplicates and imports.
+        // its column, read through XLDataTier); DataImportUtility_validator validates (the repeated bank is flagged and
+        // Import stays off), deletes duplicates, validates again and imports.
         [Fact]
-        public void StagedExcelRowsAreImported()
+        public void StagedExcelRowsAreValidatedAndImported()
         {
             var model = new TblBankNew();
             model.ImportMode = "Insert";
@@ -54,7 +55,14 @@ namespace EasyTDS.Tests
             Assert.Equal(3, table.DtExcel.Rows.Count);
 
             table.ErrorLocation.Clear();
+            table.Validate();
+            Assert.Equal(new[] { 2 }, table.ErrorLocation);
+            Assert.Equal(LegendColor.DUPLICATEENTRY, table.DtExcel.Rows[2]["BANKNAME_Color"]);
+
+            table.ErrorLocation.Clear();
             table.DeleteDuplicates();
+            table.Validate();
+            Assert.Empty(table.ErrorLocation);
             Assert.Equal(2, table.DtExcel.Rows.Count);
             bool result;
             table.Insert(out result);
@@ -62,6 +70,48 @@ namespace EasyTDS.Tests
             Assert.True(result);
             Assert.Equal("HDFC Bank:HDFC0002:2,State Bank of India:SBIN0001:1", db.Scalar(
                 "SELECT GROUP_CONCAT(CONCAT(NBAN_NAME, ':', NBRA_CODE, ':', CNBRA_GEOGLOC) ORDER BY NBAN_NAME) FROM TmpBank WHERE NBAN_NAME IN ('HDFC Bank', 'State Bank of India')"));
+        }
+
+        // The validator's checks: an empty required cell, a number column holding text.
+        [Fact]
+        public void ValidateFlagsEmptyRequiredAndMistypedCells()
+        {
+            var table = new TblBankNew();
+            table.ImportMode = "Insert";
+            table.DtExcel = new DataTable();
+            foreach (var c in table.Columns) table.DtExcel.Columns.Add(c.DisplayName);
+            table.DtExcel.Rows.Add("Canara Bank", "", "Fort", "north");
+
+            table.Validate();
+
+            Assert.Equal(LegendColor.COMPULSORYDATA, table.DtExcel.Rows[0]["BRANCHCODE_Color"]);
+            Assert.Equal(LegendColor.DATATYPEMISMATCH, table.DtExcel.Rows[0]["GEOGRAPHICALLOCATION_Color"]);
+            Assert.False(table.DtExcel.Columns.Contains("BANKNAME_Color"));
+        }
+
+        // TallyImportMasterUtility.btnSubmit1_Click: the parties of the uploaded Tally XML (ParseQuarterlyXML) are
+        // imported into TblDeducteeNew for the chosen TAN, the company's lookups in their subqueries.
+        [Fact]
+        public void TallyMasterPartiesAreImported()
+        {
+            Users.CompanyID = 13;
+            Users.YearMasterID = 4;
+            var td = new TblDeducteeNew();
+            td.ImportMode = "EXCEL";
+            var dt = new DataTable();
+            foreach (var c in td.Columns) dt.Columns.Add(c.DisplayName);
+            var party = new Dictionary<string, string> { { "TanNumber", "PNEA11111A" }, { "Deductee Code", "ABCPK1234L" }, { "DeducteeCatName", "Supplier" },
+                { "DeducteeType", "Govt - Central Government" }, { "ComprehensiveAddress", "12 MG Road, Pune" }, { "Phone", "020111" }, { "Mobile", "98200" } };
+            var row = dt.NewRow();
+            foreach (var kv in party) row[kv.Key] = kv.Value;
+            dt.Rows.Add(row);
+            td.DtExcel = dt;
+            bool result;
+            td.Insert(out result);
+
+            Assert.True(result);
+            Assert.Equal("PNEA11111A|Supplier|Govt - Central Government|12 MG Road, Pune|020111|98200|4", db.Scalar(
+                "SELECT CONCAT_WS('|', TanNumber, DeducteeCatName, DeducteeType, ComprehensiveAddress, Phone, Mobile, tdsYearMasterID) FROM TblDeducteeNew WHERE DeducteeCode = 'ABCPK1234L' AND tdsCompanyMasterID = 13"));
         }
 
         // ProgressBarStatus shows what the import published under the key of the session (Status in the query string).

@@ -46,8 +46,8 @@ namespace HelperLib.DAL
             } while (dr.NextResult());
 
             if (enforceTableName && sql.Contains("SELECT") && !sql.Contains("INNER JOIN")) {
-                string pattern = @"(?<= FROM)(.*)(?= INNER JOIN)"; // Regex: Between ' FROM ' and ' INNER JOIN '
-                var regex = new Regex(pattern);
+                string pattern = @"(?<= FROM )\s*[\w\[\]]+"; // Regex: the table name after ' FROM '
+                var regex = new Regex(pattern, RegexOptions.IgnoreCase);
                 var colMatches = regex.Matches(sql);
 
                 if(colMatches.Count > 0 && ls.Tables.Count != colMatches.Count)

@@ -159,10 +159,10 @@ namespace TdsBAL.DataImport
             string pUnique = string.Empty;
             if (col.UniqueConstraints != null)
             {
-                string iUnique = " AND ";
+                string iUnique = string.Empty;
                 for (int i = 0; i < col.UniqueConstraints.Length; i++)
                 {
-                    iUnique = iUnique + "[" + col.ForeignTable + "]" + ".[" + col.UniqueConstraints[i] + "] " + "AND ";
+                    iUnique = iUnique + " AND [" + col.ForeignTable + "]" + ".[" + col.UniqueConstraints[i] + "]=@" + col.UniqueConstraints[i];
                 }
                 pUnique += iUnique;
             }
@@ -473,7 +473,7 @@ namespace TdsBAL.DataImport
                         String iUnique = " AND ";
                         for (int j = 0; j < pInfo.UniqueConstraints.Length; j++)
                         {
-                            iUnique = iUnique + "." + pInfo.UniqueConstraints[j] + "!=0";
+                            iUnique = iUnique + pInfo.ForeignTable + "." + pInfo.UniqueConstraints[j] + "!=0";
                         }
                         pSQL += iUnique;
                     }

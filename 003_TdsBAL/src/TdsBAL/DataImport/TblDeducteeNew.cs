@@ -265,7 +265,11 @@ namespace TdsBAL.DataImport
 
             });
 
-
+            // Deductee details that the Tally master import (TallyImportMasterUtility) fills.
+            foreach (string name in new[] { "TanNumber", "DeducteeCatName", "DeducteeType", "ComprehensiveAddress", "PersonToContact", "Phone", "Mobile", "Email", "Fax", "AccountNumber" })
+            {
+                this.Columns.Add(new ColumnInfo() { DisplayName = name, ColumnName = name, IsNullable = true, DataType = SqlDbType.VarChar });
+            }
         }
 
         public override void InValidData(LiteSet ds, DataRow dr, int introw)
