@@ -20,7 +20,7 @@ namespace EasyTDS.Tests
 
             private T Keep<T>(string sql, Dictionary<string, object> p, T result) { Sql = sql; Params = p; return result; }
 
-            public string ErrorMessage { get { return string.Empty; } }
+            public string ErrorMessage { get; set; } = string.Empty;
             public bool Execute(string strsql) { return Keep(strsql, null, true); }
             public bool Execute(string strsql, Dictionary<string, object> p) { return Keep(strsql, p, true); }
             public bool BulkExecute(string strsql, Dictionary<string, object> p, Func fn) { return false; }

@@ -50,6 +50,42 @@ namespace EasyTDS.Tests
         }
 
         [Fact]
+        public void BankAdd_RefusesADuplicateCodeAndKeepsItsOwnOnUpdate()
+        {
+            Func<string, string, CRUDMode, Dictionary<string, object>> save = (pid, code, mode) =>
+            {
+                var hash = new Dictionary<string, object>
+                {
+                    ["Mode"] = "Bank_Save", ["BankPid"] = pid, ["BankCode"] = code, ["BankName"] = "Bank " + code,
+                    ["BankAddress"] = "Pune", ["AcLength"] = "12"
+                };
+                // Each save ends at the audit's hidden Mode key, after the bank row is written or refused.
+                Assert.Throws<KeyNotFoundException>(() => new M_Bank().Save(hash, mode));
+                return hash;
+            };
+            Func<string, object> count = code => db.Scalar("SELECT COUNT(*) FROM BankMaster WHERE Bankcode=@p0", code);
+
+            int first = Convert.ToInt32(save("0", "UNQ-A", CRUDMode.Save)["BankPid"]);
+            save("0", "UNQ-B", CRUDMode.Save);
+            save("0", "UNQ-A", CRUDMode.Save);
+            Assert.Equal(1L, count("UNQ-A"));
+            Assert.Equal(1L, count("UNQ-B"));
+
+            // Editing the first bank and keeping its code updates it; taking the second's code does not.
+            save(first.ToString(), "UNQ-A", CRUDMode.Update);
+            Assert.Equal("Pune", db.Scalar("SELECT BankhOaddress FROM BankMaster WHERE BankPid=@p0", first));
+            save(first.ToString(), "UNQ-B", CRUDMode.Update);
+            Assert.Equal(1L, count("UNQ-A"));
+
+            // The refusal is the tier's error, which SetResultStatus reports.
+            var dtr = new MySqlDataTier(db.ConnString);
+            var bank = new TblBank(dtr) { Bankcode = "UNQ-B", CompanyFid = (int)db.Scalar("SELECT CompanyFid FROM BankMaster WHERE BankPid=@p0", first) };
+            bank.ColumnInfo["Bankcode"].SetUniqueConstraints("CompanyFid");
+            Assert.False(bank.Create());
+            Assert.Contains("UNQ-B", dtr.ErrorMessage);
+        }
+
+        [Fact]
         public void MySqlDataTier_PagingIdentityAndErrors()
         {
             var dtr = new MySqlDataTier(db.ConnString);

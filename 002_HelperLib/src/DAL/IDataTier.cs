@@ -6,11 +6,12 @@ namespace HelperLib.DAL
 {
     /// <summary>
     /// A data tier for one database engine (MSDataTier for SQL Server, MySqlDataTier for MySQL).
-    /// Parameter keys start with "@". ErrorMessage holds the last call's error, empty on success.
+    /// Parameter keys start with "@". ErrorMessage holds the last call's error, empty on success;
+    /// BaseORM sets it when it refuses a row.
     /// </summary>
     public interface IDataTier
     {
-        string ErrorMessage { get; }
+        string ErrorMessage { get; set; }
 
         bool Execute(string strsql);
 

@@ -15,7 +15,8 @@ namespace HelperLib.ORM
     /// its key columns (Meta[PrimaryKeyName],
     /// comma separated; else the IsPrimary columns) and whether the key is an identity
     /// (Meta[HasIdentity]; else the key's IsAuto). Load/Create/Update/Delete build parameterised
-    /// SQL (names in [brackets], values as "@column") and run it through the data tier.
+    /// SQL (names in [brackets], values as "@column") and run it through the data tier. Create and
+    /// Update refuse a value that another row holds in a column marked unique (SetUniqueConstraints).
     /// </summary>
     public abstract class BaseORM
     {
@@ -124,6 +125,8 @@ namespace HelperLib.ORM
         /// </summary>
         public bool Create()
         {
+            if (!UniqueValuesFree())
+                return false;
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             string identity = IdentityColumn;
             List<string> names = new List<string>();
@@ -159,6 +162,8 @@ namespace HelperLib.ORM
         /// </summary>
         public bool Update()
         {
+            if (!UniqueValuesFree())
+                return false;
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             List<string> keys = KeyColumns;
             List<string> sets = new List<string>();
@@ -182,6 +187,35 @@ namespace HelperLib.ORM
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             string sql = "DELETE FROM " + Quote(TableName) + KeyCondition(KeyColumns, parameters);
             return Dtr.Execute(sql, parameters);
+        }
+
+        /// <summary>
+        /// False, with the tier's ErrorMessage set, when another row holds the value of a set column
+        /// marked unique, matched within the columns that its UniqueConstraints name; the row of this
+        /// object's key (when set) is not counted.
+        /// </summary>
+        private bool UniqueValuesFree()
+        {
+            List<string> own = KeyColumns.Where(k => Store.ContainsKey(k) && Store[k].Value != null).ToList();
+            foreach (KeyValuePair<string, ColumnInfo> col in Store)
+            {
+                if (!col.Value.IsUnique || !col.Value.ValueSet)
+                    continue;
+                Dictionary<string, object> parameters = new Dictionary<string, object>();
+                IEnumerable<string> scope = new[] { col.Key }.Concat(col.Value.UniqueConstraints ?? new string[0]);
+                string sql = "SELECT 1 FROM " + Quote(TableName) + " WHERE " + string.Join(" AND ", scope.Select(c => Quote(c) + "=" + AddParameter(parameters, c)));
+                if (own.Count > 0)
+                    sql += " AND NOT (" + string.Join(" AND ", own.Select(k => Quote(k) + "=" + AddParameter(parameters, k))) + ")";
+                bool found = Dtr.RecordsFound(sql, parameters);
+                if (!Dtr.ErrorMessage.IsBlank())
+                    return false;
+                if (found)
+                {
+                    Dtr.ErrorMessage = (col.Value.DisplayName ?? col.Key) + " '" + col.Value.Value + "' already exists.";
+                    return false;
+                }
+            }
+            return true;
         }
 
         private string TableName
