@@ -125,10 +125,11 @@ namespace EasyTDS.View
                 {
                     try
                     {
-                        MemoryStream ms = new MemoryStream((byte[])image);
-                        System.Drawing.Image im = System.Drawing.Image.FromStream(ms);
-
-                        imgLogo.DataValue = (byte[])image;
+                        using (MemoryStream ms = new MemoryStream((byte[])image))
+                        using (System.Drawing.Image im = System.Drawing.Image.FromStream(ms))
+                        {
+                            imgLogo.DataValue = (byte[])image;
+                        }
                     }
                     catch { }
                 }
@@ -139,10 +140,10 @@ namespace EasyTDS.View
         {
             if (this.Ctr.DataModel.ResultType == Result.Success && QS("ShowPopup").C2Bool())
             {
-                Window.Execute(this, "setvalue('" + this.GetTextData(this.rcbompanyGroup)
-                + "','" + this.GetSelectedText(this.rcbompanyGroup) + "','" + this.Hash["##@iID"].C2Int()
-                + "','" + this.GetTextData(this.txtCompanyCode)
-                + "','" + this.GetTextData(this.txtCompanyName) + "'");
+                Window.Execute(this, "setvalue('" + this.GetTextData(this.rcbompanyGroup).JSEncode()
+                + "','" + this.GetSelectedText(this.rcbompanyGroup).JSEncode() + "','" + this.Hash["##@iID"].C2Int()
+                + "','" + this.GetTextData(this.txtCompanyCode).JSEncode()
+                + "','" + this.GetTextData(this.txtCompanyName).JSEncode() + "')");
             }
             else if (Ctr == Result.Success)
             {
@@ -221,7 +222,10 @@ namespace EasyTDS.View
                     imgbytes = new byte[uplImage.UploadedFiles[0].ContentLength];
                     uplImage.UploadedFiles[0].InputStream.Read(imgbytes, 0, imgbytes.Length);
 
-                    System.Drawing.Image im = System.Drawing.Image.FromStream(uplImage.UploadedFiles[0].InputStream);
+                    using (MemoryStream ms = new MemoryStream(imgbytes))
+                    using (System.Drawing.Image im = System.Drawing.Image.FromStream(ms))
+                    {
+                    }
 
                     imgLogo.DataValue = imgbytes;
 
