@@ -370,7 +370,7 @@ namespace EasyTDS.View
         hr = 23;
         mn = 59;
         sc = 59;
-        strMax = "'" + Convert.ToInt32(str.Substring(4, 4)) + ":" + Convert.ToInt32(str.Substring(2, 2)) + ":" + Convert.ToInt32(str.Substring(0, 2)) + " " + hr + ":"
+        strMax = "'" + ((RadDatePicker)ctl).SelectedDate.Value.Year + ":" + ((RadDatePicker)ctl).SelectedDate.Value.Month + ":" + ((RadDatePicker)ctl).SelectedDate.Value.Day + " " + hr + ":"
           + mn + ":" + sc + "'";
         return strMax;
       }
@@ -921,7 +921,7 @@ namespace EasyTDS.View
 
         if (selected && ((DropDownList)ctl).Items.Count > 0)
         {
-          ((DropDownList)ctl).SelectedIndex = 1;
+          ((DropDownList)ctl).SelectedIndex = 0;
         }
       }
       else if (ctl is RadComboBox)
@@ -1244,11 +1244,11 @@ namespace EasyTDS.View
         string szUpdatePanelScript = sender is UpdatePanel ? "\"" + ((UpdatePanel)sender).ID + "\"" : "null";
 
         sb.Append("function " + method + "(sender, args){");
-        sb.Append("var window = " + szUpdatePanelScript + " ? document.getElementById(" + szUpdatePanelScript + ").contentWindow : window;");
-        sb.Append("if(typeof(window)!='undefined'){");
-        sb.Append("var strJSON = window.document.forms[0]." + Qs.HiddenOperationValue + ".value;");
-        sb.Append("if(typeof(window." + method + ") != 'undefined') {");
-        sb.Append("window." + method + "(strJSON);");
+        sb.Append("var wnd = " + szUpdatePanelScript + " ? document.getElementById(" + szUpdatePanelScript + ").contentWindow : window;");
+        sb.Append("if(typeof(wnd)!='undefined'){");
+        sb.Append("var strJSON = wnd.document.forms[0]." + Qs.HiddenOperationValue + ".value;");
+        sb.Append("if(typeof(wnd." + method + ") != 'undefined') {");
+        sb.Append("wnd." + method + "(strJSON);");
         sb.Append("}}}");
 
         return sb.ToString();
@@ -1305,9 +1305,9 @@ namespace EasyTDS.View
                   tmpProperty = tmpProperties[i].Split(new string[] { "#:#" }, StringSplitOptions.None);
                   tmpProperty[0] = tmpProperty[0].Trim(("\"").ToCharArray());
 
-                  if (tmpProperty[1].StartsWith("%22") && tmpProperty[1].EndsWith("%22"))
+                  if (tmpProperty[1].StartsWith("%22") && tmpProperty[1].EndsWith("%22") && tmpProperty[1].Length >= 6)
                   {
-                    objProps[tmpProperty[0]] = tmpProperty[1].Substring(1, tmpProperty[1].Length - 2).Replace("##;20;##", "%22");
+                    objProps[tmpProperty[0]] = tmpProperty[1].Substring(3, tmpProperty[1].Length - 6).Replace("##;20;##", "%22");
                   }
                   else if (tmpProperty[1].ToLower() == "true")
                   {
@@ -1419,13 +1419,13 @@ namespace EasyTDS.View
 
       public static string HashToString(HybridDictionary value)
       {
-        string szValue = "[";
+        string szValue = "{";
         foreach (DictionaryEntry entry in value)
         {
           szValue = szValue + "\"" + entry.Key + "\":\"" + entry.Value.JSEncode() + "\",";
         }
         szValue = szValue.TrimEnd(",".ToCharArray());
-        szValue += "]";
+        szValue += "}";
 
         return szValue;
       }
@@ -1435,21 +1435,21 @@ namespace EasyTDS.View
       {
         string szURL = "ExecutionMode.aspx?code=99&download=" + isFile.Int() + "&file=" + filename + "";
         szURL = szURL.Replace('\\', '/');
-        ScriptManager.RegisterClientScriptBlock(pg, pg.GetType(), Globals.AppManager.UniqueString, "window.open('" + szURL + "','_blank'); return false;", true);
+        ScriptManager.RegisterClientScriptBlock(pg, pg.GetType(), Globals.AppManager.UniqueString, "window.open('" + szURL + "','_blank');", true);
       }
 
       public static void Download(Page pg, string filename, bool isFile, bool igonreExistance)
       {
         string szURL = "ExecutionMode.aspx?code=99&ignoreExistance=" + igonreExistance + "&download=" + isFile.Int() + "&file=" + filename + "";
         szURL = szURL.Replace('\\', '/');
-        ScriptManager.RegisterClientScriptBlock(pg, pg.GetType(), Globals.AppManager.UniqueString, "window.open('" + szURL + "','_blank'); return false;", true);
+        ScriptManager.RegisterClientScriptBlock(pg, pg.GetType(), Globals.AppManager.UniqueString, "window.open('" + szURL + "','_blank');", true);
       }
 
       public static void Download_Sync(Page pg, string filename, bool isFile)
       {
         string szURL = "ExecutionMode.aspx?code=99&download=" + isFile.Int() + "&file=" + filename + "";
         szURL = szURL.Replace('\\', '/');
-        pg.ClientScript.RegisterClientScriptBlock(pg.GetType(), Globals.AppManager.UniqueString, "window.open('" + szURL + "','_blank'); return false;", true);
+        pg.ClientScript.RegisterClientScriptBlock(pg.GetType(), Globals.AppManager.UniqueString, "window.open('" + szURL + "','_blank');", true);
       }
 
       #endregion
