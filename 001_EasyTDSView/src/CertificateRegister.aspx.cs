@@ -195,7 +195,7 @@ namespace EasyTDS.View
             }
 
             this.Hash[Constants.COMPANYID] = TdsBAL.Globals.Users.CompanyID;
-            this.Hash[Constants._INTEREST] = this.txtInterest.Text.C2Int();
+            this.Hash[Constants._INTEREST] = this.txtInterest.Text.C2Dbl();
 
             if (this.rdoAll.Checked)
             {
