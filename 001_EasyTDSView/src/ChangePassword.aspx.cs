@@ -62,7 +62,7 @@ namespace EasyTDS.View
             Hash = new Dictionary<string, object>();
             Hash[ParamKeys.Type] = "GET_PASSWORD";
             string _Password = Ctr.ToValue(Hash).C2Str();
-            hdnPwd.Value = _Password;
+            hdnPwd.Value = string.Empty;
         }
 
         #endregion
