@@ -192,11 +192,11 @@ namespace EasyTDS.View
                 string path1 = Server.MapPath("~/Web.Config.Bin/MySQLSetup.exe");
                 string path2 = "/is /i " + Server.MapPath("~/Web.Config.Bin/mysql-connector-odbc-5.1.6-win32.msi") + " /qn";
                 ProcessStartInfo startinfo = new ProcessStartInfo(path1, path2);
-                Process.Start(startinfo);
+                using (Process.Start(startinfo)) { }
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                ShowMessage(ActionMessage1, Result.Exception, ex.Message, ex.Message, string.Empty);
             }
         }
         protected void btnLog_Click(object sender, EventArgs e)
