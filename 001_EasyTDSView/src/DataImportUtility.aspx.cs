@@ -161,6 +161,7 @@ namespace EasyTDS.View
                 if (ImportWizard.WizardSteps[IntendedIndex].ID == "WizardStep_MapFields")
                 {
                     PrepareFields();
+                    this.dgMapFields.Rebind();
                 }
 
             }
@@ -265,7 +266,7 @@ namespace EasyTDS.View
                     TblTransactionNew model = new TblTransactionNew();
                     this.dgMapFields.DataSource = model.Columns;
                     model.ImportMode = "Insert";
-                    model.TDSYear = "AY-2011-12" + ddlTDSYear.SelectedValue;
+                    model.TDSYear = ddlTDSYear.SelectedItem.Text;
                     model.TDSYearID = ddlTDSYear.SelectedItem.Attributes[BaseDB.Fields.tblTDSYear.UID].C2Int();
                     model.TdSTANRegistration = ddlTan.SelectedItem.Attributes[BaseDB.Fields.Master.tblTAN.ID].C2Int();
                     model.BranchID = ddlTan.SelectedValue.C2Int();
@@ -345,7 +346,6 @@ namespace EasyTDS.View
                 }
 
             }
-            this.dgMapFields.Rebind();
   
         }
         protected void dgMapFields_NeedDataSource(object sender, GridNeedDataSourceEventArgs e)
@@ -407,17 +407,17 @@ namespace EasyTDS.View
             if (e.Item.ItemType == GridItemType.Item || e.Item.ItemType == GridItemType.AlternatingItem)
             {
                 string strFieldName = ((TableRow)(e.Item)).Cells[2].Text;
-                string strCaptionName = strFieldName.ToLower().Replace("(*)", "").Replace("(", "").Replace("_", "").Replace("(*)", "").Replace("(^)", "").Replace("(*^)", "");
+                string strCaptionName = strFieldName.ToLower().Replace("(*^)", "").Replace("(*)", "").Replace("(^)", "").Replace("(", "").Replace("_", "");
                 DropDownList ddlSheetColumnNames = (DropDownList)((TableRow)(e.Item)).Cells[3].Controls[1];
                 if (DtSheetColumnNames != null)
                 {
                     for (int i = 0; i < DtSheetColumnNames.Rows.Count; i++)
                     {
-                        string strDBColumnName = DtSheetColumnNames.Rows[i]["FORALIASNAME"].C2Str().ToLower().Replace("(*)", "").Replace("(", "").Replace("_", "").Replace("(*)", "").Replace("(^)", "").Replace("(*^)", "");
+                        string strDBColumnName = DtSheetColumnNames.Rows[i]["FORALIASNAME"].C2Str().ToLower().Replace("(*^)", "").Replace("(*)", "").Replace("(^)", "").Replace("(", "").Replace("_", "");
 
                         if (strDBColumnName == strCaptionName)
                         {
-                            ddlSheetColumnNames.Items[i].Selected = true;
+                            ddlSheetColumnNames.Items[i + 1].Selected = true;
                             break;
                         }
 
