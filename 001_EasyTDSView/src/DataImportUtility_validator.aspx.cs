@@ -228,9 +228,10 @@ namespace EasyTDS.View
             var deleteIds = deleteId.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             if (deleteIds.Length > 0)
             {
-                for (int i = 0; i < deleteIds.Length; i++)
+                var sortedIds = deleteIds.Select(x => x.C2Int()).Distinct().OrderByDescending(x => x).ToArray();
+                for (int i = 0; i < sortedIds.Length; i++)
                 {
-                    dt.Rows.RemoveAt(deleteIds[i].C2Int());
+                    dt.Rows.RemoveAt(sortedIds[i]);
                 }
             }
             dgData.Rebind();
