@@ -119,7 +119,7 @@ namespace EasyTDS.View
             InputValidatorHelper.Validate(rcbDeducteeType, "Select Deductee type!");
             InputValidatorHelper.Validate_Index(rcbBranch, 1, "Select Branch!");
             InputValidatorHelper.Validate(txtDeducteeName, "Provide Deductee name!");
-            InputValidatorHelper.Validate_Custom(txtPan, false, @"^([a-zA-z]{5}\d{4}[a-zA-Z]{1})$", "Invalid PAN!");
+            InputValidatorHelper.Validate_Custom(txtPan, false, @"^([a-zA-Z]{5}\d{4}[a-zA-Z]{1})$", "Invalid PAN!");
             InputValidatorHelper.Validate_Email(txtEmail, false, "Invalid email!");
             InputValidatorHelper.Validate_Email(txtContactEmail, false, "Invalid email!");
             InputValidatorHelper.Validate_Website(txtWebsite, false, "Invalid website!");
