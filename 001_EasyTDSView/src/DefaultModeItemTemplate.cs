@@ -48,7 +48,8 @@ namespace EasyTDS.View
 
             string strMode = rowView.Row[fieldName].C2Str();
 
-            ddlLocalMode.SelectedValue = strMode;
+            if (ddlLocalMode.Items.FindByValue(strMode) != null)
+                ddlLocalMode.SelectedValue = strMode;
 
         }
     }
