@@ -184,7 +184,7 @@ namespace EasyTDS.View
             if (!IsPostBack)
             {
                 this.loadSectionList();
-                this.lblDeducteeName.Text = this.lblDeducteeName.Text+ " " +  DeducteeName;
+                this.lblDeducteeName.Text = this.lblDeducteeName.Text+ " " +  HttpUtility.HtmlEncode(DeducteeName);
             }
         }
 
@@ -208,7 +208,7 @@ namespace EasyTDS.View
         {
             
             Hash = new Dictionary<string, object>();
-            string strId = null;
+            string strId = string.Empty;
             
             Hash["TANRegID"] = hdnCertificateID.Value.C2Int();
 
