@@ -42,7 +42,7 @@ namespace EasyTDS.View
             get
             {
                 string finalUrl = HttpUtility.UrlDecode(QS("RUrl"));
-                if (!IsLocalUrl(finalUrl))
+                if (string.IsNullOrEmpty(finalUrl) || !IsLocalUrl(finalUrl))
                     finalUrl = Request.ApplicationPath.TrimEnd('/');
 
                 if (finalUrl.Contains("EasyTDS"))
