@@ -131,51 +131,51 @@ namespace EasyTDS.View
             table.Rows[3]["Graduate"] = Math.Round((table.Sum(e => e["Graduate"].C2Dbl(), e =>
                                                                             e["ID"].C2Str() == "8" ||
                                                                             e["ID"].C2Str() == "9" ||
-                                                                            e["ID"].C2Str() == "10") / table.Rows[3]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                            e["ID"].C2Str() == "10") / Math.Max(1d, table.Rows[3]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
             table.Rows[7]["Graduate"] = Math.Round((table.Sum(e => e["Graduate"].C2Dbl(), e =>
                                                                             e["ID"].C2Str() == "4" ||
                                                                             e["ID"].C2Str() == "5" ||
-                                                                            e["ID"].C2Str() == "6") / table.Rows[7]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                            e["ID"].C2Str() == "6") / Math.Max(1d, table.Rows[7]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
             table.Rows[11]["Graduate"] = Math.Round((table.Sum(e => e["Graduate"].C2Dbl(), e =>
                                                                             e["ID"].C2Str() == "0" ||
                                                                             e["ID"].C2Str() == "21" ||
-                                                                            e["ID"].C2Str() == "2") / table.Rows[11]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                            e["ID"].C2Str() == "2") / Math.Max(1d, table.Rows[11]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
             table.Rows[15]["Graduate"] = Math.Round((table.Sum(e => e["Graduate"].C2Dbl(), e =>
                                                                             e["ID"].C2Str() == "11" ||
                                                                             e["ID"].C2Str() == "13" ||
-                                                                            e["ID"].C2Str() == "19") / table.Rows[15]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                            e["ID"].C2Str() == "19") / Math.Max(1d, table.Rows[15]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
             table.Rows[3]["Transfer"] = Math.Round((table.Sum(e => e["Transfer"].C2Dbl(), e =>
                                                                             e["ID"].C2Str() == "8" ||
                                                                             e["ID"].C2Str() == "9" ||
-                                                                            e["ID"].C2Str() == "10") / table.Rows[3]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                            e["ID"].C2Str() == "10") / Math.Max(1d, table.Rows[3]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
             table.Rows[7]["Transfer"] = Math.Round((table.Sum(e => e["Transfer"].C2Dbl(), e =>
                                                                             e["ID"].C2Str() == "4" ||
                                                                             e["ID"].C2Str() == "5" ||
-                                                                            e["ID"].C2Str() == "6") / table.Rows[7]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                            e["ID"].C2Str() == "6") / Math.Max(1d, table.Rows[7]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
             table.Rows[11]["Transfer"] = Math.Round((table.Sum(e => e["Transfer"].C2Dbl(), e =>
                                                                             e["ID"].C2Str() == "0" ||
                                                                             e["ID"].C2Str() == "21" ||
-                                                                            e["ID"].C2Str() == "2") / table.Rows[11]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                            e["ID"].C2Str() == "2") / Math.Max(1d, table.Rows[11]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
             table.Rows[15]["Transfer"] = Math.Round((table.Sum(e => e["Transfer"].C2Dbl(), e =>
                                                                             e["ID"].C2Str() == "11" ||
                                                                             e["ID"].C2Str() == "13" ||
-                                                                            e["ID"].C2Str() == "19") / table.Rows[15]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                            e["ID"].C2Str() == "19") / Math.Max(1d, table.Rows[15]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
             table.Rows[3]["Drop"] = Math.Round((table.Sum(e => e["Drop"].C2Dbl(), e =>
                                                                             e["ID"].C2Str() == "8" ||
                                                                             e["ID"].C2Str() == "9" ||
-                                                                            e["ID"].C2Str() == "10") / table.Rows[3]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                            e["ID"].C2Str() == "10") / Math.Max(1d, table.Rows[3]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
             table.Rows[7]["Drop"] = Math.Round((table.Sum(e => e["Drop"].C2Dbl(), e =>
                                                                              e["ID"].C2Str() == "4" ||
                                                                              e["ID"].C2Str() == "5" ||
-                                                                             e["ID"].C2Str() == "6") / table.Rows[7]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                             e["ID"].C2Str() == "6") / Math.Max(1d, table.Rows[7]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
             table.Rows[11]["Drop"] = Math.Round((table.Sum(e => e["Drop"].C2Dbl(), e =>
                                                                              e["ID"].C2Str() == "0" ||
                                                                              e["ID"].C2Str() == "21" ||
-                                                                             e["ID"].C2Str() == "2") / table.Rows[11]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                             e["ID"].C2Str() == "2") / Math.Max(1d, table.Rows[11]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
             table.Rows[15]["Drop"] = Math.Round((table.Sum(e => e["Drop"].C2Dbl(), e =>
                                                                             e["ID"].C2Str() == "11" ||
                                                                             e["ID"].C2Str() == "13" ||
-                                                                            e["ID"].C2Str() == "19") / table.Rows[15]["Intake"].C2Dbl() * 100).C2Dbl(), 2) + "%";
+                                                                            e["ID"].C2Str() == "19") / Math.Max(1d, table.Rows[15]["Intake"].C2Dbl()) * 100).C2Dbl(), 2) + "%";
 
             return table;
         }
