@@ -197,6 +197,8 @@ namespace EasyTDS.View
 
                     if (HelperLib.Conversion.C.IsBlank(report))
                     {
+                        rDoc.Close();
+                        rDoc.Dispose();
                         return;
                     }
 
@@ -334,7 +336,7 @@ namespace EasyTDS.View
 
                 if (rDoc.Database.Tables[i].Location.Contains(GlobalStrings.AssmntFor1213))
                 {
-                    if (TdsBAL.Globals.Users.AssessmentYear != 20162017)
+                    if (TdsBAL.Globals.Users.AssessmentYear != 20122013)
                     {
                         rDoc.Database.Tables[i].Location = rDoc.Database.Tables[i].Location.Replace(GlobalStrings.AssmntFor1213, TdsBAL.Keys.Common.Tbl + TdsBAL.Globals.Users.AssessmentYear);
                     }
@@ -357,7 +359,7 @@ namespace EasyTDS.View
 
                     if (rDoc.Subreports[j].Database.Tables[i].Location.Contains(GlobalStrings.AssmntFor1213))
                     {
-                        if (TdsBAL.Globals.Users.AssessmentYear != 20162017)
+                        if (TdsBAL.Globals.Users.AssessmentYear != 20122013)
                         {
                             rDoc.Subreports[j].Database.Tables[i].Location = rDoc.Subreports[j].Database.Tables[i].Location.Replace(GlobalStrings.AssmntFor1213, TdsBAL.Keys.Common.Tbl + TdsBAL.Globals.Users.AssessmentYear);
                         }

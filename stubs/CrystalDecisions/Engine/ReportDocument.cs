@@ -31,6 +31,18 @@ namespace CrystalDecisions.CrystalReports.Engine
         public ParameterFields ParameterFields { get { return parameterFields; } }
         public ExportOptions ExportOptions { get { return exportOptions; } }
 
+        // drops the loaded layout and its rows
+        public void Close()
+        {
+            FilePath = null;
+            DataSource = null;
+        }
+
+        public void Dispose()
+        {
+            Close();
+        }
+
         public void Load(string filename)
         {
             if (!File.Exists(filename))
