@@ -129,7 +129,7 @@ namespace EasyTDS.View
 
                 System.Web.HttpRuntime.UnloadAppDomain();
                 Response.Write("<script>window.close();</script>");
-                ClientScript.RegisterClientScriptBlock(this.GetType(), Globals.AppManager.UniqueString, "<script>window.location = window.location.pathname;</script>", true);
+                ClientScript.RegisterClientScriptBlock(this.GetType(), Globals.AppManager.UniqueString, "<script>window.location = window.location.pathname;</script>", false);
                 this.Title = Globals.AppManager.AppName;
                 return;
 
@@ -338,6 +338,8 @@ namespace EasyTDS.View
                     foreach (string pair in autoDefaultPairs)
                     {
                         string[] keyValue = pair.Split('>');
+                        if (keyValue.Length < 2)
+                            continue;
                         string columnKey = keyValue[0].Contains("=") ? keyValue[0].Substring(0, keyValue[0].IndexOf("=")) : keyValue[0];
                         string columnValue = keyValue[0].Contains("=") ? keyValue[0].Replace(columnKey, string.Empty).Trim(' ', '[', ']') : keyValue[0];
 
@@ -345,7 +347,7 @@ namespace EasyTDS.View
                         querybase = querybase + " set [" + columnValue + "]";
                     }
 
-                    querybase = querybase + "update " + data["_tablename"] + " where "
+                    querybase = querybase + "delete from " + data["_tablename"] + " where "
                    + data["_autoidcolumn"].C2Str() + "=@" + data["_autoidcolumn"].C2Str();
 
 
@@ -363,7 +365,7 @@ namespace EasyTDS.View
                 {
                     if (HelperLib.Extensions.BaseExtensions.C2Str(data[("_crudmode")]) == ("I"))
                     {
-                        TdsBAL.Core.AuditController.WriteAudit(HelperLib.Extensions.BaseExtensions.C2Str(data["@" + data[("_autoidcolumn")]]), HelperLib.Extensions.BaseExtensions.C2Str(data["@" + primaryKeyBase]), HelperLib.Extensions.BaseExtensions.C2Str(data["@" + primaryKey]), null, HelperLib.Enums.CRUDMode.NEW, ReturnAuditType(HelperLib.Extensions.BaseExtensions.C2Str(data[("_tablename")])));
+                        TdsBAL.Core.AuditController.WriteAudit(HelperLib.Extensions.BaseExtensions.C2Str(data["@" + data[("_autoidcolumn")]]), HelperLib.Extensions.BaseExtensions.C2Str(data.ContainsKey("@" + primaryKeyBase) ? data["@" + primaryKeyBase] : null), HelperLib.Extensions.BaseExtensions.C2Str(data["@" + primaryKey]), null, HelperLib.Enums.CRUDMode.NEW, ReturnAuditType(HelperLib.Extensions.BaseExtensions.C2Str(data[("_tablename")])));
                     }
                     else if (HelperLib.Extensions.BaseExtensions.C2Str(data[("_crudmode")]) == ("U"))
                     {

@@ -27,8 +27,8 @@ namespace EasyTDS.Tests
             return data;
         }
 
-        // Server.ComboMasterEntry (page method): insert, then update of the new row; the answer then stops on the
-        // audit's key ("@" + an empty key, Server.aspx.cs:366/:370) before the hidden audit.
+        // Server.ComboMasterEntry (page method): insert, update and delete of the new row; the insert's answer
+        // then stops in the hidden audit, not on a missing "@" key.
         [Fact]
         public void ComboMasterEntryInsertsAndUpdates()
         {
@@ -36,10 +36,12 @@ namespace EasyTDS.Tests
             var ins = (Dictionary<string, object>)EasyTDS.View.Server.ComboMasterEntry(Combo("I", cols, "@REGIONCODE", "CMB", "@REGIONNAME", "Combo Region"));
             var id = C.Int(ins["@REGION_PID"]);
             Assert.True(id > 0);
-            Assert.Contains("'@'", C.Str(ins["##ERROR##"]));
+            Assert.DoesNotContain("'@'", C.Str(ins["##ERROR##"]));
 
             EasyTDS.View.Server.ComboMasterEntry(Combo("U", "[tblRegion.REGIONNAME]=REGIONNAME", "@REGIONNAME", "Combo Region 2", "@REGION_PID", id));
             Assert.Equal("CMB:Combo Region 2", db.Scalar("SELECT CONCAT(REGIONCODE, ':', REGIONNAME) FROM tblRegion WHERE REGION_PID = @p0", id));
+            EasyTDS.View.Server.ComboMasterEntry(Combo("D", "", "_AutoDefaultHandling", "", "@REGION_PID", id));
+            Assert.Equal(0, C.Int(db.Scalar("SELECT COUNT(*) FROM tblRegion WHERE REGION_PID = @p0", id)));
 
             var denied = (Dictionary<string, object>)EasyTDS.View.Server.ComboMasterEntry(new Dictionary<string, object> { ["_crudmode"] = "I" });
             Assert.Equal("No Authorisation", denied["##ERROR##"]);
