@@ -158,13 +158,13 @@ namespace EasyTDS.View
             Hash[Params.ItemID] = ItemID;
             Hash[Params.SectionID] = SectionID;
             Hash[Params.CheckBoxstatus] = txtCertificateNo.Text;
-            if (lblPreffix.Text != string.Empty)
+            if (lblPreffix.Text != string.Empty && cerText.StartsWith(lblPreffix.Text, StringComparison.Ordinal))
             {
-                cerText = txtCertificateNo.Text.Replace(lblPreffix.Text, Constants.Empty);
+                cerText = cerText.Substring(lblPreffix.Text.Length);
             }
-            if (lblSuffix.Text != string.Empty)
+            if (lblSuffix.Text != string.Empty && cerText.EndsWith(lblSuffix.Text, StringComparison.Ordinal))
             {
-                cerText = cerText.Replace(lblSuffix.Text, Constants.Empty);
+                cerText = cerText.Substring(0, cerText.Length - lblSuffix.Text.Length);
             }
             Hash[Params.CertificateNumber] = cerText;
             Hash[Params.CertificateNumberSeries] = GetTextData(txtAckNo);
