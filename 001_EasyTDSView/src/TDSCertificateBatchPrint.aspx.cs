@@ -44,17 +44,19 @@ namespace EasyTDS.View
         protected void FilterDeductee(object sender, EventArgs e)
         {
             BindGrid();
+            dgData.Rebind();
         }
         protected void cboSection_SelectedIndexChanged(object sender, RadComboBoxSelectedIndexChangedEventArgs e)
         {
             BindGrid();
+            dgData.Rebind();
         }
         protected void rdoQuarter1_CheckedChanged(object sender, EventArgs e)
         {
         }
         protected void rdoQuarter2_CheckedChanged(object sender, EventArgs e)
         {
-            string currentYear = Users.AssessmentYear.C2Str().Substring(0, 3).C2Str();
+            string currentYear = Users.AssessmentYear.C2Str().Substring(0, 4).C2Str();
             string startDate = Constants.July1 + currentYear;
             string endDate = DateTime.DaysInMonth(currentYear.C2Int(), 9) + Constants.September + currentYear;
             rdpStartDate.SelectedDate = startDate.C2Date();
@@ -64,7 +66,7 @@ namespace EasyTDS.View
         }
         protected void rdoQuarter3_CheckedChanged(object sender, EventArgs e)
         {
-            string currentYear = Users.AssessmentYear.C2Str().Substring(0, 3).C2Str();
+            string currentYear = Users.AssessmentYear.C2Str().Substring(0, 4).C2Str();
             string startDate = Constants.October1 + currentYear;
             string endDate = DateTime.DaysInMonth(currentYear.C2Int(), 12) + Constants.December + currentYear;
             rdpStartDate.SelectedDate = startDate.C2Date();
@@ -74,7 +76,7 @@ namespace EasyTDS.View
         }
         protected void rdoQuarter4_CheckedChanged(object sender, EventArgs e)
         {
-            string currentYear = Users.AssessmentYear.C2Str().Substring(4, 7);
+            string currentYear = Users.AssessmentYear.C2Str().Substring(4, 4);
             string startDate = Constants.January1 + currentYear;
             string endDate = DateTime.DaysInMonth(currentYear.C2Int(), 3) + Constants.March + currentYear;
             rdpStartDate.SelectedDate = startDate.C2Date();
