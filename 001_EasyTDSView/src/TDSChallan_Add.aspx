@@ -68,7 +68,7 @@
 <asp:Label ID="lblBINNo" runat="server" Text="BIN receipt no" />
 <telerik:RadTextBox ID="txtBINRecNo" runat="server" />
 <asp:Label ID="lblChallanType" runat="server" Text="Challan type" />
-<telerik:RadComboBox ID="cboChallanType" runat="server"><Items><telerik:RadComboBoxItem Text="Company" Value="Company" /><telerik:RadComboBoxItem Text="CorporateDeductees" Value="CorporateDeductees" /></Items></telerik:RadComboBox>
+<telerik:RadComboBox ID="cboChallanType" runat="server"><Items><telerik:RadComboBoxItem Text="NonCorporateDeductees" Value="NonCorporateDeductees" /><telerik:RadComboBoxItem Text="CorporateDeductees" Value="CorporateDeductees" /></Items></telerik:RadComboBox>
 <asp:Label ID="lblInterest" runat="server" Text="Interest" />
 <telerik:RadNumericTextBox ID="txtInterest" runat="server" />
 <asp:Button ID="btnTaxSplit" runat="server" Text="Quarterly interest" OnClientClick="document.getElementById('pnlQuarter').style.display=''; return false;" />

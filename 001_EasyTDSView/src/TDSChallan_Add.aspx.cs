@@ -271,7 +271,7 @@ namespace EasyTDS.View
 			rmNone.Value = "6";
 			rmQuaterlyItem.Items.Add(rmNone);
 			rmNone = new RadMenuItem("4 <sup>th</sup>");
-			rmNone.Value = "6";
+			rmNone.Value = "7";
 			rmQuaterlyItem.Items.Add(rmNone);
 			string[] strMonthName = { "January", "February", "March", "April", "May", "June", "July", "August", "September", "October", "November", "December" };
 
@@ -587,6 +587,7 @@ namespace EasyTDS.View
 			{
 				HashNew[DataViewConstants.FilterByFrom] = ((RadDatePicker)rdItem.FindControl(KeyConstants.KEY_FROMDATE)).SelectedDate;
 				HashNew[DataViewConstants.FilterByTo] = ((RadDatePicker)rdItem.FindControl(KeyConstants.KEY_TODATE)).SelectedDate;
+				HashNew[DataViewConstants.FilterDateRange] = true;
 			}
 			BindGrid(HashNew);
 			dgData.Rebind();
@@ -812,7 +813,7 @@ namespace EasyTDS.View
 			dgData.Rebind();
 			if (rdoNonCorporateDeductees.Checked)
 			{
-				SetTextData(cboChallanType, "Company");
+				SetTextData(cboChallanType, DataViewConstants.NonCorporateDeductees);
 			}
 			else if (rdoCorporateDeductees.Checked)
 			{
