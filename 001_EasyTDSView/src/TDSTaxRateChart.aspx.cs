@@ -79,6 +79,11 @@ namespace EasyTDS.View
                 dgData.DataSource = dtTable;
                 dgData.DataBind();
             }
+            else
+            {
+                dgData.DataSource = new System.Data.DataTable();
+                dgData.DataBind();
+            }
 
             var dtThrashHold = ds.Tables["Table2"];
 
