@@ -118,7 +118,7 @@ namespace EasyTDS.View
                     innerXml = innerXml.Replace('\xef'.ToString(), string.Empty);
                     innerXml = innerXml.Replace('\xbf'.ToString(), string.Empty);
                     innerXml = innerXml.Replace('\xbd'.ToString(), string.Empty);
-                    innerXml = innerXml.Replace('\x3f'.ToString(), string.Empty);
+                    innerXml = innerXml.Replace('\uFFFD'.ToString(), string.Empty);
                     innerXml = innerXml.Replace('\xc2'.ToString(), string.Empty);
                     doc.LoadXml(innerXml);
                     Session["XML1"] = doc;
@@ -126,6 +126,7 @@ namespace EasyTDS.View
                 catch
                 {
                     UploadedFileName = string.Empty;
+                    Session.Remove("XML1");
                     SetTextData(lblStatus, "Invalid File Format");
                 }
             }
@@ -151,7 +152,7 @@ namespace EasyTDS.View
 
                             if (!C.IsBlank(rowNodeLedgerName.InnerText))
                             {
-                                string public_Pvt_Pub_Sector_Others = rowNodeLedgerName.InnerText.ToUpper().Substring(3, 1);
+                                string public_Pvt_Pub_Sector_Others = rowNodeLedgerName.InnerText.Length > 3 ? rowNodeLedgerName.InnerText.ToUpper().Substring(3, 1) : string.Empty;
                                 if (public_Pvt_Pub_Sector_Others == "P")
                                 {
                                     var itemToSelect = rcbDeducteeType.FindItemByText("Govt - Central Government");
