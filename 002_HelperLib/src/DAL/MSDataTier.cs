@@ -75,7 +75,7 @@ namespace HelperLib.DAL
         {
             if (dbConfig.SqlVersion.IsEmpty())
             {
-                string sqlver = GetValue("@@Version", null).Str();
+                string sqlver = GetValue("select SERVERPROPERTY('ProductVersion')", null).Str();
                 int ver = 8;
                 if (sqlver.Contains("."))
                 {
@@ -855,7 +855,7 @@ namespace HelperLib.DAL
             {
                 if (newline)
                 {
-                    ret = ret.Substring(0, ret.Length - separator.Length - 1);
+                    ret = ret.Substring(0, ret.Length - 2);
 
                 }
                 else
@@ -1175,14 +1175,14 @@ namespace HelperLib.DAL
             else
             {
                 strselect = " from (select ";
-                strselect = strselect + "TOP ((" + pageIndex + " + 1) * " + recordCount + ") ";
+                strselect = strselect + (sql.Contains("DISTINCT") ? "DISTINCT " : string.Empty) + "TOP ((" + pageIndex + " + 1) * " + recordCount + ") ";
                 if (sql.Contains("DISTINCT"))
                 {
-                    strselect = strselect + "DISTINCT ROW_NUMBER() over (order by #mormedsortcolumn# ) as __recordcount, " + sql.Replace(originalMainColumn, "1 as __mormedsysnocol") + ", COUNT(*) OVER() AS TotalRecords";
+                    strselect = strselect + "ROW_NUMBER() over (order by #mormedsortcolumn# ) as __recordcount, " + sql.Replace(originalMainColumn, "1 as __mormedsysnocol") + ", COUNT(*) OVER() AS TotalRecords";
                 }
                 else
                 {
-                    strselect = strselect + "ROW_NUMBER() over (order by #mormedsortcolumn# ) as __recordcount, " + sql.Replace(originalMainColumn, "1 as __mormedsysnocol") + " OVER() AS TotalRecords";
+                    strselect = strselect + "ROW_NUMBER() over (order by #mormedsortcolumn# ) as __recordcount, " + sql.Replace(originalMainColumn, "1 as __mormedsysnocol") + ", COUNT(*) OVER() AS TotalRecords";
                 }
 
                 if (sortKey.Trim() == string.Empty)
@@ -1195,7 +1195,7 @@ namespace HelperLib.DAL
                 strselect = strselect + "select " + sql.Replace(originalMainColumn, (wrapFBeginFEnd ? string.Empty : "FBEGIN") + " ROW_NUMBER() over (order by " + sortKey + ") as __recordcount, " + originalMainColumn) + ") as tablecholder";
             }
 
-            sql = prefix + strselect.Replace(JOIN, string.Empty).Replace(FBEGIN, string.Empty).Replace(FEND, string.Empty);
+            sql = prefix + strselect.Replace("#mormedsortcolumn#", sortKey).Replace(JOIN, string.Empty).Replace(FBEGIN, string.Empty).Replace(FEND, string.Empty);
 
             return sql;
           
@@ -1367,8 +1367,14 @@ namespace HelperLib.DAL
 
             this._errorMessage = string.Empty;
             bool ret = _Execute(strsql, parameters);
+            int rettimes = 0;
             while (!ret && ErrorMessage.ToLower().Contains("deadlocked"))
             {
+                rettimes++;
+                if (rettimes > 10)
+                {
+                    break;
+                }
                 ret = _Execute(strsql, parameters);
                 if (!ret)
                     System.Threading.Thread.Sleep(1000);
@@ -1760,14 +1766,14 @@ namespace HelperLib.DAL
             try
             {
                 this.BeginConnection_Live();
-                strsql = strsql.Replace("\r\n", "\t");
-                strsql = strsql.Replace("\r", "\t");
-                strsql = strsql.Replace("\n\r","\t");
-                strsql = strsql.Replace("\n", "\t");
-                strsql = strsql.Replace("\u2028", "\t");
-                strsql = strsql.Replace("\u2029", "\t");
+                strsql = strsql.Replace("\r\n", "\n");
+                strsql = strsql.Replace("\r", "\n");
+                strsql = strsql.Replace("\n\r","\n");
+                strsql = strsql.Replace("\n", "\n");
+                strsql = strsql.Replace("\u2028", "\n");
+                strsql = strsql.Replace("\u2029", "\n");
 
-                string[] statements = strsql.Split(new string[] {"\t", "\t\n","\t\f","\tGO ", "\tGO;", "\tGO\t", "Go\f", "\tgo "}, StringSplitOptions.RemoveEmptyEntries);
+                string[] statements = Regex.Split(strsql, @"^[ \t\f]*GO[ \t\f;]*$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
 
 
                 for (int i = 0; i < statements.Length; i++)
@@ -1791,6 +1797,7 @@ namespace HelperLib.DAL
 
                 this._errorMessage = exp.Message + (exp.InnerException != null ? "\r\n" + exp.InnerException.Message : string.Empty);
                 this._recordsAffected = -1;
+                retc = this._errorMessage;
             }
             finally
             {
@@ -2075,7 +2082,7 @@ namespace HelperLib.DAL
                     }
                 }
             }
-            catch { }
+            catch { throw; }
         }
 
         private void SetSqlParameters(SqlCommand command, Dictionary<string, object> parameters, Dictionary<string, SqlDbType> sqlDbTypes)
@@ -2093,7 +2100,7 @@ namespace HelperLib.DAL
                         if (item.Value is OuputParameter)
                         {
                             SqlDbType dt = (item.Value as OuputParameter).DataType;
-                            if (command.CommandType != CommandType.StoredProcedure && dt == SqlDbType.VarChar)
+                            if (command.CommandType != CommandType.StoredProcedure && (dt == SqlDbType.VarChar || dt == SqlDbType.NVarChar))
                             {
                                 command.Parameters.Add(item.Key, dt, 350);
                             }
@@ -2130,7 +2137,7 @@ namespace HelperLib.DAL
                     }
                 }
             }
-            catch { }
+            catch { throw; }
 
         }
 
@@ -2401,7 +2408,7 @@ namespace HelperLib.DAL
                         fields += dc.ColumnName + ",";
                         values += val + ",";
                     }
-                    else if (mode == "UPDATE" || mode == "BOTH")
+                    if (mode == "UPDATE" || mode == "BOTH")
                     {
                         if (!(dc.ColumnName.ToUpper() == pidCol.ToUpper()))
                         {
@@ -2413,7 +2420,7 @@ namespace HelperLib.DAL
                 values = values.Trim(new char[] { ',', ' ' });
                 expr = expr.Trim(new char[] { ',', ' ' });
 
-                if (mode == "UPDATE")
+                if (mode == "UPDATE" || mode == "BOTH")
                 {
                     ret.AppendLine("update " + tableName + " set " + expr + " where " + pidCol + "=" + dr[pidCol].C2Str() + ";");
                 }
@@ -2423,7 +2430,7 @@ namespace HelperLib.DAL
                     ret.AppendLine("if(not exists(...)){");
                 }
 
-                if (mode == "INSERT")
+                if (mode == "INSERT" || mode == "BOTH")
                 {
                     ret.AppendLine("insert into " + tableName + "(" + fields + ") values (" + values + ");");
                 }
