@@ -228,6 +228,12 @@ namespace HelperLib.DatabaseCompare
                         {
                             item.GatherData(conn);
                         }
+
+                        //Functions
+                        foreach (Function item in functions.Values)
+                        {
+                            item.GatherData(conn);
+                        }
                     }
                     conn.Close();
                 }
@@ -309,9 +315,9 @@ namespace HelperLib.DatabaseCompare
                         ((View)ht1[arr[i]]).TextDefinition + "\r\n" +
                         ";\r\n\r\n";
             }
-            // Replaces one hard-coded backtick-quoted schema name in the generated text with the
+            // Replaces this instance's backtick-quoted schema name in the generated text with the
             // target database's name, also backtick-quoted.
-            str = str.Replace("`meltatec`", "`" + dbName + "`");
+            str = str.Replace("`" + DB + "`", "`" + dbName + "`");
             return str;
         }
 
@@ -380,7 +386,7 @@ namespace HelperLib.DatabaseCompare
             dependent = dependent.Trim(new char[] { ',', ' ' });
             parent = parent.Trim(new char[] { ',', ' ' });
 
-            if (dependent != string.Empty)
+            if (dependent != string.Empty && parent != string.Empty)
             {
                 // Each recursive call handles only the previous pass's dependents, so the parents
                 // of earlier passes always come first in the joined result.
@@ -388,7 +394,7 @@ namespace HelperLib.DatabaseCompare
             }
             else
             {
-                return parent;
+                return (parent + "," + dependent).Trim(new char[] { ',', ' ' });
             }
         }
 
@@ -413,8 +419,8 @@ namespace HelperLib.DatabaseCompare
         }
 
         /// <summary>
-        /// Emits only the stored definition plus a terminator for each function diff present in
-        /// ht1, and adds no drop statement of its own.
+        /// Emits a drop-if-exists line, then the stored definition plus a terminator for each
+        /// function diff present in ht1.
         /// </summary>
         public string GetFunctionScript(Hashtable ht1, Hashtable ht2, ArrayList dbDiffs)
         {
@@ -424,7 +430,8 @@ namespace HelperLib.DatabaseCompare
                 DBDifference dbDff = (DBDifference)dbDiffs[i];
                 if (dbDff.Type != Constants.FUNCTION || ht1[dbDff.Name] == null)
                     continue;
-                str += ((Function)ht1[dbDff.Name]).TextDefinition + "\r\n" + ";\r\n\r\n";
+                str += "drop function if exists " + dbDff.Name + ";\r\n" +
+                    ((Function)ht1[dbDff.Name]).TextDefinition + "\r\n" + ";\r\n\r\n";
             }
             return str;
         }
@@ -461,7 +468,7 @@ namespace HelperLib.DatabaseCompare
         /// </summary>
         public string CreateTable(UserTable t)
         {
-            string str = "drop table if exists " + t.Name + ";\r\ncreate table " + t.Name + "\r\n(\r\n" + CreateTableColumns(t) + "\r\n)";
+            string str = "drop table if exists " + t.Name + ";\r\ncreate table " + t.Name + "\r\n(\r\n" + CreateTableColumns(t) + "\r\n);\r\n";
             return str;
         }
 
@@ -479,17 +486,16 @@ namespace HelperLib.DatabaseCompare
             foreach (DictionaryEntry item in t.Columns)
             {
                 clm = (Column)item.Value;
-                // key holds a single name, so a later column flagged as primary replaces an
-                // earlier one.
+                // key collects every column flagged as primary, separated by commas.
                 if (clm.Primary.ToLower() == "yes")
                 {
                     primary = true;
-                    key = clm.Name;
+                    key += (key == string.Empty ? string.Empty : ",") + clm.Name;
                 }
                 // clm.Length supplies the type text, and DEFAULT is written only when
                 // C.IsEmpty(DefaultVal) is false.
                 str += clm.Name + " " + clm.Length + " " +
-                    (clm.IsNull.ToLower() == "no" ? string.Empty : "NOT NULL") + " " +
+                    (clm.IsNull.ToLower() == "no" ? "NOT NULL" : string.Empty) + " " +
                     clm.Status + " " + (!HelperLib.Conversion.C.IsEmpty(clm.DefaultVal) ? "DEFAULT " + clm.DefaultVal : string.Empty) + ",\r\n";
             }
             if (primary)
@@ -532,7 +538,7 @@ namespace HelperLib.DatabaseCompare
         public string CreateColumn(Column clm, string tbl)
         {
             string str = "alter table " + tbl + " add column " + clm.Name + " " + clm.Length + " " +
-                    (clm.IsNull.ToLower() == "no" ? string.Empty : "NOT NULL") + " " +
+                    (clm.IsNull.ToLower() == "no" ? "NOT NULL" : string.Empty) + " " +
                     clm.Status + " " + (!HelperLib.Conversion.C.IsEmpty(clm.DefaultVal) ? "DEFAULT " + clm.DefaultVal : string.Empty) +
                     ";\r\n";
             return str;
@@ -544,7 +550,7 @@ namespace HelperLib.DatabaseCompare
         public string AlterColumn(Column clm, string tbl)
         {
             string str = "alter table " + tbl + " Modify " + clm.Name + " " + clm.Length + " " +
-                    (clm.IsNull.ToLower() == "no" ? string.Empty : "NOT NULL") + " " +
+                    (clm.IsNull.ToLower() == "no" ? "NOT NULL" : string.Empty) + " " +
                     clm.Status + " " + (!HelperLib.Conversion.C.IsEmpty(clm.DefaultVal) ? "DEFAULT " + clm.DefaultVal : string.Empty) +
                     ";\r\n";
             return str;
