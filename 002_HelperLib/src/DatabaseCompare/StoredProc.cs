@@ -1,7 +1,7 @@
 /*
  * Holds a stored procedure's definition text, read from either SQL Server or MySQL, and compares
  * two procedures by that text. The MySQL path, called by MyDatabase.LoadObjects, runs SHOW CREATE
- * PROCEDURE on the already open connection. It keeps the definition with one schema qualifier and
+ * PROCEDURE on the already open connection. It keeps the definition with its own schema qualifier and
  * every backtick removed. GetBody1 repeats that query on a connection of its own and returns the
  * text without storing it.
  */
@@ -16,7 +16,7 @@ namespace HelperLib.DatabaseCompare
     [Serializable]
     public class StoredProc : DatabaseObject
     {
-        private string textDefinition;
+        private string textDefinition = string.Empty;
 
         public StoredProc(string name,int id, string dbname)
             : base(name,id, dbname)
@@ -43,7 +43,7 @@ namespace HelperLib.DatabaseCompare
                         textDefinition += rdr.GetString(0);
                     }
                 }
-                if (textDefinition != string.Empty)
+                if (!string.IsNullOrEmpty(textDefinition))
                 {
                     textDefinition = "drop procedure if exists " + this.Name + ";\r\ncreate procedure " +
                         Name + "\r\n" + textDefinition + "\r\n";
@@ -68,7 +68,7 @@ namespace HelperLib.DatabaseCompare
                     {
                         // Column index 2 of the SHOW CREATE PROCEDURE result holds the CREATE
                         // statement; if several rows come back, the last one is kept.
-                        textDefinition = rdr.GetString(2).Replace("`meltatec`.", " ").Replace("`", string.Empty);
+                        textDefinition = rdr.GetString(2).Replace("`" + DbName + "`.", " ").Replace("`", string.Empty);
                     }
                     rdr.Close();
                 }
@@ -122,7 +122,7 @@ namespace HelperLib.DatabaseCompare
                         {
                             while (rdr.Read())
                             {
-                                str = rdr.GetString(2).Replace("`meltatec`.", " ").Replace("`", string.Empty);
+                                str = rdr.GetString(2).Replace("`" + DbName + "`.", " ").Replace("`", string.Empty);
                             }
                             rdr.Close();
                         }
