@@ -34,7 +34,7 @@ namespace HelperLib.DatabaseCompare
                 {
                     while (reader.Read())
                     {
-                        textDefinition += reader.GetString(0).Trim().ToLower();
+                        textDefinition += reader.GetString(1).Trim().ToLower();
                     }
                 }
 
