@@ -123,7 +123,7 @@ namespace HelperLib.DatabaseCompare
                 {
                     while (rdr.Read())
                     {
-                        string type = C.Str(rdr[2]);
+                        string type = C.Str(rdr[1]);
                         // TINYINT types are renamed: with UNSIGNED the name becomes TINYINT(1),
                         // otherwise BIT(1).
                         if (type.Contains("TINYINT") && type.Contains("UNSIGNED"))
