@@ -214,7 +214,7 @@ namespace HelperLib.WebControls.Validator
                     {
                         message = r.Title + ar.ix(898147101) + r.CompareTitle + ar.ix(898166939);
                     }
-                    else if (r.Sign == InputRule.CompareSign.GreaterThan && value.C2Dbl() < compValue.C2Dbl())
+                    else if (r.Sign == InputRule.CompareSign.GreaterThan && value.C2Dbl() <= compValue.C2Dbl())
                     {
                         message = r.Title + ar.ix(898147313) + r.CompareTitle + ar.ix(898166939);
                     }
@@ -222,7 +222,7 @@ namespace HelperLib.WebControls.Validator
                     {
                         message = r.Title + ar.ix(898147280) + r.CompareTitle + ar.ix(898166939);
                     }
-                    else if (r.Sign == InputRule.CompareSign.LessThan && value.C2Dbl() > compValue.C2Dbl())
+                    else if (r.Sign == InputRule.CompareSign.LessThan && value.C2Dbl() >= compValue.C2Dbl())
                     {
                         message = r.Title + ar.ix(898147259) + r.CompareTitle + ar.ix(898166939);
                     }
@@ -240,7 +240,7 @@ namespace HelperLib.WebControls.Validator
                     {
                         message = r.Title + ar.ix(898147101) + r.CompareTitle + ar.ix(898166939);
                     }
-                    else if (r.Sign == InputRule.CompareSign.GreaterThan && date1 < date2)
+                    else if (r.Sign == InputRule.CompareSign.GreaterThan && date1 <= date2)
                     {
                         message = r.Title + ar.ix(898147313) + r.CompareTitle + ar.ix(898166939);
                     }
@@ -248,7 +248,7 @@ namespace HelperLib.WebControls.Validator
                     {
                         message = r.Title + ar.ix(898147280) + r.CompareTitle + ar.ix(898166939);
                     }
-                    else if (r.Sign == InputRule.CompareSign.LessThan && date1 > date2)
+                    else if (r.Sign == InputRule.CompareSign.LessThan && date1 >= date2)
                     {
                         message = r.Title + ar.ix(898147259) + r.CompareTitle + ar.ix(898166939);
                     }
