@@ -120,7 +120,7 @@ internal sealed class MsSqlContext3 : DBContext, IDBEngine
 
             if (i["TableName"].C2Str() == StringLookup.dk(2044091014))
             {
-                s = "update compdist set yearmaster_id =" + TdsBAL.Globals.Users.ApplicableBranch+ " where compdist_id =" + TdsBAL.Globals.Users.YearMasterID + "";
+                s = "update compdist set yearmaster_id =" + TdsBAL.Globals.Users.YearMasterID + " where compdist_id =" + TdsBAL.Globals.Users.ApplicableBranch + "";
 
             }
 
