@@ -50,7 +50,7 @@ sealed class MsSqlContext4 : DBContext, IDBEngine
             else if (a[StringLookup.dk(2044104540)].C2Str() == StringLookup.dk(2044073856))
             {
                 query = StringLookup.dk(2044073973) + a[StringLookup.dk(2044070458)].C2StrDBSafe()
-                      + StringLookup.dk(2044073662) + a[StringLookup.dk(2044073636)].C2Str()
+                      + StringLookup.dk(2044073662) + a[StringLookup.dk(2044073636)].C2StrDBSafe()
                       + StringLookup.dk(2044073619) + TdsBAL.Globals.Users.CompanyID + StringLookup.dk(2044073717);
             }
             return query;
@@ -63,7 +63,7 @@ sealed class MsSqlContext4 : DBContext, IDBEngine
             if (a[StringLookup.dk(2044104540)].C2Str() == StringLookup.dk(2044104535))
             {
                 string UsrItms = a[StringLookup.dk(2044100803)].C2Str();
-                if (!UsrItms.Contains(StringLookup.dk(2044073695))) UsrItms = StringLookup.dk(2044073687) + UsrItms + StringLookup.dk(2044073687);
+                if (!UsrItms.Contains(StringLookup.dk(2044073695))) UsrItms = StringLookup.dk(2044073687) + UsrItms.Replace(StringLookup.dk(2044073687), StringLookup.dk(2044073679)) + StringLookup.dk(2044073687);
 
                 string DefName = a[StringLookup.dk(2044104498)].C2Str();
                 if (!DefName.Contains(StringLookup.dk(2044073695))) DefName = StringLookup.dk(2044073687) + (DefName != string.Empty ? DefName.Replace(StringLookup.dk(2044073687), StringLookup.dk(2044073679)) : string.Empty) + StringLookup.dk(2044073687);
@@ -72,7 +72,7 @@ sealed class MsSqlContext4 : DBContext, IDBEngine
                 if (!DataKey.Contains(StringLookup.dk(2044073695))) DataKey = StringLookup.dk(2044073687) + (DataKey != string.Empty ? DataKey.Replace(StringLookup.dk(2044073687), StringLookup.dk(2044073679)) : string.Empty) + StringLookup.dk(2044073687);
 
                 string DefVal = a[StringLookup.dk(2044104459)].C2Str();
-                if (!DefVal.Contains(StringLookup.dk(2044073695))) DefVal = StringLookup.dk(2044073687) + DefVal + StringLookup.dk(2044073687);
+                if (!DefVal.Contains(StringLookup.dk(2044073695))) DefVal = StringLookup.dk(2044073687) + DefVal.Replace(StringLookup.dk(2044073687), StringLookup.dk(2044073679)) + StringLookup.dk(2044073687);
 
                 string PhotoRefUrl = a[StringLookup.dk(2044104570)].C2Str();
                 string AudioRefUrl = a[StringLookup.dk(2044104555)].C2Str();
