@@ -217,7 +217,7 @@ internal sealed class MsSqlEngine2 : DBContext , IDBEngine
                      StringLookup.dk(2044167878);
 
                 string separator = StringLookup.dk(2044167472);
-                for (int index = 1; index < values.Length; index++)
+                for (int index = 0; index < values.Length; index++)
                 {
                     q += separator + StringLookup.dk(2044167488) + index +
                          StringLookup.dk(2044103805) + values[index].C2Int() +
