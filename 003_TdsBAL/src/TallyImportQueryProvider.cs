@@ -94,13 +94,13 @@ internal sealed class TallyImportQueryProvider : DBContext, IDBEngine
             if (_param[Select.QueryCase].C2Str() == QueryCase.UpdateCompanyDestination)
             {
                 Insert.Append(PostUpdateQuery.ResetCompanyDestination + TdsBAL.Globals.Users.CompanyID);
-                foreach (Dictionary<string, object> item in (object[])_param[Select.Employers]) { if (item.Count == 0) continue; var DestinationID = item[Update.DestinationID]; Insert.Append(" UPDATE TDS_COMPANY_EMPLOYER SET DestinationID="); Insert.Append(@" ," + DestinationID + PostUpdateQuery.CreateWhere + TdsBAL.Globals.Users.CompanyID + PostUpdateQuery.EndWhere); }
+                foreach (Dictionary<string, object> item in (object[])_param[Select.Employers]) { if (item.Count == 0) continue; var DestinationID = item[Update.DestinationID]; Insert.Append(" UPDATE TDS_COMPANY_EMPLOYER SET DestinationID="); Insert.Append(@" " + DestinationID + PostUpdateQuery.CreateWhere + TdsBAL.Globals.Users.CompanyID + PostUpdateQuery.EndWhere); }
                 return Insert.ToString();
             }
             else if (_param[Select.QueryCase].C2Str() == QueryCase.UpdateEmployeeDestination)
             {
                 Insert.Append(PostUpdateQuery.ResetEmployeeDestination + TdsBAL.Globals.Users.CompanyID);
-                foreach (Dictionary<string, object> item in (object[])_param[Select.Employees]) { if (item.Count == 0) continue; var DestinationID = item[Update.DestinationID].C2Str(); var ReferenceID = item[Update.ReferenceID].C2Str(); Insert.Append(" UPDATE PRO_EMPLOYEE_MASTER SET DestinationID="); Insert.Append(@" ," + DestinationID + PostUpdateQuery.ReferenceID + ReferenceID + PostUpdateQuery.EmployeeWhere + TdsBAL.Globals.Users.CompanyID + PostUpdateQuery.EndEmployeeWhere); }
+                foreach (Dictionary<string, object> item in (object[])_param[Select.Employees]) { if (item.Count == 0) continue; var DestinationID = item[Update.DestinationID].C2Str(); var ReferenceID = item[Update.ReferenceID].C2Str(); Insert.Append(" UPDATE PRO_EMPLOYEE_MASTER SET DestinationID="); Insert.Append(@" " + DestinationID + PostUpdateQuery.ReferenceID + ReferenceID + PostUpdateQuery.EmployeeWhere + TdsBAL.Globals.Users.CompanyID + PostUpdateQuery.EndEmployeeWhere); }
                 return Insert.ToString();
             }
             else if (_param[Select.QueryCase].C2Str() == QueryCase.UpdateEmployerDestination)
@@ -111,7 +111,7 @@ internal sealed class TallyImportQueryProvider : DBContext, IDBEngine
                 {
                     if (!IDList[i].IsBlank())
                     {
-                        Insert.Append(" UPDATE TDS_COMPANY_EMPLOYER SET DestinationID="); Insert.Append(@" ," + IDList[i] + PostUpdateQuery.ReferenceID + TdsBAL.Globals.Users.CompanyID + PostUpdateQuery.EndEmployeeWhere);
+                        Insert.Append(" UPDATE TDS_COMPANY_EMPLOYER SET DestinationID="); Insert.Append(@" " + IDList[i] + PostUpdateQuery.CreateWhere + TdsBAL.Globals.Users.CompanyID + PostUpdateQuery.EndWhere);
                     }
                 }
                 return Insert.ToString();
