@@ -225,7 +225,7 @@ namespace TdsBAL
 
                 if (i[Word.txtEngineType].C2Str() == Word.SendEmailListUpdate)
                 {
-                    res = @" AND (" + FBEGIN + @"Registration" + FEND + @"=@Registration" + JOIN + @"DEviceToken=@DEviceToken)" + (i[Word.txtValueFind].IsBlank() ? string.Empty : " OR [Corporation_Name] like N'%" + i[Word.txtValueFind].C2Str().Replace("'", "''"));
+                    res = @" AND (" + FBEGIN + @"Registration" + FEND + @"=@Registration" + JOIN + @"DEviceToken=@DEviceToken)" + (i[Word.txtValueFind].IsBlank() ? string.Empty : " OR [Corporation_Name] like N'%" + i[Word.txtValueFind].C2Str().Replace("'", "''") + "%'");
                 }
                 
                 return res;
@@ -333,7 +333,7 @@ namespace TdsBAL
 
                 if (i[Word.txtEngineType].C2Str() == Word.CorporationSelectUpdate)
                 {
-                    res = @" AND ([Corporation_ID]= @Corporation_ID";
+                    res = @" AND ([Corporation_ID]= @Corporation_ID)";
                 }
                 else if (i[Word.txtEngineType].C2Str() == Word.CorporationSelectMessageUpdate || i[Word.txtEngineType].C2Str() == Word.CorporationListMessageUpdate)
                 {
@@ -342,8 +342,8 @@ namespace TdsBAL
                                     SELECT 2 T,N'öàådøé': '+COALESCE(Corporation_Name,'') +' --->' +COALESCE((SELECT [Description] FROM BDO_Industry_Type WHERE ID = Industry_Type_ID),'') +' --->' +COALESCE((SELECT BDO_Industry_Class.Code +'-'+ BDO_Industry_Class.Description FROM BDO_Industry_Class WHERE BDO_Industry_Class.ID = Industry_Class_ID ),'') 
                                         +' --->' + COALESCE([Corporation_Tin],'') 
                                  FROM Company_Corporation
-                                WHERE 1=1 AND (Corporation_Tin LIKE   ''%'+@Corporation_ID+'%'' OR Corporation_Name LIKE ''%'+@Corporation_ID+'%'' 
-                                    OR ''-2147483648'' = @Corporation_ID 
+                                WHERE 1=1 AND (Corporation_Tin LIKE   '%'+@Corporation_ID+'%' OR Corporation_Name LIKE '%'+@Corporation_ID+'%' 
+                                    OR '-2147483648' = @Corporation_ID 
                                     OR Corporation_ID=Industry_Type_ID)) T
                         ORDER BY t";
                 }
@@ -416,7 +416,7 @@ namespace TdsBAL
                 
                 if (i[Word.txtEngineType].C2Str() == Word.CorporationListUpdate)
                 {
-                    res = @" AND (" + FBEGIN + @"[Corporation_ID]" + FEND + @"=@Corporation_ID" + JOIN + @"[Corporation_Tin]=@Corporation_ID)" + (i[Word.txtValueFind].IsBlank() ? string.Empty : " OR [Corporation_Name] like N'%" + i[Word.txtValueFind].C2Str().Replace("'", "''"));
+                    res = @" AND (" + FBEGIN + @"[Corporation_ID]" + FEND + @"=@Corporation_ID" + JOIN + @"[Corporation_Tin]=@Corporation_ID)" + (i[Word.txtValueFind].IsBlank() ? string.Empty : " OR [Corporation_Name] like N'%" + i[Word.txtValueFind].C2Str().Replace("'", "''") + "%'");
                 }
                 
                 return res;
@@ -581,7 +581,7 @@ namespace TdsBAL
 
                 if (i[Word.txtEngineType].C2Str() == Word.SendEmailUpdate)
                 {
-                    res = @" AND (" + FBEGIN + @"DEviceToken" + FEND + @"=@DEviceToken" + JOIN + @"Registration=@Registration)" + (i[Word.txtValueFind].IsBlank() ? string.Empty : " OR [Corporation_Name] like N'%" + i[Word.txtValueFind].C2Str().Replace("'", "''"));
+                    res = @" AND (" + FBEGIN + @"DEviceToken" + FEND + @"=@DEviceToken" + JOIN + @"Registration=@Registration)" + (i[Word.txtValueFind].IsBlank() ? string.Empty : " OR [Corporation_Name] like N'%" + i[Word.txtValueFind].C2Str().Replace("'", "''") + "%'");
                 }
                 
                 return res;
