@@ -31,6 +31,15 @@ namespace TdsBAL.Core
         public static Dictionary<string, object>  GetReportParams(string key)
         {
             // A missing key gives a new empty dictionary, so callers never get null.
+            if (DataStore.Local[key] is HybridDictionary)
+            {
+                Dictionary<string, object> converted = new Dictionary<string, object>();
+                foreach (System.Collections.DictionaryEntry entry in (HybridDictionary)DataStore.Local[key])
+                {
+                    converted[entry.Key.ToString()] = entry.Value;
+                }
+                return converted;
+            }
             if (DataStore.Local[key] != null)
             {
                 return (Dictionary<string, object>)DataStore.Local[key];
