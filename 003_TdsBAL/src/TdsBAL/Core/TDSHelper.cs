@@ -225,10 +225,11 @@ namespace TdsBAL.Core
         {
             // Any exception is caught and ignored, so the method returns normally whether or not
             // the file was written.
+            StreamWriter swOut = null;
             try
             {
                 // This StreamWriter constructor overwrites an existing file at path.
-                StreamWriter swOut = new StreamWriter(path);
+                swOut = new StreamWriter(path);
 
                 //write the header line
                 for (int i = 0; i < dtNew.Columns.Count; i++)
@@ -260,7 +261,7 @@ namespace TdsBAL.Core
                     {
                         if (dtNew.Columns[i].DataType == typeof(string))
                         {
-                            swOut.Write("\"" + dr[dtNew.Columns[i].ColumnName].ToString() + "\"");
+                            swOut.Write("\"" + dr[dtNew.Columns[i].ColumnName].ToString().Replace("\"", "\"\"") + "\"");
                         }
                         else if (dtNew.Columns[i].DataType == typeof(bool))
                         {
@@ -300,6 +301,13 @@ namespace TdsBAL.Core
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (swOut != null)
+                {
+                    try { swOut.Close(); } catch (Exception) { }
+                }
             }
         }
         #endregion
