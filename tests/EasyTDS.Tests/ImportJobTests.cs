@@ -90,7 +90,7 @@ namespace EasyTDS.Tests
         }
 
         // TallyImportMasterUtility.btnSubmit1_Click: the parties of the uploaded Tally XML (ParseQuarterlyXML) are
-        // imported into TblDeducteeNew for the chosen TAN, the company's lookups in their subqueries.
+        // imported into TblDeducteeNew for the chosen TAN, not deleted, the company's lookups in their subqueries.
         [Fact]
         public void TallyMasterPartiesAreImported()
         {
@@ -110,8 +110,8 @@ namespace EasyTDS.Tests
             td.Insert(out result);
 
             Assert.True(result);
-            Assert.Equal("PNEA11111A|Supplier|Govt - Central Government|12 MG Road, Pune|020111|98200|4", db.Scalar(
-                "SELECT CONCAT_WS('|', TanNumber, DeducteeCatName, DeducteeType, ComprehensiveAddress, Phone, Mobile, tdsYearMasterID) FROM TblDeducteeNew WHERE DeducteeCode = 'ABCPK1234L' AND tdsCompanyMasterID = 13"));
+            Assert.Equal("PNEA11111A|Supplier|Govt - Central Government|12 MG Road, Pune|020111|98200|4|0", db.Scalar(
+                "SELECT CONCAT_WS('|', TanNumber, DeducteeCatName, DeducteeType, ComprehensiveAddress, Phone, Mobile, tdsYearMasterID, Deleted) FROM TblDeducteeNew WHERE DeducteeCode = 'ABCPK1234L' AND tdsCompanyMasterID = 13"));
         }
 
         // ProgressBarStatus shows what the import published under the key of the session (Status in the query string).

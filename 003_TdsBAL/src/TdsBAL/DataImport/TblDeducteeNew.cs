@@ -282,7 +282,7 @@ namespace TdsBAL.DataImport
                 {
                     if(!dr["PAN"].C2Str().IsBlank())
                     {
-                       Regex d = new Regex(@"([A-Z]){5}([0-9]){4}([a-zA-Z]){1}");
+                       Regex d = new Regex(@"^([A-Z]){5}([0-9]){4}([a-zA-Z]){1}$");
                         Match match = d.Match(dr["PAN"].C2Str());
                         if (!match.Success)
                         {
@@ -315,7 +315,7 @@ namespace TdsBAL.DataImport
                         }
                         else if (dr["Type Of Scheme"].C2Str() == "A")
                         {
-                            if (dr["STAX No"].C2Str().Length != 10)
+                            if (dr["STAX No"].C2Str().Length != 15)
                             {
                                 GenerateErrorColumn(introw, dr, LegendColor.INVALIDDATA, "STAX No");
 
@@ -395,7 +395,7 @@ namespace TdsBAL.DataImport
                 hsh["@BusinessStatusYear"] = string.Empty;
             }
             hsh["@tdsYearMasterID"] = Globals.Users.YearMasterID;
-            hsh["@Deleted"] = 1;
+            hsh["@Deleted"] = 0;
             hsh["@tdsCompanyMasterID"] = Globals.Users.CompanyID;
             return true;
         }
