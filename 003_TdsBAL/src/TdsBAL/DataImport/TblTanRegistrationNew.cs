@@ -2,8 +2,8 @@
  * Configures the import of TAN registration rows into Tbl_TAN_Registration and adds checks on top
  * of the shared ImportTable flow. The constructor maps spreadsheet headers (DisplayName) to table
  * columns, and four of those columns are looked up in other tables. MasterEntryNotFound flags any
- * row cell whose lookup value has no match, but lets Region, RelationshipwithAssessee and District
- * stay blank. In Multiple mode ValidImport has to run before FillValues, because it sets
+ * row cell whose lookup value has no match, but lets Region, RelationshipwithAssessee, District
+ * and ContactPersonDistrict stay blank. In Multiple mode ValidImport has to run before FillValues, because it sets
  * availableCount. FillValues then stops taking rows once InsertCount reaches that balance. If
  * ValidImport has not run, availableCount is still 0 and no row is filled.
  */
@@ -322,9 +322,8 @@ namespace TdsBAL.DataImport
                 DataType = SqlDbType.VarChar
             });
 
-            // This column uses the same TblDistrict lookup as District. It is not in the blank
-            // exemption list in MasterEntryNotFound, so an empty cell still goes through the
-            // lookup.
+            // This column uses the same TblDistrict lookup as District. It is in the blank
+            // exemption list in MasterEntryNotFound, so an empty cell is not flagged.
             Columns.Add(new ColumnInfo
             {
                 DisplayName = "ContactPersonDistrict",
@@ -464,11 +463,11 @@ namespace TdsBAL.DataImport
                     LiteRow rw = x.SelectFirst(is1 => is1[Columns[i].ForeignTableTag].C2Str().ToLower().Trim() == dr[Columns[i].DisplayName].C2Str().ToLower().Trim());
                     if (rw == null)
                     {
-                        // An error is raised unless the column is one of the three optional
+                        // An error is raised unless the column is one of the four optional
                         // lookups and the cell is blank. For example, a blank Region is skipped, a
                         // Region of "XYZ" missing from TblRegion is flagged, and a blank UserName
                         // is flagged.
-                        if (!((Columns[i].DisplayName == "Region" || Columns[i].DisplayName == "RelationshipwithAssessee" || Columns[i].DisplayName == "District") && dr[Columns[i].DisplayName].IsBlank()))
+                        if (!((Columns[i].DisplayName == "Region" || Columns[i].DisplayName == "RelationshipwithAssessee" || Columns[i].DisplayName == "District" || Columns[i].DisplayName == "ContactPersonDistrict") && dr[Columns[i].DisplayName].IsBlank()))
                         {
                             // The error is tied to the row index and the column's display name so
                             // the offending cell can be marked with the MASTERENTRYNOTFOUND legend
