@@ -89,6 +89,22 @@ namespace EasyTDS.Tests
             Assert.False(table.DtExcel.Columns.Contains("BANKNAME_Color"));
         }
 
+        // The payment sheet's PAN check (TblTransactionNew.InValidData): a well-formed PAN passes, one inside other text does not.
+        [Fact]
+        public void TransactionPanCheckTakesAWholeValidPan()
+        {
+            var table = new TblTransactionNew();
+            var dt = new DataTable();
+            foreach (var name in new[] { "Deductee PAN", "Challan No", "Mode of Payment" }) dt.Columns.Add(name);
+            dt.Rows.Add("ABCPK1234L", "", "");
+            dt.Rows.Add("XABCPK1234LX", "", "");
+
+            table.InValidData(null, dt.Rows[0], 0);
+            Assert.False(dt.Columns.Contains("Deductee PAN_Color"));
+            table.InValidData(null, dt.Rows[1], 1);
+            Assert.Equal(LegendColor.INVALIDDATA, dt.Rows[1]["Deductee PAN_Color"]);
+        }
+
         // TallyImportMasterUtility.btnSubmit1_Click: the parties of the uploaded Tally XML (ParseQuarterlyXML) are
         // imported into TblDeducteeNew for the chosen TAN, not deleted, the company's lookups in their subqueries.
         [Fact]

@@ -115,9 +115,7 @@ namespace TdsBAL.DataImport
                     // present.
                     if (!dr["Deductee PAN"].C2Str().IsBlank())
                     {
-                        // The pattern is not anchored, so Match succeeds when five capitals, four
-                        // digits and one capital appear in a row anywhere in the text.
-                        Regex regEx = new Regex(@"[A-Z]{5}[0-9]{4}[A-Z]{1}");
+                        Regex regEx = new Regex(@"^[A-Z]{5}[0-9]{4}[A-Z]{1}$");
 
 
                         Match m = regEx.Match(dr["Deductee PAN"].C2Str());
@@ -131,7 +129,7 @@ namespace TdsBAL.DataImport
                             string s = dr["Deductee PAN"].C2Str();
                             string sd = "AFHBJGLKCPMTEQFARBTHGJCPEQ" + s.ToCharArray()[3].ToString().ToUpper() + "AFHBJGLKCPMTEQFARBTHGJCPEQ";
                             string str = "CPEQFARBALMNJGHKSTYUIOPDZXW";
-                            if (!str.Contains(sd))
+                            if (!str.Contains(s.ToCharArray()[3].ToString().ToUpper()))
                             {
                                 GenerateErrorColumn(introw, dr, LegendColor.INVALIDDATA, "Deductee PAN");
                             }
@@ -268,7 +266,7 @@ namespace TdsBAL.DataImport
                             // text. When ImportDeductee is set, the match also needs the branch
                             // and code cells, and BranchID above zero also pins BranchMasterID to
                             // that branch.
-                            if (DtExcel.Columns.Contains("Deductee PAN") && Deductee.ToLower() == "DeducteeCode")
+                            if (DtExcel.Columns.Contains("Deductee PAN") && Deductee.ToLower() == "deducteecode")
                             {
                                 if (ImportDeductee)
                                 {
@@ -317,7 +315,7 @@ namespace TdsBAL.DataImport
 
                             // Same pattern as the PAN checks, with the match made on TotalPANNo
                             // against the Gross Total Income PAN cell.
-                            if (DtExcel.Columns.Contains("Gross Total Income PAN") && Deductee.ToLower() == "Gross Total Income PAN")
+                            if (DtExcel.Columns.Contains("Gross Total Income PAN") && Deductee.ToLower() == "gross total income pan")
                             {
                                 if (ImportDeductee)
                                 {
@@ -360,7 +358,7 @@ namespace TdsBAL.DataImport
 
                             // Same pattern, with the match made on DeducteeCode against the
                             // combined Deductee (PAN/Deductee Code/TRN No) cell.
-                            if (DtExcel.Columns.Contains("Deductee (PAN/Deductee Code/TRN No)") && Deductee.ToLower() == "DeducteePAN")
+                            if (DtExcel.Columns.Contains("Deductee (PAN/Deductee Code/TRN No)") && Deductee.ToLower() == "deducteepan")
                             {
                                 if (ImportDeductee)
                                 {
@@ -524,7 +522,7 @@ namespace TdsBAL.DataImport
                 var tbl2 = ds.Tables["TemplateImportFields"];
                 // Only the first TemplateImportFields row is read, so that table must hold at
                 // least one row. Its Fields text picks which deductee keys are compared.
-                if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower().Trim() == "Deductee PAN + Deductee Code")
+                if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower().Trim() == "deductee pan + deductee code")
                 {
                     // An empty registrationNo skips this check, for example when no CompanyTAN row
                     // matched the challan reference.
@@ -542,7 +540,7 @@ namespace TdsBAL.DataImport
                         }
                     }
                 }
-                else if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower() == "TRN Combined")
+                else if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower() == "trn combined")
                 {
 
                     if (DtExcel.Columns.Contains("Deductee PAN") && dr["Deductee PAN"].C2Str() != string.Empty)
@@ -569,7 +567,7 @@ namespace TdsBAL.DataImport
                         }
                     }
                 }
-                else if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower().Trim() == "Deductee Code + TRN/DDO PAN")
+                else if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower().Trim() == "deductee code + trn/ddo pan")
                 {
                     if (DtExcel.Columns.Contains("Gross Total Income PAN") && dr["Gross Total Income PAN"].C2Str() != string.Empty)
                     {
@@ -592,7 +590,7 @@ namespace TdsBAL.DataImport
                         }
                     }
                 }
-                else if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower().Trim() == "Gross Total Income PAN")
+                else if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower().Trim() == "gross total income pan")
                 {
                     if (registrationNo != string.Empty && DtExcel.Columns.Contains("Gross Total Income PAN") && dr["Gross Total Income PAN"].C2Str() != string.Empty && dr["Gross Total Income PAN"].C2Str() != string.Empty)
                     {
@@ -606,7 +604,7 @@ namespace TdsBAL.DataImport
                         }
                     }
                 }
-                else if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower().Trim() == "PAN + Code")
+                else if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower().Trim() == "pan + code")
                 {
                     if (registrationNo != string.Empty && DtExcel.Columns.Contains("Gross Total Income PAN") && DtExcel.Columns.Contains("Deductee PAN") && dr["Gross Total Income PAN"].C2Str() != string.Empty
                         && dr["Deductee PAN"].C2Str().Trim() != string.Empty)
@@ -624,7 +622,7 @@ namespace TdsBAL.DataImport
                         }
                     }
                 }
-                else if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower() == "Gross Total Income PAN + PAN+Code")
+                else if (((List<LiteRow>)tbl2.Rows)[0]["Fields"].C2Str().ToLower() == "gross total income pan + pan+code")
                 {
                     if (DtExcel.Columns.Contains("Gross Total Income PAN") && DtExcel.Columns.Contains("Deductee PAN") && dr["Gross Total Income PAN"].C2Str() != string.Empty
                          && dr["Deductee PAN"].C2Str() != string.Empty
@@ -640,7 +638,7 @@ namespace TdsBAL.DataImport
                         }
                         else
                         {
-                            r = tblcust.SelectFirst(i1 => i1["Branch"].C2Str().ToLower().Trim() == dr["Challan Ref No"].C2Str().ToLower().Trim()
+                            r = tblcust.SelectFirst(i1 => i1["BranchMasterID"].C2Str().ToLower().Trim() == branchCode.ToLower().Trim()
                             && i1["TotalPANNo"].C2Str().ToLower().Trim() == dr["Gross Total Income PAN"].C2Str().ToLower().Trim()
                                 && i1["DeducteePAN"].C2Str().ToLower().Trim() == dr["Deductee PAN"].C2Str().ToLower().Trim());
                         }
@@ -750,11 +748,11 @@ namespace TdsBAL.DataImport
                 // by the lowercased, trimmed Deductee text. If no case matches, only
                 // BranchMasterID filters the lookup.
                 sql += " SELECT @DeducteeMasterID=DeducteeMasterID FROM Deductee WHERE BranchMasterID = @BranchID";
-                if (this.Deductee.ToLower().Trim() == "DeducteePAN")
+                if (this.Deductee.ToLower().Trim() == "deducteepan")
                     sql += " AND DeducteePAN = @PAN";
-                else if (this.Deductee.ToLower().Trim() == "DeducteeCode")
+                else if (this.Deductee.ToLower().Trim() == "deducteecode")
                     sql += " AND DeducteeCode = @DeducteeCode";
-                else if (this.Deductee.ToLower().Trim() == "Gross Total Income PAN")
+                else if (this.Deductee.ToLower().Trim() == "gross total income pan")
                     sql += " AND TotalPANNo = @GrossTotalIncomePAN";
             }
             // Every fragment starts with a space, so the pieces join into one valid batch. The
