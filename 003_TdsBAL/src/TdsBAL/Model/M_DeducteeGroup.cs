@@ -31,7 +31,7 @@ namespace TdsBAL.Model
       
         public void SaveORM(Dictionary<string, object> Hash, CRUDMode mode)
         {
-            TblDeducteegroup tbl = new TblDeducteegroup();
+            TblDeducteegroup tbl = new TblDeducteegroup(Dtr);
             tbl.Groupname = Hash[StringLookup.Get(2044121660)].C2Str();
             tbl.ColumnInfo[StringLookup.Get(2044104829)].SetUniqueConstraints(new string[] { StringLookup.Get(2044120855) });
             tbl.CompanyFid = Users.CompanyID;
