@@ -97,9 +97,10 @@ namespace TdsBAL.Model
 						sqlCmd = new StringBuilder();
 					}
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
 					Dtr.CloseConnection_Live();
+					Dtr.ErrorMessage = ex.Message;
 				}
 				finally
 				{
