@@ -26,13 +26,21 @@ namespace TdsBAL
             }
             private static Hashtable GetStatusTable()
             {
-                if (HttpContext.Current.Application["ProgStatusList"] != null && HttpContext.Current.Application["ProgStatusList"] is Hashtable)
+                HttpContext.Current.Application.Lock();
+                try
                 {
-                    return (Hashtable)HttpContext.Current.Application["ProgStatusList"];
+                    if (HttpContext.Current.Application["ProgStatusList"] != null && HttpContext.Current.Application["ProgStatusList"] is Hashtable)
+                    {
+                        return (Hashtable)HttpContext.Current.Application["ProgStatusList"];
+                    }
+                    Hashtable hashtable = Hashtable.Synchronized(new Hashtable());
+                    HttpContext.Current.Application["ProgStatusList"] = hashtable;
+                    return hashtable;
                 }
-                Hashtable hashtable = new Hashtable();
-                HttpContext.Current.Application["ProgStatusList"] = hashtable;
-                return hashtable;
+                finally
+                {
+                    HttpContext.Current.Application.UnLock();
+                }
             }
         }
     }
