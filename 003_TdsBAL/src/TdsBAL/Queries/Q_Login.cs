@@ -111,7 +111,7 @@ namespace TdsBAL.Queries
                     updateVal = updateVal.Trim(' ', ',');
                     colName = colName.Trim(' ', ',') + ",";
                     updOtherVals = updOtherVals.Trim(' ', ',') + "," + Globals.Users.CompanyID + "," + Globals.Users.UserID;
-                    q = " update tblUserLog set " + updateVal + " Where LogUserFID=" + Globals.Users.UserID + " And CompanyFID=" + Globals.Users.CompanyID;
+                    q = " update tblUserLog set " + updateVal + " Where UserFID=" + Globals.Users.UserID + " And CompanyFID=" + Globals.Users.CompanyID;
                     q += " If @@ROWCOUNT=0 ";
                     q = q + " Insert Into tblUserLog (" + colName + "CompanyFID,UserFID) Values (" + updOtherVals + ")";
                     q = q + " update tblUser set " + updVals + ",LogUserFID=" + Globals.Users.UserID;
