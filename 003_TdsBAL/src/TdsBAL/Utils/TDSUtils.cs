@@ -36,13 +36,13 @@ namespace TdsBAL.Utils
                 }
             else if (QuarterID == "3")
                 {
-                DateTime date = ValueConverter.Date(assessmentYear.Substring(0, 4) + "1201");
+                DateTime date = ValueConverter.Date(assessmentYear.Substring(4, 4) + "0101");
                 DateTime movingDate = date.AddYears(-1);
                 startingDateOfQuarter = movingDate.ToString("yyyy-MM-dd");
                 }
             else if (QuarterID == "4")
                 {
-                DateTime date = ValueConverter.Date(assessmentYear.Substring(4,4) + "0301");
+                DateTime date = ValueConverter.Date(assessmentYear.Substring(4,4) + "0401");
                 startingDateOfQuarter = date.AddYears(-1).ToString("yyyy-MM-dd");
                 }
             return startingDateOfQuarter;
@@ -67,19 +67,19 @@ namespace TdsBAL.Utils
                 }
             else if (QuarterID == "2")
                 {
-                DateTime date = ValueConverter.Date(assessmentYear.Substring(0, 4) + "12" + System.DateTime.DaysInMonth( ValueConverter.Int(assessmentYear.Substring(0, 4)), 9) .ToString());
+                DateTime date = ValueConverter.Date(assessmentYear.Substring(0, 4) + "12" + System.DateTime.DaysInMonth( ValueConverter.Int(assessmentYear.Substring(0, 4)), 12) .ToString());
                 DateTime movingDate = date.AddYears(-1);
                 endingDateOfQuarter = movingDate.ToString("yyyy-MM-dd");
                 }
             else if (QuarterID == "3")
                 {
-                DateTime date = ValueConverter.Date(assessmentYear.Substring(0, 4) + "03" + System.DateTime.DaysInMonth(  ValueConverter.Int(assessmentYear.Substring(0, 4)) , 12 ).ToString());
+                DateTime date = ValueConverter.Date(assessmentYear.Substring(4, 4) + "03" + System.DateTime.DaysInMonth(  ValueConverter.Int(assessmentYear.Substring(4, 4)) , 3 ).ToString());
                 DateTime movingDate = date.AddYears(-1);
                 endingDateOfQuarter = movingDate.ToString("yyyy-MM-dd");
                 }
             else if (QuarterID == "4")
                 {
-                DateTime date = ValueConverter.Date(assessmentYear.Substring(4, 4) + "0631" + System.DateTime.DaysInMonth( ValueConverter.Int(assessmentYear.Substring(4,4)) , 3));
+                DateTime date = ValueConverter.Date(assessmentYear.Substring(4, 4) + "06" + System.DateTime.DaysInMonth( ValueConverter.Int(assessmentYear.Substring(4,4)) , 6));
                 endingDateOfQuarter = date.AddYears(-1).ToString("yyyy-MM-dd");
                 }
             return endingDateOfQuarter;
@@ -94,7 +94,7 @@ namespace TdsBAL.Utils
 
         public static string GetEndingDateOfFinancialYear()
             {
-            DateTime date = ValueConverter.Date(Globals.Users.AssessmentYear.ToString().Substring(4,4) + "0631" + System.DateTime.DaysInMonth(ValueConverter.Int(Globals.Users.AssessmentYear.ToString().Substring(4,4)), 3));
+            DateTime date = ValueConverter.Date(Globals.Users.AssessmentYear.ToString().Substring(4,4) + "06" + System.DateTime.DaysInMonth(ValueConverter.Int(Globals.Users.AssessmentYear.ToString().Substring(4,4)), 6));
             return date.AddYears(-1).ToString("yyyy-MM-dd");
             }
 
