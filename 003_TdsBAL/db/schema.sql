@@ -789,7 +789,7 @@ CREATE TABLE IF NOT EXISTS `areas` (
   `AreaName` VARCHAR(255) NULL
 ) DEFAULT CHARSET=utf8mb4;
 
--- DeleteAllTransaction_View (issue 9): the deductee payments that the bulk delete removes by
+-- DeleteAllTransaction_View: the deductee payments that the bulk delete removes by
 -- company, section and payment date (Imported = 1 for imported ones). The payment table of
 -- DeducteePayment_Add is named by hidden SQL; the columns take the names that page uses.
 CREATE TABLE IF NOT EXISTS `DeducteePayment` (
@@ -803,7 +803,7 @@ CREATE TABLE IF NOT EXISTS `DeducteePayment` (
   PRIMARY KEY (`ID`)
 ) DEFAULT CHARSET=utf8mb4;
 
--- ManageRoles_Add (issue 7) opens a role through CompanyContext's FETCH_USERROLES query
+-- ManageRoles_Add opens a role through CompanyContext's FETCH_USERROLES query
 -- (SELECT * FROM Company_Addresses WHERE ID = company) and reads these columns of its row.
 ALTER TABLE `Company_Addresses`
   ADD COLUMN IF NOT EXISTS `user_role_code` VARCHAR(20) NULL,
@@ -812,7 +812,7 @@ ALTER TABLE `Company_Addresses`
   ADD COLUMN IF NOT EXISTS `Deactivation_Date` DATETIME NULL,
   ADD COLUMN IF NOT EXISTS `comments` VARCHAR(350) NULL;
 
--- Employee_Add / Employee_View (issue 8): EmployeeQueryFactory's SQL. TblEmployee and TblBranch give
+-- Employee_Add / Employee_View: EmployeeQueryFactory's SQL. TblEmployee and TblBranch give
 -- no table name (BaseORM takes the class name) and hide their column keys; the columns take the visible
 -- property names. TblGrade is the grade list that TblEmployee.GradeFid points to.
 CREATE TABLE IF NOT EXISTS `TblEmployee` (
@@ -840,7 +840,7 @@ CREATE TABLE IF NOT EXISTS `TblGrade` (
   PRIMARY KEY (`GradePid`)
 ) DEFAULT CHARSET=utf8mb4;
 
--- Registers (issue 10). Challans and issued certificates are written by hidden SQL (TDSChallan_Add,
+-- Registers. Challans and issued certificates are written by hidden SQL (TDSChallan_Add,
 -- TDSCertificate); these tables hold the columns the registers report. The report layouts in
 -- 001_EasyTDSView/src/Report/ name the procedures below; Print runs them through the Crystal stand-in
 -- with the parameters that each register page sets (the procedure parameters carry those names).
@@ -937,5 +937,5 @@ CREATE OR REPLACE PROCEDURE `InterestOnLateDepositReport`(IN DateFrom DATETIME, 
   WHERE c.CompanyID = CompanyID AND c.SectionID = SectionID AND c.DateOfDeposition BETWEEN DateFrom AND DateTo
   ORDER BY c.DateOfDeposition;
 
--- Server.aspx ComboMasterEntry (issue 6): its insert reads the new key with SQL Server's scope_identity().
+-- Server.aspx ComboMasterEntry: its insert reads the new key with SQL Server's scope_identity().
 CREATE OR REPLACE FUNCTION `scope_identity`() RETURNS BIGINT NOT DETERMINISTIC NO SQL RETURN LAST_INSERT_ID();

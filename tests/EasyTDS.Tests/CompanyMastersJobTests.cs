@@ -10,7 +10,7 @@ using Xunit;
 
 namespace EasyTDS.Tests
 {
-    // Visible jobs of the company, role, region, branch and bank pages (issue 7), called as the pages call them.
+    // Visible jobs of the company, role, region, branch and bank pages, called as the pages call them.
     [Collection("db")]
     public class CompanyMastersJobTests
     {

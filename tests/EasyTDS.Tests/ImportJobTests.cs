@@ -16,7 +16,7 @@ using Xunit;
 
 namespace EasyTDS.Tests
 {
-    /// <summary>Visible jobs of issue 11: staged Excel rows imported, the Tally pages' lists, import progress.</summary>
+    /// <summary>Visible jobs: staged Excel rows imported, the Tally pages' lists, import progress.</summary>
     [Collection("db")]
     public class ImportJobTests : IDisposable
     {

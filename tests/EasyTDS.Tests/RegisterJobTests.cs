@@ -14,7 +14,7 @@ using Xunit;
 namespace EasyTDS.Tests
 {
     /// <summary>
-    /// Visible jobs of issue 10: the six registers. Each test makes the page's model calls with the keys the page
+    /// Visible jobs: the six registers. Each test makes the page's model calls with the keys the page
     /// sends, then runs the report's procedure (named by its layout in 001_EasyTDSView/src/Report/) with the
     /// parameters that the page stores for Print.
     /// </summary>

@@ -88,24 +88,24 @@ namespace EasyTDS.Tests
             }
         }
 
-        // Pages opened with the query string that their code reads (issue 7: company, role, region, branch, bank).
+        // Pages opened with the query string that their code reads (company, role, region, branch, bank).
         public static IEnumerable<object[]> PagesWithQuery()
         {
             foreach (var url in new[] { "Add.2.aspx?iID=1", "Add.aspx?pgType=E&iID=1", "ManageRoles_Add.aspx?ID=1&PageTypeKey=ITEM_INSERT",
                 "Region_Add.aspx?itemid=1&pagetype=edit", "Branch_Add.aspx?INIT=Change", "Branch_Add.aspx?INIT=Add&ITEMCODE=1",
                 "Bank_Add.aspx?PageType=Edit&ItemId=1", "Bank_Add.aspx?PageType=Add", "BankBranch_Add.aspx?ParentId=1&PageType=Add",
-                // issue 8: employee, deductee, certificate-number pages
+                // Employee, deductee, certificate-number pages
                 "Employee_Add.aspx?From=Modify&ItemID=1", "EmployeeTest_Add.aspx?From=View&ItemID=1", "Deductee_Add.aspx?ptype=__cr&id=1&branchid=1",
                 "TDSSectionNumber_Add.aspx?id=1&secid=194C&tmptanregid=1&pt=0", "TDSTaxRateChart.aspx?PageType=0",
-                // issue 9: payments, computations, challans, bulk delete, revised return
+                // Payments, computations, challans, bulk delete, revised return
                 "DeducteePayment_Add.aspx?ID=1&SID=194C&DID=1&PageType=M", "DeducteeComputation_Delete.aspx?Call=DeductInterest&Type=FORM16",
                 "BelteRo/View/DeducteeComputation_View.aspx", "BelteRo/View/DeducteeCompute_View.aspx", "BelteRo/View/DeducteeCompute_Delete.aspx",
                 "TDSChallan_Add.aspx?id=1&SX=1&cmd=A&unadjamt=100&Sec=194C&pg=1", "TDSChallan_View.aspx?_Action=_View",
                 "DeleteAllTransaction_View.aspx", "TDSRevisedReturn.aspx?pt=R",
-                // issue 11: data import, Tally imports, import progress
+                // Data import, Tally imports, import progress
                 "DataImportUtility.aspx?DataImport=1", "TallyImportMasterUtility.aspx?key=1&type=A&pgkey=1",
                 "TallyImportUtility.aspx?ItemID=1&PageType=A&PgKey=1", "ProgressBarStatus.aspx?Status=Import_0_0_x",
-                // issue 6: sign-in, settings, database, support and progress pages
+                // Sign-in, settings, database, support and progress pages
                 "Login.aspx?USR=admin&ID=C01", "Login.aspx?Key=KEY1", "LoginVerify.aspx?RUrl=%2FEasyTDS", "Logout.aspx?Close=1",
                 "ChangePassword.aspx?ID=1&PageTypeKey=ITEM_INSERT&FID=1", "DataBase_Verify_Result.aspx?FromSetup=Y",
                 "DataBase_Verify.aspx?PageType=CONFIG&FromConfig=true&HasConn=true&DbType=MySql&ServerName=127.0.0.1&Database=easytds&Uid=easytds",
@@ -117,24 +117,24 @@ namespace EasyTDS.Tests
         static readonly Dictionary<string, string> StopsWithoutMark = new Dictionary<string, string>
         {
             ["Add.aspx"] = "'action'",   // CompanyEngine.cs:51
-            ["Deductee_Add.aspx"] = "'TableName'",      // MsSqlContext3.cs:121 (issue 8; the page sends "cmd")
-            ["DeducteeGroup_Add.aspx"] = "'action'",    // JoinEngine.cs:20 (issue 8; the page's key is k.QueryType)
-            // issue 9: the BelteRo pages look up toolbar items by hidden command names and texts (null), and
+            ["Deductee_Add.aspx"] = "'TableName'",      // MsSqlContext3.cs:121 (the page sends "cmd")
+            ["DeducteeGroup_Add.aspx"] = "'action'",    // JoinEngine.cs:20 (the page's key is k.QueryType)
+            // The BelteRo pages look up toolbar items by hidden command names and texts (null), and
             // TDSChallan_Add and DeleteAllTransaction_View need the assessment year that only the hidden sign-in sets
             ["BelteRo/View/DeducteeComputation_View.aspx"] = "Object reference not set",   // DeducteeComputation_View.aspx.cs:76-77
             ["BelteRo/View/DeducteeCompute_View.aspx"] = "Object reference not set",       // DeducteeCompute_View.aspx.cs:103-106
             ["BelteRo/View/DeducteeCompute_Delete.aspx"] = "Object reference not set",     // DeducteeCompute_Delete.aspx.cs:108-111
             ["TDSChallan_Add.aspx"] = "Index and length must refer to a location",         // TDSChallan_Add.aspx.cs:507
             ["DeleteAllTransaction_View.aspx"] = "Index and length must refer to a location", // TDSHelper.cs:213
-            // issue 10: the registers fill their dates from the assessment year that only the hidden sign-in sets
+            // The registers fill their dates from the assessment year that only the hidden sign-in sets
             ["TDSRegister.aspx"] = "Index and length must refer to a location",            // TDSHelper.cs:213
             ["ChallanRegister.aspx"] = "Index and length must refer to a location",        // TDSHelper.cs:213
             ["CertificateRegister.aspx"] = "Index and length must refer to a location",    // TDSHelper.cs:213
             ["CertificateNotIssuedRegister.aspx"] = "Index and length must refer to a location", // TDSHelper.cs:213
             ["InterestPenaltyReport.aspx"] = "Index and length must refer to a location",  // TDSHelper.cs:213
-            // issue 11: the validator works on the table that the import wizard staged, and staging is hidden
+            // The validator works on the table that the import wizard staged, and staging is hidden
             ["DataImportUtility_validator.aspx"] = "Object reference not set",             // DataImportUtility_validator.aspx.cs:75
-            // issue 6: the login key's query reads ArgsName (the page sends Mode and Key); Download sets the cache header
+            // The login key's query reads ArgsName (the page sends Mode and Key); Download sets the cache header
             // to a hidden value, which Response.CacheControl refuses
             ["Login.aspx"] = "'ArgsName'",                                                 // Q_Login.cs:28
             ["EasyPay/View/Download.aspx"] = "CacheControl property only allows",          // Download.aspx.cs:20

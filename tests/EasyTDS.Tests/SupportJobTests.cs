@@ -8,7 +8,7 @@ using Xunit;
 
 namespace EasyTDS.Tests
 {
-    /// <summary>Visible jobs of issue 6: the support console's master-combo entry and the schema serialiser.</summary>
+    /// <summary>Visible jobs: the support console's master-combo entry and the schema serialiser.</summary>
     [Collection("db")]
     public class SupportJobTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace EasyTDS.Tests
 {
-    /// <summary>Visible jobs of issue 9: bulk delete (DeleteAllTransaction_View) and the Form 3BA and challan prints.</summary>
+    /// <summary>Visible jobs: bulk delete (DeleteAllTransaction_View) and the Form 3BA and challan prints.</summary>
     [Collection("db")]
     public class TransactionJobTests
     {

@@ -73,7 +73,7 @@
     };
 })(window);
 
-// Grid pages of issues 7 and 8 (company, user, role, region, branch, bank, employee, deductee, deductee-group and
+// Grid pages (company, user, role, region, branch, bank, employee, deductee, deductee-group and
 // certificate-number pages): grids loaded and rows deleted through each page's GridCommand, toolbar commands that
 // open the add/edit pages as dialogs, and the callbacks that those pages name when they close.
 (function (w) {
@@ -215,7 +215,7 @@
         };
     }
 })(window);
-// Payment, computation, challan and bulk-delete pages (issue 9): grids filled through the page's
+// Payment, computation, challan and bulk-delete pages: grids filled through the page's
 // GridCommand by the page's own script, the challan print and the challan page's key and radio handlers.
 (function (w) {
     var d = w.document, E = w.EasyTDS;
@@ -264,7 +264,7 @@
     };
 })(window);
 
-// Registers, certificates, statistics and Print (issue 10).
+// Registers, certificates, statistics and Print.
 (function (w) {
     var d = w.document, E = w.EasyTDS;
 
@@ -374,7 +374,7 @@
     });
 })(window);
 
-// Data import and Tally import pages (issue 11).
+// Data import and Tally import pages.
 (function (w) {
     var d = w.document;
 
@@ -429,7 +429,7 @@
     };
 })(window);
 
-// Sign-in, sign-out, settings, database and progress pages (issue 6).
+// Sign-in, sign-out, settings, database and progress pages.
 (function (w) {
     var d = w.document, E = w.EasyTDS;
     function el(id) { return d.getElementById(id); }
