@@ -361,11 +361,8 @@ namespace EasyTDS.View
     public static string SetMaxTime(Control ctl)
     {
       string strMax = "23:59:59:000";
-      string str = string.Empty;
       if (((RadDatePicker)ctl).SelectedDate != null)
       {
-        str = ((RadDatePicker)ctl).SelectedDate.Value.ToString().ToLower().Replace(" am", string.Empty).Replace(" pm", string.Empty).Replace(" a", string.Empty).Replace(" p", string.Empty).Replace("am", string.Empty).Replace("pm", string.Empty).Replace("a", string.Empty);
-
         int hr = 0, mn = 0, sc = 0;
         hr = 23;
         mn = 59;

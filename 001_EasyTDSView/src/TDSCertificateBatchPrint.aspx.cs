@@ -56,7 +56,7 @@ namespace EasyTDS.View
         }
         protected void rdoQuarter2_CheckedChanged(object sender, EventArgs e)
         {
-            string currentYear = Users.AssessmentYear.C2Str().Substring(0, 4).C2Str();
+            string currentYear = Users.AssessmentYear.C2Str().Substring(0, 4);
             string startDate = Constants.July1 + currentYear;
             string endDate = DateTime.DaysInMonth(currentYear.C2Int(), 9) + Constants.September + currentYear;
             rdpStartDate.SelectedDate = startDate.C2Date();
@@ -66,7 +66,7 @@ namespace EasyTDS.View
         }
         protected void rdoQuarter3_CheckedChanged(object sender, EventArgs e)
         {
-            string currentYear = Users.AssessmentYear.C2Str().Substring(0, 4).C2Str();
+            string currentYear = Users.AssessmentYear.C2Str().Substring(0, 4);
             string startDate = Constants.October1 + currentYear;
             string endDate = DateTime.DaysInMonth(currentYear.C2Int(), 12) + Constants.December + currentYear;
             rdpStartDate.SelectedDate = startDate.C2Date();

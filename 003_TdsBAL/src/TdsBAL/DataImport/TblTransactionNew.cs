@@ -127,7 +127,6 @@ namespace TdsBAL.DataImport
                         else
                         {
                             string s = dr["Deductee PAN"].C2Str();
-                            string sd = "AFHBJGLKCPMTEQFARBTHGJCPEQ" + s.ToCharArray()[3].ToString().ToUpper() + "AFHBJGLKCPMTEQFARBTHGJCPEQ";
                             string str = "CPEQFARBALMNJGHKSTYUIOPDZXW";
                             if (!str.Contains(s.ToCharArray()[3].ToString().ToUpper()))
                             {
