@@ -43,7 +43,7 @@ namespace HelperLib.DatabaseCompare
                         textDefinition += rdr.GetString(0);
                     }
                 }
-                if (!string.IsNullOrEmpty(textDefinition))
+                if (textDefinition != string.Empty)
                 {
                     textDefinition = "drop procedure if exists " + this.Name + ";\r\ncreate procedure " +
                         Name + "\r\n" + textDefinition + "\r\n";
