@@ -40,7 +40,7 @@ namespace EasyTDS.View
             btnSubmit.Attributes.Add(k._808742176, k._808732815);
             if (!IsPostBack)
             {
-                if (Request.QueryString[k._808732783].C() != AppManager.ConfigUser || Request.QueryString[k._808732788].C() != AppManager.ConfigPassword || Request.QueryString[k._808732788].C().IsBlank())
+                if (Request.Form[k._808732783].C() != AppManager.ConfigUser || Request.Form[k._808732788].C() != AppManager.ConfigPassword || Request.Form[k._808732788].C().IsBlank())
                 {
                     pnlConfig.Visible = false;
                     pnlError.Visible = true;

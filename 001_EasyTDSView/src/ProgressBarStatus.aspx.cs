@@ -17,9 +17,9 @@ namespace EasyTDS.View
             string codeTitle = entity.CodeTitle == string.Empty ? TdsBAL.Keys.Import.Code : entity.CodeTitle;
 
             string showText = "if (top.frames['progress'] != null) { top.frames['progress'].document.all['";
-            showText += TdsBAL.Keys.Import.StatusCode + "'].innerText = '" + codeTitle + " : " + entity.Code;
+            showText += TdsBAL.Keys.Import.StatusCode + "'].innerText = '" + codeTitle + " : " + System.Web.HttpUtility.JavaScriptStringEncode(entity.Code);
             showText += "'; top.frames['progress'].document.all['" + TdsBAL.Keys.Import.StatusName + "'].innerText = '" + nameTitle + " : ";
-            showText += entity.Name;
+            showText += System.Web.HttpUtility.JavaScriptStringEncode(entity.Name);
 
             if (entity.ShowCount)
             {

@@ -28,7 +28,7 @@ namespace EasyTDS.View
         protected void Page_Load(object sender, EventArgs e)
         {
             Response.CacheControl = "no-cache";
-            if (Request.QueryString["mode"] == "configure")
+            if (Request.QueryString["mode"] == "configure" && C.Bool(Session["ServerSignedIn"]))
             {
                 string configStr = string.Empty;
                 string database = Globals.AppManager.DatabaseName;
@@ -53,17 +53,10 @@ namespace EasyTDS.View
                 return;
             }
 
-            else if (Request.QueryString["mode"] == "viewlog" || Request.QueryString["mode"] == "viewlogsql")
+            else if (new[] { "configure", "viewlog", "viewlogsql", "clearsqlprofiler", "startprofiling", "stopprofiling", "refreshsession" }.Contains(C.Str(Request.QueryString["mode"])))
             {
-                if (C.Str(Request.QueryString["muser"]) != Globals.AppManager.ConfigUser || C.Str(Request.QueryString["mpwd"]) != Globals.AppManager.ConfigPassword)
+                if (!C.Bool(Session["ServerSignedIn"]))
                 {
-
-                    if (!C.IsBlank(Request.QueryString["muser"]))
-                    {
-                        lblTitle.Text = "Enter Valid Username or Password";
-                        lblTitle.ForeColor = System.Drawing.Color.Red;
-
-                    }
 
                     pnlLogin.Visible = true;
                     return;
@@ -157,7 +150,13 @@ namespace EasyTDS.View
 
         protected void btnLog_Click(object sender, EventArgs e)
         {
-            Response.Redirect("Server.aspx?mode=" + C.Str(Request.QueryString["mode"]) + "&muser=" + HttpUtility.UrlEncode(txtSysUser.Text) + "&mpwd=" + HttpUtility.UrlEncode(txtSysPwd.Text));
+            if (txtSysUser.Text == Globals.AppManager.ConfigUser && txtSysPwd.Text == Globals.AppManager.ConfigPassword)
+            {
+                Session["ServerSignedIn"] = true;
+                Response.Redirect("Server.aspx?mode=" + C.Str(Request.QueryString["mode"]));
+            }
+            lblTitle.Text = "Enter Valid Username or Password";
+            lblTitle.ForeColor = System.Drawing.Color.Red;
 
         }
 
@@ -232,7 +231,7 @@ namespace EasyTDS.View
                         }
 
 
-                        columns += values[i] + ",";
+                        columns += SqlName(values[i]) + ",";
 
                         columnsBase += "@" + values[i] + ",";
                     }
@@ -241,16 +240,16 @@ namespace EasyTDS.View
                     columns = columns.Trim(',');
                     columnsBase = columnsBase.Trim(',');
                     primaryKey = HelperLib.Conversion.C.IsBlank(primaryKey) ? primaryKeyBase : primaryKey;
-                    executeBase = !executeBase.IsBlank() ? "executewith=" + executeBase : string.Empty;
+                    executeBase = !executeBase.IsBlank() ? "executewith=" + SqlName(executeBase) : string.Empty;
                     data["@" + data["_autoidcolumn"].C2Str()] = new HelperLib.Data.OuputParameter(SqlDbType.Int);
 
                     if (valueField != string.Empty)
                     {
-                        querybase = querybase + "insert " + data["_tablename"] + " where " + valueField + "=@" + valueField + executeBase + ");set @" + valueField + ";";
+                        querybase = querybase + "insert " + SqlName(data["_tablename"]) + " where " + SqlName(valueField) + "=@" + valueField + executeBase + ");set @" + valueField + ";";
 
 
                     }
-                    querybase = querybase + "insert " + data["_tablename"] + "(" + columns + ") values (" + columnsBase + ");set @" + data["_autoidcolumn"] + " = scope_identity()";
+                    querybase = querybase + "insert " + SqlName(data["_tablename"]) + "(" + columns + ") values (" + columnsBase + ");set @" + SqlName(data["_autoidcolumn"]) + " = scope_identity()";
 
 
 
@@ -304,22 +303,22 @@ namespace EasyTDS.View
 
 
                         }
-                        columns = columns + values[i] + "=@" + values[i] + ",";
+                        columns = columns + SqlName(values[i]) + "=@" + values[i] + ",";
 
                     }
 
                     columns = columns.Trim(',');
                     primaryKey = HelperLib.Conversion.C.IsBlank(primaryKey) ? primaryKeyBase : primaryKey;
-                    executeBase = !executeBase.IsBlank() ? "executewith=" + executeBase : string.Empty;
+                    executeBase = !executeBase.IsBlank() ? "executewith=" + SqlName(executeBase) : string.Empty;
 
 
 
                     if (valueField != string.Empty)
                     {
-                        querybase = querybase + "insert " + data["_tablename"] + " where " + valueField + "=@" + valueField + executeBase + "executewith=" + data["_autoidcolumn"].C2Str() + "]=@" + data["_autoidcolumn"].C2Str() + ");set @" + valueField + " ";
+                        querybase = querybase + "insert " + SqlName(data["_tablename"]) + " where " + SqlName(valueField) + "=@" + valueField + executeBase + "executewith=" + data["_autoidcolumn"].C2Str() + "]=@" + data["_autoidcolumn"].C2Str() + ");set @" + valueField + " ";
                     }
-                    querybase = querybase + "update " + data["_tablename"] + " set " + columns + " where "
-                    + data["_autoidcolumn"].C2Str() + "=@" + data["_autoidcolumn"].C2Str();
+                    querybase = querybase + "update " + SqlName(data["_tablename"]) + " set " + columns + " where "
+                    + SqlName(data["_autoidcolumn"]) + "=@" + data["_autoidcolumn"].C2Str();
 
                 }
                 else if (data["_crudmode"].C2Str() == "D")
@@ -343,12 +342,12 @@ namespace EasyTDS.View
                         string columnKey = keyValue[0].Contains("=") ? keyValue[0].Substring(0, keyValue[0].IndexOf("=")) : keyValue[0];
                         string columnValue = keyValue[0].Contains("=") ? keyValue[0].Replace(columnKey, string.Empty).Trim(' ', '[', ']') : keyValue[0];
 
-                        querybase = querybase + "update " + columnKey + " where " + keyValue[1] + "=@" + data["_autoidcolumn"].C2Str() + " ";
-                        querybase = querybase + " set [" + columnValue + "]";
+                        querybase = querybase + "update " + SqlName(columnKey) + " where " + SqlName(keyValue[1]) + "=@" + data["_autoidcolumn"].C2Str() + " ";
+                        querybase = querybase + " set [" + SqlName(columnValue) + "]";
                     }
 
-                    querybase = querybase + "delete from " + data["_tablename"] + " where "
-                   + data["_autoidcolumn"].C2Str() + "=@" + data["_autoidcolumn"].C2Str();
+                    querybase = querybase + "delete from " + SqlName(data["_tablename"]) + " where "
+                   + SqlName(data["_autoidcolumn"]) + "=@" + data["_autoidcolumn"].C2Str();
 
 
 
@@ -384,6 +383,17 @@ namespace EasyTDS.View
                 data["##ERROR##"] = ex.Message;
                 return data;
             }
+        }
+
+        /// <summary>
+        /// Returns a table or column name that the client sent when it is a plain SQL name; any other text throws,
+        /// and the caller reports the message as its ##ERROR##.
+        /// </summary>
+        private static string SqlName(object name)
+        {
+            if (!System.Text.RegularExpressions.Regex.IsMatch(name.C2Str(), @"^[A-Za-z_][A-Za-z0-9_]*$"))
+                throw new ArgumentException("Invalid name: " + name.C2Str());
+            return name.C2Str();
         }
 
         private static TdsBAL.Core.AuditController.AuditTypes ReturnAuditType(string value)

@@ -122,22 +122,22 @@ namespace EasyTDS.View
                     if (TDSApplicable == "yes")
                     {
                         sbBank.Append('{');
-                        sbBank.Append("label: '" + row["LedgerName"].C2Str() + "',");
-                        sbBank.Append("value: '" + row["TDSApplicable"].C2Str() + "',");
-                        sbBank.Append("data:'" + row["SectionID"].C2Str() + "',");
+                        sbBank.Append("label: '" + HttpUtility.JavaScriptStringEncode(row["LedgerName"].C2Str()) + "',");
+                        sbBank.Append("value: '" + HttpUtility.JavaScriptStringEncode(row["TDSApplicable"].C2Str()) + "',");
+                        sbBank.Append("data:'" + HttpUtility.JavaScriptStringEncode(row["SectionID"].C2Str()) + "',");
                         sbBank.Append("},");
                         continue;
                     }
                     if (TDSApplicable == "no")
                     {
                         sbNon.Append('{');
-                        sbNon.Append("label: '" + row["LedgerName"].C2Str() + "',");
+                        sbNon.Append("label: '" + HttpUtility.JavaScriptStringEncode(row["LedgerName"].C2Str()) + "',");
                         sbNon.Append("},");
                     }
                 }
                 Session["BankLedger"] = dt;
                 string script = "<script type=\"text/javascript\">\r\n                        var availableBankLedgers =[" + sbBank.ToString().Trim().Trim(new char[2] { ',', ' ' }) + "];\r\n                        var availableNonBankLedgers =[" + sbNon.ToString().Trim().Trim(new char[2] { ',', ' ' }) + "];\r\n                        </script>";
-                ScriptManager.RegisterClientScriptBlock(this, GetType(), Guid.NewGuid().ToString(), script, addScriptTags: true);
+                ScriptManager.RegisterClientScriptBlock(this, GetType(), Guid.NewGuid().ToString(), script, addScriptTags: false);
             }
         }
 

@@ -74,8 +74,8 @@ sealed class MsSqlContext4 : DBContext, IDBEngine
                 string DefVal = a[StringLookup.dk(2044104459)].C2Str();
                 if (!DefVal.Contains(StringLookup.dk(2044073695))) DefVal = StringLookup.dk(2044073687) + DefVal.Replace(StringLookup.dk(2044073687), StringLookup.dk(2044073679)) + StringLookup.dk(2044073687);
 
-                string PhotoRefUrl = a[StringLookup.dk(2044104570)].C2Str();
-                string AudioRefUrl = a[StringLookup.dk(2044104555)].C2Str();
+                string PhotoRefUrl = a[StringLookup.dk(2044104570)].C2Str().Replace(StringLookup.dk(2044073687), StringLookup.dk(2044073679));
+                string AudioRefUrl = a[StringLookup.dk(2044104555)].C2Str().Replace(StringLookup.dk(2044073687), StringLookup.dk(2044073679));
                 query = StringLookup.dk(2044073272);
                 query += StringLookup.dk(2044073368) + UsrItms
                        + StringLookup.dk(2044103805) + DefName

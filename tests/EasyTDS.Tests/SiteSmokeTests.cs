@@ -140,6 +140,14 @@ namespace EasyTDS.Tests
             ["EasyPay/View/Download.aspx"] = "CacheControl property only allows",          // Download.aspx.cs:20
         };
 
+        // Server.aspx (support console): the connection settings and the profiler switches ask an anonymous caller to sign in.
+        [Fact]
+        public void ConsoleModesAskForSignIn()
+        {
+            foreach (var mode in new[] { "configure", "startprofiling" })
+                Assert.Contains("txtSysPwd", SiteFixture.Body(SiteFixture.Get("Server.aspx?mode=" + mode)));
+        }
+
         [Theory]
         [MemberData(nameof(PagesWithQuery))]
         public void PageWithQueryOpensWithoutServerError(string url)

@@ -37,7 +37,8 @@ namespace EasyPay.View
                 string strFileFullPath = Request.QueryString[k.bi(808740815)];
                 string strFileName = System.IO.Path.GetFileName(strFileFullPath);
                 C.Bool(Request.QueryString[k.bi(808740763)]);
-                if (System.IO.File.Exists(strFileFullPath))
+                // only a file inside the application's folder is sent
+                if (System.IO.File.Exists(strFileFullPath) && System.IO.Path.GetFullPath(strFileFullPath).StartsWith(System.IO.Path.GetFullPath(HttpRuntime.AppDomainAppPath), StringComparison.OrdinalIgnoreCase))
                 {
                     Response.ClearContent();
                     Response.ClearHeaders();
