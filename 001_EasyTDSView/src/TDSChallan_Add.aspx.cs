@@ -417,7 +417,7 @@ namespace EasyTDS.View
 				{
 					newValues["EduCess"] = FirstChallanInterest(newValues["TDSAmount"].C2Dbl(), LR);
 					newValues["Surcharge"] = FirstChallanSurcharge(newValues["TDSAmount"].C2Dbl(), LR);
-					newValues["IncomeTaxAmount"] = FirstChallanOther(newValues["TDSAmount"].C2Dbl(), LR);
+					newValues["IncomeTaxAmount"] = newValues["TDSAmount"].C2Dbl() - (newValues["EduCess"].C2Dbl() + newValues["Surcharge"].C2Dbl());
 				}
 				else if (newValues["TDSAmount"].C2Dbl() != (newValues["IncomeTaxAmount"].C2Dbl() + newValues["Surcharge"].C2Dbl() + newValues["EduCess"].C2Dbl()))
 				{

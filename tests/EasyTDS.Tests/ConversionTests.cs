@@ -8,6 +8,16 @@ namespace EasyTDS.Tests
 {
     public class ConversionTests
     {
+        // BasePage's country combos (CountryList.GetCountryList): every listed country keeps its own slot.
+        [Fact]
+        public void CountryListKeepsEveryEntry()
+        {
+            var countries = new HelperLib.Utils.CountryList().GetCountryList();
+            Assert.DoesNotContain(null, countries);
+            Assert.Contains("#898151994", countries);
+            Assert.Contains("#898152422", countries);
+        }
+
         [Fact]
         public void CValueConverterAndExtensionsAgree()
         {

@@ -130,6 +130,36 @@ namespace EasyTDS.Tests
                 "SELECT CONCAT_WS('|', TanNumber, DeducteeCatName, DeducteeType, ComprehensiveAddress, Phone, Mobile, tdsYearMasterID, Deleted) FROM TblDeducteeNew WHERE DeducteeCode = 'ABCPK1234L' AND tdsCompanyMasterID = 13"));
         }
 
+        // DataImportUtility_validator.btnImportData_Click in update mode (TblDeducteeNew.Update): a sheet row updates the deductee of its own code.
+        [Fact]
+        public void DeducteeUpdateChangesOnlyTheRowsOwnDeductee()
+        {
+            Users.CompanyID = 14;
+            Users.YearMasterID = 4;
+            var td = new TblDeducteeNew();
+            var dt = new DataTable();
+            foreach (var c in td.Columns) dt.Columns.Add(c.DisplayName);
+            foreach (var code in new[] { "UPD1", "UPD2" })
+            {
+                var row = dt.NewRow();
+                row["Deductee Code"] = code;
+                row["Phone"] = "111";
+                dt.Rows.Add(row);
+            }
+            td.DtExcel = dt;
+            bool result;
+            td.Insert(out result);
+            Assert.True(result);
+
+            dt.Rows.RemoveAt(1);
+            dt.Rows[0]["Phone"] = "222";
+            td.Update(out result);
+
+            Assert.True(result);
+            Assert.Equal("UPD1:222,UPD2:111", db.Scalar(
+                "SELECT GROUP_CONCAT(CONCAT(DeducteeCode, ':', Phone) ORDER BY DeducteeCode) FROM TblDeducteeNew WHERE tdsCompanyMasterID = 14"));
+        }
+
         // ProgressBarStatus shows what the import published under the key of the session (Status in the query string).
         [Fact]
         public void ImportPublishesItsProgress()

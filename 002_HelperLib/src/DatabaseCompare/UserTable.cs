@@ -86,6 +86,7 @@ namespace HelperLib.DatabaseCompare
                   kc.parent_object_id = c.object_id
                  ) THEN 'PRIMARY KEY'
                  end AS PRIMARY_KEY,
+                 OBJECT_DEFINITION(c.default_object_id) AS [Default],
                  COLUMN_ID FROM sys.columns c 
                  where c.object_id = @objId
                ";

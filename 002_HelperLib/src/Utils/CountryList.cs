@@ -1,5 +1,5 @@
 /*
- * Builds two fixed string arrays: 244 entries from GetCountryList and 201 from GetNationality.
+ * Builds two fixed string arrays: 246 entries from GetCountryList and 201 from GetNationality.
  * Each slot is filled by calling ar.ix with a hard-coded integer argument. Each method writes into
  * an array field owned by the instance and returns that same field. No input is taken, so each
  * result depends only on what ar.ix returns for those constants. The two lists are filled
@@ -16,12 +16,12 @@ namespace HelperLib.Utils
         public CountryList() { }
 
         /// <summary>
-        /// Allocated once per instance with 244 slots. GetCountryList refills it on every call and
+        /// Allocated once per instance with 246 slots. GetCountryList refills it on every call and
         /// returns this same array object. Two calls on one instance therefore return references to
         /// one array, and an edit made through one reference is seen through the other until the
         /// next call rewrites that slot.
         /// </summary>
-        string[] px = new string[244];
+        string[] px = new string[246];
         /// <summary>
         /// Fills px slot by slot in ascending index order, calling ar.ix once per assignment with a
         /// literal argument, then returns px itself rather than a copy. If ar.ix throws, the
@@ -32,7 +32,7 @@ namespace HelperLib.Utils
         {
             // An entry's position is the only order the list has, so callers that rely on
             // positions depend on each literal staying at its index. Inserting a line means
-            // renumbering every later index by hand, and an entry past index 243 also needs the
+            // renumbering every later index by hand, and an entry past index 245 also needs the
             // array size raised.
             px[0] = ar.ix(898156324);
             px[1] = ar.ix(898156310);
@@ -255,38 +255,38 @@ namespace HelperLib.Utils
             px[214] = ar.ix(898152046);
             px[215] = ar.ix(898152031);
             px[216] = ar.ix(898151994);
-            px[216] = ar.ix(898151977);
-            px[217] = ar.ix(898151963);
-            px[218] = ar.ix(898151950);
-            px[219] = ar.ix(898152188);
-            px[220] = ar.ix(898152160);
-            px[221] = ar.ix(898152154);
-            px[222] = ar.ix(898152136);
-            px[223] = ar.ix(898152125);
-            px[224] = ar.ix(898152104);
-            px[225] = ar.ix(898152079);
-            px[226] = ar.ix(898152316);
-            px[227] = ar.ix(898152289);
-            px[228] = ar.ix(898152279);
-            px[229] = ar.ix(898152266);
-            px[230] = ar.ix(898152231);
-            px[231] = ar.ix(898152211);
-            px[232] = ar.ix(898152422);
-            px[232] = ar.ix(898152404);
-            px[233] = ar.ix(898152389);
-            px[234] = ar.ix(898152395);
-            px[235] = ar.ix(898152364);
-            px[236] = ar.ix(898152348);
-            px[237] = ar.ix(898152323);
-            px[238] = ar.ix(898150497);
-            px[239] = ar.ix(898150468);
-            px[240] = ar.ix(898150460);
-            px[241] = ar.ix(898150441);
-            px[242] = ar.ix(898150429);
-            // Last slot of the 244-entry array. Index 243 is the upper bound, and an assignment
+            px[217] = ar.ix(898151977);
+            px[218] = ar.ix(898151963);
+            px[219] = ar.ix(898151950);
+            px[220] = ar.ix(898152188);
+            px[221] = ar.ix(898152160);
+            px[222] = ar.ix(898152154);
+            px[223] = ar.ix(898152136);
+            px[224] = ar.ix(898152125);
+            px[225] = ar.ix(898152104);
+            px[226] = ar.ix(898152079);
+            px[227] = ar.ix(898152316);
+            px[228] = ar.ix(898152289);
+            px[229] = ar.ix(898152279);
+            px[230] = ar.ix(898152266);
+            px[231] = ar.ix(898152231);
+            px[232] = ar.ix(898152211);
+            px[233] = ar.ix(898152422);
+            px[234] = ar.ix(898152404);
+            px[235] = ar.ix(898152389);
+            px[236] = ar.ix(898152395);
+            px[237] = ar.ix(898152364);
+            px[238] = ar.ix(898152348);
+            px[239] = ar.ix(898152323);
+            px[240] = ar.ix(898150497);
+            px[241] = ar.ix(898150468);
+            px[242] = ar.ix(898150460);
+            px[243] = ar.ix(898150441);
+            px[244] = ar.ix(898150429);
+            // Last slot of the 246-entry array. Index 245 is the upper bound, and an assignment
             // beyond it would throw IndexOutOfRangeException at run time rather than fail to
             // compile.
-            px[243] = ar.ix(898150402);
+            px[245] = ar.ix(898150402);
 
             // The caller receives the instance's own array. A later call on this instance rewrites
             // those slots in place rather than producing a new array.
@@ -297,7 +297,7 @@ namespace HelperLib.Utils
 
 
         /// <summary>
-        /// Its length of 201 differs from the country array's 244, so an index valid in px is not
+        /// Its length of 201 differs from the country array's 246, so an index valid in px is not
         /// always valid in py. Code that pairs the two lists position by position must stop at
         /// index 200.
         /// </summary>

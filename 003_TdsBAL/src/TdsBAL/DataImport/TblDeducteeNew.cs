@@ -475,7 +475,7 @@ namespace TdsBAL.DataImport
                     sqlValues += info.ColumnName + "=@" + info.ColumnName + ",";
             }
 
-            string sql = "UPDATE " + TableName + " SET " + sqlValues.Trim(',') + " WHERE " + WhereCondition;
+            string sql = "UPDATE " + TableName + " SET " + sqlValues.Trim(',') + " WHERE " + WhereCondition + " AND DeducteeCode=@DeducteeCode";
 
             Dictionary<string, object> hsh2 = new Dictionary<string, object>();
 

@@ -858,11 +858,16 @@ namespace TdsBAL.DataImport
             hsh["@TotalAmount"] = (hsh["@ExemptedAmount"].C2Dbl() + hsh["@ReducedAmount"].C2Dbl() + hsh["@HigherRateAmount"].C2Dbl());
             hsh["@GrossAmt"] = hsh["@TotalAmount"];
             // The aliases supply the parameter names the SQL text expects: the INSERT reads
-            // @DepositionDt rather than @CreditDepositionDate.
+            // @DepositionDt rather than @CreditDepositionDate, and the deductee lookups read @PAN,
+            // @DeducteeCode, @GrossTotalIncomePAN and @BranchID.
             hsh["@DepositionDt"] = hsh["@CreditDepositionDate"];
             hsh["@ChallanType"] = hsh["@ChallanRefNo"];
             hsh["@TDSYearID"] = TDSYearID;
             hsh["@FormattedBillNo"] = "000";
+            hsh["@PAN"] = hsh["@DeducteePAN"];
+            hsh["@DeducteeCode"] = hsh["@DeducteeMasterID"];
+            hsh["@GrossTotalIncomePAN"] = hsh["@TotalPANNo"];
+            hsh["@BranchID"] = BranchID;
 
             // These parameters are added only when their properties are above zero. Otherwise the
             // key is absent from hsh for this call.
