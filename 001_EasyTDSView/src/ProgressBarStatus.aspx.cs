@@ -3,6 +3,7 @@ using TdsBAL.DataImport;
 namespace EasyTDS.View
 {
     using System;
+    using HelperLib;
     using HelperLib.Extensions;
 
     public partial class ProgressBarStatus : System.Web.UI.Page
@@ -17,9 +18,9 @@ namespace EasyTDS.View
             string codeTitle = entity.CodeTitle == string.Empty ? TdsBAL.Keys.Import.Code : entity.CodeTitle;
 
             string showText = "if (top.frames['progress'] != null) { top.frames['progress'].document.all['";
-            showText += TdsBAL.Keys.Import.StatusCode + "'].innerText = '" + codeTitle + " : " + System.Web.HttpUtility.JavaScriptStringEncode(entity.Code);
+            showText += TdsBAL.Keys.Import.StatusCode + "'].innerText = '" + codeTitle + " : " + entity.Code.JSEncode();
             showText += "'; top.frames['progress'].document.all['" + TdsBAL.Keys.Import.StatusName + "'].innerText = '" + nameTitle + " : ";
-            showText += System.Web.HttpUtility.JavaScriptStringEncode(entity.Name);
+            showText += entity.Name.JSEncode();
 
             if (entity.ShowCount)
             {

@@ -13,6 +13,7 @@ using Telerik.Web.UI;
 using TdsBAL;
 using Globals = TdsBAL.Globals;
 using TdsBAL.Model;
+using HelperLib;
 using HelperLib.Controller;
 using HelperLib.Conversion;
 using HelperLib.Data;
@@ -122,16 +123,16 @@ namespace EasyTDS.View
                     if (TDSApplicable == "yes")
                     {
                         sbBank.Append('{');
-                        sbBank.Append("label: '" + HttpUtility.JavaScriptStringEncode(row["LedgerName"].C2Str()) + "',");
-                        sbBank.Append("value: '" + HttpUtility.JavaScriptStringEncode(row["TDSApplicable"].C2Str()) + "',");
-                        sbBank.Append("data:'" + HttpUtility.JavaScriptStringEncode(row["SectionID"].C2Str()) + "',");
+                        sbBank.Append("label: '" + row["LedgerName"].JSEncode() + "',");
+                        sbBank.Append("value: '" + row["TDSApplicable"].JSEncode() + "',");
+                        sbBank.Append("data:'" + row["SectionID"].JSEncode() + "',");
                         sbBank.Append("},");
                         continue;
                     }
                     if (TDSApplicable == "no")
                     {
                         sbNon.Append('{');
-                        sbNon.Append("label: '" + HttpUtility.JavaScriptStringEncode(row["LedgerName"].C2Str()) + "',");
+                        sbNon.Append("label: '" + row["LedgerName"].JSEncode() + "',");
                         sbNon.Append("},");
                     }
                 }
