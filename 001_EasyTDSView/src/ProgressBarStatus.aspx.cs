@@ -20,11 +20,11 @@ namespace EasyTDS.View
             string showText = "if (top.frames['progress'] != null) { top.frames['progress'].document.all['";
             showText += TdsBAL.Keys.Import.StatusCode + "'].innerText = '" + codeTitle + " : " + entity.Code.JSEncode();
             showText += "'; top.frames['progress'].document.all['" + TdsBAL.Keys.Import.StatusName + "'].innerText = '" + nameTitle + " : ";
-            showText += entity.Name.JSEncode();
+            showText += entity.Name.JSEncode() + "'; ";
 
             if (entity.ShowCount)
             {
-                showText += "'; top.frames['progress'].document.all['" + TdsBAL.Keys.Import.StatusName + "'].innerText = '";
+                showText += "top.frames['progress'].document.all['" + TdsBAL.Keys.Import.StatusName + "'].innerText = '";
                 showText += entity.CurrentPosition + "/" + entity.Count + "'; ";
             }
 

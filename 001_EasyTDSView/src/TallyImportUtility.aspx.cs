@@ -173,7 +173,7 @@ namespace EasyTDS.View
                 path = path.Replace("ï", string.Empty);
                 path = path.Replace("¿", string.Empty);
                 path = path.Replace("½", string.Empty);
-                path = path.Replace("?", string.Empty);
+                path = path.Replace("\uFFFD", string.Empty);
                 path = path.Replace("Â", string.Empty);
                 path = path.Replace("&nbsp;", string.Empty);
                 reader.LoadXml(path);
@@ -236,10 +236,10 @@ namespace EasyTDS.View
                                     for (int j = 0; j < _xnAllLedgers.Count; j++)
                                     {
                                         string sLedgerName = string.Empty;
-                                        int sLedgerAmount = 0;
+                                        double sLedgerAmount = 0;
                                         guid = Guid.NewGuid();
                                         guid.ToString();
-                                        XmlNode _xnLedger = _xnAllLedgers[j].ParentNode;
+                                        XmlNode _xnLedger = _xnAllLedgers[j];
                                         XmlNode _xnLedgerName = _xnLedger.SelectSingleNode("LEDGERNAME");
                                         if (_xnLedgerName != null)
                                         {
@@ -256,7 +256,7 @@ namespace EasyTDS.View
                                         XmlNode _xnLedgerAmount = _xnLedger.SelectSingleNode("AMOUNT");
                                         if (_xnLedgerAmount != null)
                                         {
-                                            sLedgerAmount = C.Int(_xnLedgerAmount.InnerText);
+                                            sLedgerAmount = C.Dbl(_xnLedgerAmount.InnerText);
                                         }
                                         dr["CreditLedgerNumber"] = _xnAllLedgers.Count;
                                         if (dtExcel.Columns.Contains("Ledger" + (j + 1)))
@@ -467,7 +467,7 @@ namespace EasyTDS.View
                     string sCreditPartyName = C.Str(drXML["Credit_Party"]);
                     if (dupUpload || dupOrg)
                     {
-                        string dupVNO = (dupUpload ? sDebitPartyName : sCreditPartyName);
+                        string dupVNO = C.Str(drXML["Voucher_No"]);
                         if (dic.ContainsKey(dupVNO))
                         {
                             continue;
@@ -550,7 +550,8 @@ namespace EasyTDS.View
                     {
                         DataRow newrow = dtFromExcel.NewRow();
                         newrow["RefNo"] = bankledger;
-                        newrow["DateofDeduction"] = drXML["Voucher_Date"].C2Str().Substring(6, 2) + "/" + drXML["Voucher_Date"].C2Str().Substring(4, 2) + "/" + drXML["Voucher_Date"].C2Str().Substring(0, 4);
+                        if (drXML["Voucher_Date"].C2Str().Length >= 8)
+                            newrow["DateofDeduction"] = drXML["Voucher_Date"].C2Str().Substring(6, 2) + "/" + drXML["Voucher_Date"].C2Str().Substring(4, 2) + "/" + drXML["Voucher_Date"].C2Str().Substring(0, 4);
                         if (chkGrossAmt.Checked && C.Flt(drXML["Amount"]) > 0f)
                         {
                             newrow["DeducteeAmount"] = C.Flt(drXML["Amount"]);

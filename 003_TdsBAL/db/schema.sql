@@ -575,7 +575,7 @@ CREATE TABLE IF NOT EXISTS `tblDeducteeStatus` (
   `tdsCompanyMasterID` INT NULL
 ) DEFAULT CHARSET=utf8mb4;
 
-CREATE TABLE IF NOT EXISTS `rows` (
+CREATE TABLE IF NOT EXISTS `ta_mst_rows` (
   `sheetname` VARCHAR(255) NULL,
   `ColumnTag` VARCHAR(255) NULL
 ) DEFAULT CHARSET=utf8mb4;

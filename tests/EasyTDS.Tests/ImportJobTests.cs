@@ -2,16 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Web;
 using System.Web.SessionState;
 using HelperLib.Controller;
 using HelperLib.DAL;
+using HelperLib.Data;
 using HelperLib.Enums;
 using HelperLib.View;
 using TdsBAL.Core;
 using TdsBAL.DataImport;
 using TdsBAL.Globals;
 using TdsBAL.Model;
+using System.Xml;
 using Xunit;
 
 namespace EasyTDS.Tests
@@ -70,6 +73,44 @@ namespace EasyTDS.Tests
             Assert.True(result);
             Assert.Equal("HDFC Bank:HDFC0002:2,State Bank of India:SBIN0001:1", db.Scalar(
                 "SELECT GROUP_CONCAT(CONCAT(NBAN_NAME, ':', NBRA_CODE, ':', CNBRA_GEOGLOC) ORDER BY NBAN_NAME) FROM TmpBank WHERE NBAN_NAME IN ('HDFC Bank', 'State Bank of India')"));
+        }
+
+        // The lookups that Validate loads (ImportTable.GetDataSet) hold the company's stored rows: a stored master
+        // entry is found, and a bank already stored is flagged on insert.
+        [Fact]
+        public void LookupsHoldTheCompanysStoredRows()
+        {
+            Users.CompanyID = 15;
+            db.Scalar("INSERT INTO tblCountries (CountryKID, CountryName, CompanyVID) VALUES ('91', 'India', 15)");
+            var table = new ImportTable { TableName = "tblBranches" };
+            table.Columns.Add(new ColumnInfo { DisplayName = "Country", ColumnName = "CountryKID", IsForeign = true, ForeignTable = "tblCountries", ForeignTableID = "CountryKID", ForeignTableTag = "CountryName" });
+            var sheet = new DataTable();
+            sheet.Columns.Add("Country");
+            sheet.Rows.Add("India");
+            table.MasterEntryNotFound(table.GetDataSet(), sheet.Rows[0], 0);
+            Assert.Empty(table.ErrorLocation);
+
+            db.Scalar("INSERT INTO TmpBank (NBAN_NAME, NBRA_CODE, CompanyVID) VALUES ('Stored Bank', 'STB0001', 15)");
+            var bank = new TblBankNew { ImportMode = "Insert", DtExcel = new DataTable() };
+            foreach (var c in bank.Columns) bank.DtExcel.Columns.Add(c.DisplayName);
+            bank.DtExcel.Rows.Add("Stored Bank", "STB0002", "Fort", "1");
+            bank.Validate();
+            Assert.Equal(LegendColor.DATAINDATABASE, bank.DtExcel.Rows[0]["BANKNAME_Color"]);
+        }
+
+        // DuplicateEntry and DeleteDuplicates read the unique column by its name, in whatever order the sheet has it.
+        [Fact]
+        public void DuplicatesAreFoundByColumnName()
+        {
+            var table = new TblBankNew { ImportMode = "Insert", DtExcel = new DataTable() };
+            foreach (var name in new[] { "BRANCHCODE", "BANKNAME", "BRANCHNAME", "GEOGRAPHICALLOCATION" }) table.DtExcel.Columns.Add(name);
+            table.DtExcel.Rows.Add("CNRB0001", "Canara Twin", "Fort", "1");
+            table.DtExcel.Rows.Add("CNRB0002", "Canara Twin", "Andheri", "2");
+
+            table.DuplicateEntry();
+            Assert.Equal(new[] { 1 }, table.ErrorLocation);
+            table.DeleteDuplicates();
+            Assert.Equal(1, table.DtExcel.Rows.Count);
         }
 
         // The validator's checks: an empty required cell, a number column holding text.
@@ -177,6 +218,32 @@ namespace EasyTDS.Tests
             Assert.Equal(100, Math.Floor(status.CurrentPosition / status.Count * 100));
             Assert.Equal("Importing Data", status.Name);
             Assert.Equal(1L, db.Scalar("SELECT COUNT(*) FROM TmpBank WHERE NBAN_NAME = 'Progress Bank'"));
+        }
+
+        // TallyImportUtility's upload (Import_Excel_Tally_Xml): each ledger entry of a voucher gives its own name and amount.
+        [Fact]
+        public void TallyUploadReadsEachLedgerEntry()
+        {
+            // Mono's Page reads the site's configuration when it is made, which a request made up here can't give.
+            var context = HttpContext.Current;
+            HttpContext.Current = null;
+            var page = new EasyTDS.View.TallyImportUtility();
+            HttpContext.Current = context;
+            foreach (var control in new Dictionary<string, object> { ["txtGrossAmt"] = new Telerik.Web.UI.RadTextBox { Text = "" },
+                ["rcbLedgerNames1"] = new Telerik.Web.UI.RadComboBox(), ["rcbLedgerNames2"] = new Telerik.Web.UI.RadComboBox(),
+                ["ddlSection"] = new System.Web.UI.WebControls.DropDownList() })
+                typeof(EasyTDS.View.TallyImportUtility).GetField(control.Key, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, control.Value);
+            var xml = new XmlDocument();
+            xml.LoadXml("<ENVELOPE><BODY><DATA><TALLYMESSAGE><VOUCHER>" +
+                "<ALLLEDGERENTRIES.LIST><LEDGERNAME>Rent Paid</LEDGERNAME><AMOUNT>-12000.50</AMOUNT></ALLLEDGERENTRIES.LIST>" +
+                "<ALLLEDGERENTRIES.LIST><LEDGERNAME>TDS on Rent</LEDGERNAME><AMOUNT>1200.05</AMOUNT></ALLLEDGERENTRIES.LIST>" +
+                "</VOUCHER></TALLYMESSAGE></DATA></BODY></ENVELOPE>");
+
+            typeof(EasyTDS.View.TallyImportUtility).GetMethod("Import_Excel_Tally_Xml", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { xml });
+
+            var row = ((DataTable)HttpContext.Current.Session["XML_FILE"]).Rows[0];
+            Assert.Equal(new object[] { "Rent Paid", "-12000.5", "TDS on Rent", "1200.05" },
+                new[] { row["Ledger1"], row["AmountOfLedger1"], row["Ledger2"], row["AmountOfLedger2"] });
         }
 
         // TallyImportMasterUtility.SetComboData: years, deductee types and TANs of the signed-in company.

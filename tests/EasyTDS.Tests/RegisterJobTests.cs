@@ -149,5 +149,15 @@ namespace EasyTDS.Tests
             var rows = Report("InterestOnLateDepositReport", "DateFrom", From, "DateTo", To, "SectionID", "9101", "CompanyID", Company, "intrestRate", AppManager.IntrestRate);
             Assert.Equal(new[] { "201", "202" }, Col(rows, "ChallanSerialNo"));
         }
+
+        // Export.ExportToCSV (TDSHelper.ExportToCSV): a file that can't be written is reported, not passed over.
+        [Fact]
+        public void CsvExportReportsAFileItCannotWrite()
+        {
+            var dt = new System.Data.DataTable();
+            dt.Columns.Add("Name");
+            dt.Rows.Add("A");
+            Assert.ThrowsAny<System.IO.IOException>(() => TDSHelper.ExportToCSV(dt, System.IO.Path.Combine(System.IO.Path.GetTempPath(), "no-such-folder", "x.csv")));
+        }
     }
 }

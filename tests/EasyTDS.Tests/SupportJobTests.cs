@@ -51,6 +51,7 @@ namespace EasyTDS.Tests
         [Fact]
         public void SchemaIsSerialised()
         {
+            db.Scalar("CREATE OR REPLACE VIEW vregion10 AS SELECT RegionName FROM tblRegion WHERE REGION_PID > 10");
             var schema = new MyDatabase(db.ConnString, new MySqlConnectionStringBuilder(db.ConnString).Database);
             schema.LoadObjects();
             var writer = new StringWriter();
@@ -59,6 +60,10 @@ namespace EasyTDS.Tests
             var back = (MyDatabase)new LosFormatter().Deserialize(writer.ToString());
             Assert.True(back.UserTables.ContainsKey("tblregion"));
             Assert.True(back.StoredProcs.ContainsKey("CertificateRegisterReport"));
+            var name = (Column)((UserTable)back.UserTables["tblregion"]).Columns["RegionName"];
+            Assert.Equal(new[] { "VARCHAR(100)", "YES" }, new[] { name.Length, name.IsNull });
+            Assert.Equal("create or replace view `vregion10` as select `tblregion`.`regionname` as `regionname` from `tblregion` where `tblregion`.`region_pid` > 10;",
+                ((HelperLib.DatabaseCompare.View)back.Views["vregion10"]).TextDefinition);
         }
     }
 }

@@ -51,8 +51,7 @@ namespace HelperLib.DatabaseCompare
 
         /// <summary>
         /// Each result row becomes a Column keyed by column name, and a repeated name replaces the
-        /// earlier entry. Any query or conversion failure is swallowed, leaving whatever columns
-        /// were added before it.
+        /// earlier entry. A query or conversion failure is passed on to the caller.
         /// </summary>
         private void GetTableColumns(SqlConnection c)
         {
@@ -103,6 +102,7 @@ namespace HelperLib.DatabaseCompare
                 }
                 catch
                 {
+                    throw;
                 }
             }
         }
@@ -113,9 +113,9 @@ namespace HelperLib.DatabaseCompare
             using (MySqlCommand cmd = c.CreateCommand())
             {
                 // Reads name, full column type, data type, character length (0 when null),
-                // nullability, key flag and default for the one table in this schema.
+                // nullability, key flag, default, extra and position for the one table in this schema.
                 cmd.CommandText = "select COLUMN_NAME,UPPER(COLUMN_TYPE),UPPER(DATA_TYPE)," +
-                    "case when character_maximum_length is null then 0 else character_maximum_length end as character_maximum_length,IS_NULLABLE,COLUMN_KEY,COLUMN_DEFAULT from information_schema.COLUMNS where TABLE_NAME = @tableName and TABLE_SCHEMA = @schema";
+                    "case when character_maximum_length is null then 0 else character_maximum_length end as character_maximum_length,IS_NULLABLE,COLUMN_KEY,COLUMN_DEFAULT,EXTRA,ORDINAL_POSITION from information_schema.COLUMNS where TABLE_NAME = @tableName and TABLE_SCHEMA = @schema";
                 // Both filters are needed because information_schema.COLUMNS covers every schema
                 // on the server, and two schemas may hold tables with the same name.
                 cmd.Parameters.AddWithValue("@tableName", this.Name);
@@ -135,6 +135,8 @@ namespace HelperLib.DatabaseCompare
                         {
                             type = "BIT(1)";
                         }
+                        // The full type is the script's type text, and a PRI key reads as the "yes" flag.
+                        columns[C.Str(rdr[0])] = new Column(C.Str(rdr[0]), C.Str(rdr[2]), type, C.Str(rdr[4]), C.Str(rdr[7]), C.Str(rdr[5]) == "PRI" ? "yes" : "no", C.Str(rdr[6]), C.Int(rdr[8]));
                     }
                 }
             }

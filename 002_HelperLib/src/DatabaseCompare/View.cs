@@ -45,8 +45,8 @@ namespace HelperLib.DatabaseCompare
             using (MySqlCommand queryComm = conn.CreateCommand())
             {
                 queryComm.CommandText =
-                    "SELECT CONCAT('CREATE OR REPLACE VIEW \\'', c.TABLE_NAME, '\\' AS \\'', REPLACE(VIEW_DEFINITION," +
-                    " '\\'' + TABLE_SCHEMA + '\\'.', ''),';') as txt from information_schema.views c" +
+                    "SELECT CONCAT('CREATE OR REPLACE VIEW `', c.TABLE_NAME, '` AS ', REPLACE(VIEW_DEFINITION," +
+                    " CONCAT('`', TABLE_SCHEMA, '`.'), ''),';') as txt from information_schema.views c" +
                     " WHERE table_name = @name AND TABLE_SCHEMA = @schema";
                 queryComm.Parameters.AddWithValue("@name", Name);
                 queryComm.Parameters.AddWithValue("@schema", DbName);

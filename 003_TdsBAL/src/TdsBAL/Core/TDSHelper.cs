@@ -223,8 +223,8 @@ namespace TdsBAL.Core
         #region ExportToCSV
         public static void ExportToCSV(DataTable dtNew, string path)
         {
-            // Any exception is caught and ignored, so the method returns normally whether or not
-            // the file was written.
+            // An exception is passed on to the caller, so it returns normally only when the file
+            // was written.
             StreamWriter swOut = null;
             try
             {
@@ -301,6 +301,7 @@ namespace TdsBAL.Core
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

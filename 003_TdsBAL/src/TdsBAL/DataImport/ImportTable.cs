@@ -354,9 +354,9 @@ namespace TdsBAL.DataImport
                     ColumnInfo pInfo = Columns[j];
                     if (DtExcel.Columns.Contains(pInfo.DisplayName) && pInfo.IsUnique)
                     {
-                        if (hstable.ContainsKey(pInfo.DisplayName + "= " + DtExcel.Rows[i][j].C2Str()) == false)
+                        if (hstable.ContainsKey(pInfo.DisplayName + "= " + DtExcel.Rows[i][pInfo.DisplayName].C2Str()) == false)
                         {
-                            hstable[pInfo.DisplayName + "= " + DtExcel.Rows[i][j].C2Str()] = string.Empty;
+                            hstable[pInfo.DisplayName + "= " + DtExcel.Rows[i][pInfo.DisplayName].C2Str()] = string.Empty;
                         }
                         else
                         {
@@ -464,9 +464,7 @@ namespace TdsBAL.DataImport
                 else if (pInfo.IsForeign)
                 {
                     pSQL = pSQL + "SELECT * FROM " + pInfo.ForeignTable + " WITH (NoLock) ";
-                    pSQL = pSQL + " WHERE [" + pInfo.ForeignTableTag +
-                           "]=@" + pInfo.ForeignTableID
-                           + " AND " + pInfo.ForeignTable + ".CompanyVID=@CompanyVID ";
+                    pSQL = pSQL + " WHERE " + pInfo.ForeignTable + ".CompanyVID=@CompanyVID ";
 
                     if (pInfo.UniqueConstraints != null)
                     {
@@ -482,9 +480,7 @@ namespace TdsBAL.DataImport
                 else if (pInfo.IsUnique)
                 {
                     pSQL = pSQL + "SELECT * FROM " + TableName + " WITH (NoLock) ";
-                    pSQL = pSQL + " WHERE  [" + pInfo.ColumnName +
-                           "]=@" + TableName
-                           + " AND " + TableName + ".CompanyVID=@CompanyVID ";
+                    pSQL = pSQL + " WHERE " + TableName + ".CompanyVID=@CompanyVID ";
                 }
             }
 
@@ -535,9 +531,9 @@ namespace TdsBAL.DataImport
                  
                     if (DtExcel.Columns.Contains(pInfo.DisplayName) && pInfo.IsUnique)
                     {
-                        if (hstable.ContainsKey(pInfo.DisplayName + "= " + DtExcel.Rows[i][j].C2Str()) == false)
+                        if (hstable.ContainsKey(pInfo.DisplayName + "= " + DtExcel.Rows[i][pInfo.DisplayName].C2Str()) == false)
                         {
-                            hstable[pInfo.DisplayName + "= " + DtExcel.Rows[i][j].C2Str()] = string.Empty;
+                            hstable[pInfo.DisplayName + "= " + DtExcel.Rows[i][pInfo.DisplayName].C2Str()] = string.Empty;
                         }
                         else
                         {

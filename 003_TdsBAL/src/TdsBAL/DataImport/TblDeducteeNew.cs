@@ -771,6 +771,7 @@ namespace TdsBAL.DataImport
             string sqlReferenceTables = string.Empty;
             Dictionary<string, object> hsh2 = new Dictionary<string, object>();
             hsh2["@tdsCompanyMasterID"] = Globals.Users.CompanyID;
+            hsh2["@SheetName"] = DtExcel.TableName;
             for (int i = 0; i < this.Columns.Count; i++)
             {
                 ColumnInfo info = Columns[i];
@@ -795,7 +796,7 @@ namespace TdsBAL.DataImport
                 }
                 else if (info.DisplayName == "Deductee Code")
                 {
-                    sqlReferenceTables += "SELECT * FROM rows where sheetname = @SheetName;";
+                    sqlReferenceTables += "SELECT * FROM ta_mst_rows where sheetname = @SheetName;";
                     sqlReferenceTables += "SELECT * FROM tblFlagForDeductee; ";
                     sqlReferenceTables += @"SELECT distinct MasterDataTag, DeducteeStatus FROM tblMasterData ";
                     sqlReferenceTables += " WHERE Deleted=0  AND tdsCompanyMasterID=@tdsCompanyMasterID  ";

@@ -653,9 +653,9 @@ namespace TdsBAL.DataImport
         #endregion
 
         /// <summary>
-        /// Loads the masters for the checks in one batch of five SELECTs: Deductee, CompanyTAN,
-        /// ModeOfPayment and TemplateImportFields filtered to the user's company, plus all YEAR
-        /// rows.
+        /// Loads the masters for the checks in one batch of seven SELECTs: Deductee, CompanyTAN,
+        /// ModeOfPayment and TemplateImportFields filtered to the user's company, plus all YEAR,
+        /// yr and branch rows.
         /// </summary>
         public override LiteSet GetDataSet()
         {
@@ -677,6 +677,8 @@ namespace TdsBAL.DataImport
             sql += " SELECT * FROM ModeOfPayment WHERE CompanyID = @CompanyID";
             sql += " SELECT * FROM TemplateImportFields WHERE CompanyID = @CompanyID";
             sql += " SELECT * FROM YEAR";
+            sql += " SELECT * FROM yr";
+            sql += " SELECT * FROM branch";
             return Dtr.GetLiteSet(sql, hshin);
         }
 
